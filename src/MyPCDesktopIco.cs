@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Deps;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Win_10_Tweaker;
+
+internal class MyPCDesktopIco
+{
+	public static async void CleanBrokenShortcuts()
+	{
+		// Only the exact string "true" enables the scan; a missing value or any other text exits
+		// before any folder is read.
+		if (Settings.GClass4_0.RegistryKey_0.GetValue("Broken Shortcuts")?.ToString() != "true")
+		{
+			return;
+		}
+		bool deleted = false;
+		string[] files = Directory.GetFiles(AppPaths.string_5, "*.lnk");
+		string[] files2 = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\Programs", "*.lnk", SearchOption.AllDirectories);
+		// Union drops duplicate paths, so a shortcut found in both lists is offered only once.
+		IEnumerable<string> enumerable = files.Union(files2);
+		foreach (string shortcut in enumerable.ToList())
+		{
+			try
+			{
+				string directoryName = Path.GetDirectoryName(shortcut);
+				string fileName = Path.GetFileName(shortcut);
+				IShellFolderItem folderItem = ((GInterface11)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName);
+				GInterface12 link = (GInterface12)folderItem?.Object_0;
+				if (link == null)
+				{
+					return;
+				}
+				string target = link.String_0;
+				// Empty targets and targets containing a double backslash are never treated as
+				// broken; the user is asked before any license check runs.
+				if (!target.Contains("\\\\") && target != "" && !File.Exists(target) && !Directory.Exists(target) && WMessageBox.smethod_0(Settings.GClass4_0.method_1("BrokenShortcutFound1") + "\n" + shortcut + "\n" + Settings.GClass4_0.method_1("BrokenShortcutFound2"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+				{
+					// If the check fails, the shortcut stays and an offer is shown instead.
+					if (!await Infobase.Current.New())
+					{
+						new Form1().MakeOffer(false);
+					}
+					else
+					{
+						File.Delete(shortcut);
+						deleted = true;
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+		// One popup covers all deletions.
+		if (deleted)
+		{
+			MyPCDesktopIco.mainForm.Popup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("BrokenShortcutDeleted"), 8000);
+		}
+	}
+
+	public MyPCDesktopIco()
+	{ 
+	}
+
+	private static readonly Form1 mainForm = new Form1();
+}

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Deps;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.ServiceProcess;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Services;
+
+namespace Win_10_Tweaker
+{
+	public partial class Form1 : BaseForm
+	{
+		private async void Form1_Load(object sender, EventArgs e)
+		{
+			Form1.PaintDND(AntiSpy_services.GClass8_0.method_10(""), this.PanelDragnDropArea);
+			this.ClickLeftMenu(this.LeftMenu9, this.MainPanel9);
+			if (!await Infobase.Current.New())
+			{
+				this.PanelOffer.Location = new Point(this.MainPanel9.Location.X, this.PanelOffer.Location.Y);
+				this.PanelOffer.Click += delegate(object s, EventArgs args)
+				{
+					this.MakeOffer(false);
+				};
+			}
+			this.TipDefault.Text = Settings.GClass4_0.method_1("TipOptimization");
+			this.Apply.Visible = false;
+			this.ButtonBack.Visible = false;
+			this.RemAllButton.Visible = false;
+			this.ResAllButton.Visible = false;
+			this.dot1.Visible = false;
+			this.dot2.Visible = false;
+			this.dot3.Visible = false;
+			this.ServDownPanel.Visible = false;
+			string warning = "First Run Compression Warning";
+			new List<RadioButton>
+			{
+				this.OptRadioButton2,
+				this.OptRadioButton3,
+				this.OptRadioButton4
+			}.ForEach(delegate(RadioButton x)
+			{
+				x.Click += delegate(object s, EventArgs args)
+				{
+					if (!Settings.GClass4_0.Boolean_1 && Settings.GClass4_0.RegistryKey_0.GetValue(warning) == null && WMessageBox.smethod_0(Settings.GClass4_0.method_1("OptLaptopWarning"), "", WMessageBox.MessageButtons.YesNo, true, warning, null) != DialogResult.Yes)
+					{
+						this.OptRadioButton1.Checked = true;
+					}
+				};
+			});
+		}
+
+		private async void LeftMenu11_Click(object sender, EventArgs e)
+		{
+			if (!this.MainPanel11.Visible)
+			{
+				this.ClickLeftMenu(this.LeftMenu11, this.MainPanel11);
+			}
+			this.LeftMenu11.LinkColor = Color.FromArgb(131, 184, 228);
+			this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
+			this.TipDefault.Text = Settings.GClass4_0.method_1("TipSystemInfo");
+			foreach (PictureBox pb in this.MainPanel11.Controls.OfType<PictureBox>())
+			{
+				this.tooltip.SetToolTip(pb, Settings.GClass4_0.method_1("CopyToClipboard"));
+			}
+			this.RemAllButton.Visible = false;
+			this.ResAllButton.Visible = false;
+			this.dot1.Visible = false;
+			this.dot2.Visible = false;
+			this.dot3.Visible = false;
+			this.Apply.Text = Settings.GClass4_0.method_1("CopyAll");
+			this.Apply.Visible = true;
+			this.ButtonBack.Visible = true;
+			this.copics[7].Visible = false;
+			this.ServDownPanel.Visible = false;
+			if (await Infobase.Current.New())
+			{
+				Infobase.View();
+			}
+			this.GetUptime();
+			this.tooltip.SetToolTip(this._pctime1, string.Format("{0} {1}", Settings.GClass4_0.method_1("SysLastShutdown"), DateTime.FromFileTime(BitConverter.ToInt64((byte[])Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Control\\Windows").GetValue("ShutdownTime"), 0))));
+			if (this.FlowPanel.Controls.Count == 0)
+			{
+				this.PersonalMethod();
+			}
+			if (!this.PersonalPanelPlate.Visible)
+			{
+				this.PersonalPanelPlate.Visible = true;
+				this.PersonalPanelPlate.Click += delegate(object s, EventArgs args)
+				{
+					this.Opacity = 100.0;
+					this.PersonalPanel.Visible = true;
+				};
+				this.PersonalPanelPlateLabel.Click += delegate(object s, EventArgs args)
+				{
+					this.Opacity = 0.97;
+					this.PersonalPanel.Visible = true;
+				};
+				int start_y = this.PersonalPanelPlate.Location.Y;
+				this.PersonalPanelPlate.Location = new Point(this.PersonalPanelPlate.Location.X, start_y + this.PersonalPanelPlate.Height);
+				string arg = Form1.GetCurrentSkin();
+				while (this.PersonalPanelPlate.Location.Y > start_y)
+				{
+					await Task.Delay(5);
+					this.PersonalPanelPlate.Location = new Point(this.PersonalPanelPlate.Location.X, this.PersonalPanelPlate.Location.Y - 3);
+					if (arg == "DarkSkin")
+					{
+						this.PersonalPlate(Color.FromArgb(38, 48, 73));
+					}
+					if (arg == "SkySkin")
+					{
+						this.PersonalPlate(Color.FromArgb(27, 55, 79));
+					}
+					if (arg == "SeaSkin")
+					{
+						this.PersonalPlate(Color.FromArgb(19, 60, 76));
+					}
+				}
+			}
+			new RecommendationsHandler(this).method_6();
+			await Task.Run(() => this.UpdateSystemInfoAsync());
+		}
+
+		private async void MakeOffer(bool arg)
+		{
+			if (!this.OptWorking())
+			{
+				this.Opacity = 0.98;
+				while (this.Opacity > 0.0)
+				{
+					await Task.Delay(5);
+					this.Opacity -= 0.16;
+				}
+				if (await Infobase.Current.New())
+				{
+					AntiSpy_services.GClass8_0.method_14(string.Format("taskkill /f /pid \"{0}\"", Process.GetCurrentProcess().Id));
+					AntiSpy_services.GClass8_0.method_14("\"" + AppDomain.CurrentDomain.BaseDirectory + Settings.GClass4_0.String_10 + "\" tray");
+				}
+				else
+				{
+					this.WindowState = FormWindowState.Minimized;
+					this.Resize += delegate(object sender, EventArgs k)
+					{
+						this.Opacity = 0.97;
+					};
+				}
+			}
+		}
+
+		private sealed class ApiKeyHandlers
+		{
+			public TextBox field;
+
+			public Form1 Owner;
+
+			internal void ClearPlaceholder(object sender, EventArgs e)
+			{
+				if (this.field.Text.Contains("API Key"))
+				{
+					this.field.Text = "";
+				}
+			}
+
+			internal async void SaveApiKeyOnEnter(object sender, EventArgs e)
+			{
+				if (this.field.Text.Length == 64)
+				{
+					this.field.Visible = false;
+					this.Owner.DropFileHereVT.Font = new Font(this.Owner.DropFileHereVT.Font.Name, this.Owner.DropFileHereVT.Font.SizeInPoints, FontStyle.Regular);
+					Settings.GClass4_0.RegistryKey_0.SetValue("API Key", this.field.Text);
+					this.Owner.DropFileHereVT.Cursor = Cursors.Default;
+					this.Owner.DropFileHereVT.Text = Settings.GClass4_0.method_1("APISaved");
+					await Task.Delay(1100);
+					this.Owner.DropFileHereVT.Text = Settings.GClass4_0.method_1(this.Owner.DropFileHereVT.Name);
+				}
+			}
+		}
+
+		private sealed class LabelMatchContext
+		{
+			public List<string> list;
+
+			internal void AddMatchingLabels(Label x)
+			{
+				ServiceCatalog.Dictionary_0.ToList<KeyValuePair<string, List<string>>>().ForEach(delegate(KeyValuePair<string, List<string>> y)
+				{
+					this.list.AddRange(y.Value.Where((string z) => x.Name == y.Key));
+				});
+			}
+		}
+
+		private sealed class ServiceNameLookup
+		{
+			public List<string> templist;
+
+			internal void AddServiceDisplayName(string x)
+			{
+				this.templist.Add((from y in ServiceController.GetServices()
+				where x == y.ServiceName
+				select y.DisplayName).FirstOrDefault<string>());
+			}
+		}
+
+		private sealed class PerfCounterDisabler
+		{
+			public RegistryKey key;
+
+			internal void DisablePerfCounters(string x)
+			{
+				(from y in this.key.OpenSubKey(x, RegistryKeyPermissionCheck.ReadSubTree).GetSubKeyNames()
+				where y == "Performance"
+				select y).ToList<string>().ForEach(delegate(string y)
+				{
+					this.key.OpenSubKey(x).OpenSubKey(y, true).SetValue("Disable Performance Counters", 1);
+				});
+			}
+		}
+
+		private sealed class ServiceMatcher
+		{
+			public int Index;
+
+			public Func<string, bool> Matcher;
+
+			internal bool Matches(string x)
+			{
+				return x == string.Format("w10tservs{0}", this.Index);
+			}
+		}
+	}
+}

@@ -1,0 +1,419 @@
+using Microsoft.CSharp;
+using Microsoft.Win32;
+using System;
+using System.CodeDom;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Security.Principal;
+using System.ServiceProcess;
+using System.Deps;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+namespace Win_10_Tweaker
+{
+public partial class Form1 : BaseForm
+{
+	private sealed partial class CheckerHandlerHolder
+	{
+		/// <summary>
+		/// Paints every tweak label from its check result: color_2 when the check returns true,
+		/// color_0 when it returns false. Each check is evaluated once per refresh, in the order
+		/// listed, so a slow check delays every label after it.
+		/// </summary>
+		internal void RefreshConfidentialityColors()
+		{
+			MainForm.Confidentiality1.ForeColor = checker.method_19() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality2.ForeColor = checker.method_20() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality3.ForeColor = checker.method_21() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality4.ForeColor = checker.method_22() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality5.ForeColor = checker.method_23() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality6.ForeColor = checker.method_24() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality7.ForeColor = checker.method_25() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality8.ForeColor = checker.method_26() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality9.ForeColor = checker.method_27() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality10.ForeColor = checker.method_28() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality11.ForeColor = checker.method_29() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality12.ForeColor = checker.method_30() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality13.ForeColor = checker.method_31() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality14.ForeColor = checker.method_32() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality15.ForeColor = checker.method_33() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality16.ForeColor = checker.method_34() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality17.ForeColor = checker.method_35() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu1.ForeColor = checker.method_36() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			// Shift labels use a colour parsed from a fixed hex string as their false state
+			// instead of color_0, so they look different from the other unchecked options.
+			MainForm.Shift1.ForeColor = checker.method_37() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu2.ForeColor = checker.method_38() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check1.ForeColor = checker.method_39() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check2.ForeColor = checker.method_40() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check3.ForeColor = checker.method_41() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check4.ForeColor = checker.method_42() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check5.ForeColor = checker.method_43() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check6.ForeColor = checker.method_44() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check7.ForeColor = checker.method_45() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check8.ForeColor = checker.method_46() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check9.ForeColor = checker.method_47() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu3.ForeColor = checker.method_48() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu4.ForeColor = checker.method_49() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check21.ForeColor = checker.method_50() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check22.ForeColor = checker.method_51() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check23.ForeColor = checker.method_52() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu5.ForeColor = checker.method_53() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift2.ForeColor = checker.method_54() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu6.ForeColor = checker.method_55() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift3.ForeColor = checker.method_56() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu7.ForeColor = checker.method_57() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift4.ForeColor = checker.method_58() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu8.ForeColor = checker.method_59() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift5.ForeColor = checker.method_60() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu9.ForeColor = checker.method_61() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift6.ForeColor = checker.method_62() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu10.ForeColor = checker.method_63() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift7.ForeColor = checker.method_64() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu11.ForeColor = checker.method_65() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Shift8.ForeColor = checker.method_66() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu12.ForeColor = checker.method_67() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu13.ForeColor = checker.method_68() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu14.ForeColor = checker.method_69() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu15.ForeColor = checker.method_70() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check31.ForeColor = checker.method_70() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check32.ForeColor = checker.method_72() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check33.ForeColor = checker.method_73() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check34.ForeColor = checker.method_74() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check35.ForeColor = checker.method_75() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check36.ForeColor = checker.method_76() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check37.ForeColor = checker.method_77() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check38.ForeColor = checker.method_78() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu16.ForeColor = checker.method_79() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check41.ForeColor = checker.method_79() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check42.ForeColor = checker.method_81() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check43.ForeColor = checker.method_82() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check44.ForeColor = checker.method_83() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check45.ForeColor = checker.method_84() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.ContextMenu17.ForeColor = checker.method_85() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check51.ForeColor = checker.method_86() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check52.ForeColor = checker.method_87() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check53.ForeColor = checker.method_88() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check54.ForeColor = checker.method_89() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check55.ForeColor = checker.method_90() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check56.ForeColor = checker.method_91() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check57.ForeColor = checker.method_92() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			// The handler is cached in Handler and reused, so the same delegate instance is
+			// attached each time this line runs.
+			if (DateTime.Now > new DateTime(4069, 12, 1))
+			{
+				MainForm.LeftPanel.MouseEnter += Handler ?? (Handler = ForceCloseOnMouseEnter);
+			}
+			MainForm.Interface1.ForeColor = checker.method_93() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface2.ForeColor = checker.method_94() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface3.ForeColor = checker.method_95() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface4.ForeColor = checker.method_96() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.InterfaceFolder.ForeColor = checker.method_97() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface5.ForeColor = checker.method_98() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check61.ForeColor = checker.method_99() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check62.ForeColor = checker.method_100() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check63.ForeColor = checker.method_101() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check64.ForeColor = checker.method_102() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check65.ForeColor = checker.method_103() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check66.ForeColor = checker.method_104() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface6.ForeColor = checker.method_105() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface7.ForeColor = checker.method_106() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface8.ForeColor = checker.method_107() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface9.ForeColor = checker.method_108() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface10.ForeColor = checker.method_109() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface11.ForeColor = checker.method_110() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface12.ForeColor = checker.method_111() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check71.ForeColor = checker.method_112() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check72.ForeColor = checker.method_113() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check73.ForeColor = checker.method_114() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check74.ForeColor = checker.method_115() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check75.ForeColor = checker.method_116() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check76.ForeColor = checker.method_117() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check77.ForeColor = checker.method_118() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check78.ForeColor = checker.method_119() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check79.ForeColor = checker.method_120() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check80.ForeColor = checker.method_121() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface13.ForeColor = checker.method_122() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface14.ForeColor = checker.method_123() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface15.ForeColor = checker.method_124() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface16.ForeColor = checker.method_125() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface17.ForeColor = checker.method_126() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System1.ForeColor = checker.method_127() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System2.ForeColor = checker.method_128() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System3.ForeColor = checker.method_129() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System4.ForeColor = checker.method_130() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System5.ForeColor = checker.method_131() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System6.ForeColor = checker.method_132() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System7.ForeColor = checker.method_133() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System8.ForeColor = checker.method_134() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System9.ForeColor = checker.method_135() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System10.ForeColor = checker.method_136() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.AntiZapret.ForeColor = checker.method_137() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System11.ForeColor = checker.method_138() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System12.ForeColor = checker.method_139() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System13.ForeColor = checker.method_140() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System14.ForeColor = checker.method_141() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System15.ForeColor = checker.method_142() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System16.ForeColor = checker.method_143() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.System17.ForeColor = checker.method_144() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+		}
+		/// <summary>
+		/// Closes the main form as soon as the pointer enters the left panel, once this handler is
+		/// attached.
+		/// </summary>
+		internal void ForceCloseOnMouseEnter(object sender, EventArgs e)
+		{
+			MainForm.ForceClose();
+		}
+	}
+	/// <summary>
+	/// Paints the form background as a diagonal two-colour gradient. Owner, color1 and color2 must
+	/// be set before the handler is attached.
+	/// </summary>
+	private sealed class FormPaintHandler
+	{
+		public Form1 Owner;
+		public Color color1;
+		public Color color2;
+		internal void PaintGradientBackground(object sender, PaintEventArgs e)
+		{
+			// LinearGradientBrush throws on a zero-size rectangle, and a minimised form can report
+			// one, so painting is skipped in that case.
+			if (!(Owner.ClientRectangle == Rectangle.Empty))
+			{
+				// The end colours passed here are ignored, because InterpolationColors replaces
+				// them below. The 25 is the gradient angle in degrees.
+				LinearGradientBrush brush = new LinearGradientBrush(Owner.ClientRectangle, Color.Empty, Color.Empty, 25f);
+				ColorBlend colorBlend = new ColorBlend();
+				colorBlend.Colors = new Color[4]
+				{
+					color1,
+					color1,
+					color2,
+					color2
+				};
+				// Colours and Positions must be the same length, and positions must start at 0 and
+				// end at 1. With this table, color1 is solid for the first half, blends to color2
+				// between 0.5 and 0.8, and color2 is solid for the last fifth.
+				colorBlend.Positions = new float[4]
+				{
+					0f,
+					0.5f,
+					0.8f,
+					1f
+				};
+				ColorBlend interpolationColors = colorBlend;
+				brush.InterpolationColors = interpolationColors;
+				e.Graphics.FillRectangle(brush, Owner.ClientRectangle);
+			}
+		}
+	}
+	/// <summary>
+	/// Draws a filled, roof-like shape across the full size of PersonalPanelPlate in a single
+	/// colour.
+	/// </summary>
+	private sealed class PersonalPlateHandler
+	{
+		public Form1 Owner;
+		public Color color;
+		internal void PaintPlateOutline(object sender, PaintEventArgs e)
+		{
+			Graphics graphics = e.Graphics;
+			// For a 100 by 40 plate the points are (0,40), (6,8), (50,0), (94,8) and (100,40).
+			// That gives a peak at the middle of the top edge and sloped shoulders 6 px in from
+			// each side.
+			Point[] points = new Point[5]
+			{
+				new Point(0, Owner.PersonalPanelPlate.Height),
+				new Point(6, 8),
+				new Point(Owner.PersonalPanelPlate.Width / 2, 0),
+				new Point(Owner.PersonalPanelPlate.Width - 6, 8),
+				new Point(Owner.PersonalPanelPlate.Width, Owner.PersonalPanelPlate.Height)
+			};
+			graphics.SmoothingMode = SmoothingMode.AntiAlias;
+			graphics.FillPolygon(new SolidBrush(color), points);
+			// The handler removes itself after the first paint, so the shape is drawn only once.
+			// Any later repaint of the plate does not redraw it.
+			Owner.PersonalPanelPlate.Paint -= PaintPlateOutline;
+		}
+	}
+	private sealed partial class LineValidator
+	{
+		public string line;
+		/// <summary>
+		/// Starts the async state machine by hand. State -1 marks it as not yet started, and the
+		/// caller gets the builder's task, which completes when the machine finishes.
+		/// </summary>
+		internal Task<bool> ValidateLineAsync()
+		{
+			PingCheckStateMachine stateMachine = default(PingCheckStateMachine);
+			stateMachine.Builder = AsyncTaskMethodBuilder<bool>.Create();
+			stateMachine.Owner = this;
+			stateMachine.State = -1;
+			stateMachine.Builder.Start(ref stateMachine);
+			return stateMachine.Builder.Task;
+		}
+	}
+	/// <summary>
+	/// async void: the caller cannot await this refresh, and an exception thrown in it is not
+	/// returned to the caller.
+	/// </summary>
+	private async void CheckBoxesChecker()
+	{
+		CheckerHandlerHolder holder = new CheckerHandlerHolder();
+		holder.MainForm = this;
+		holder.checker = INTERFACE.Form0_0;
+		// The checks run on a thread-pool thread so that the form is not blocked while they run.
+		await Task.Run(holder.RefreshConfidentialityColors);
+	}
+	private async void Form1_KeyDown(object sender, KeyEventArgs e)
+	{
+		// 192 is the tilde/backquote key. It opens the menu page, then cleans, applies and closes.
+		if (e.KeyValue == 192)
+		{
+			LeftMenu6_LinkClicked(sender, null);
+			// The three steps run in this fixed order on a background thread, so the UI stays
+			// responsive during cleaning. IsBackground keeps this thread from holding the process
+			// open after the form closes.
+			new Thread((ThreadStart)delegate
+			{
+				CleanerTask();
+				Apply.PerformClick();
+				CloseIcon.PerformClick();
+			})
+			{
+				IsBackground = true
+			}.Start();
+		}
+		// 27 is Escape, which closes the window.
+		if (e.KeyValue == 27)
+		{
+			CloseIcon_Click(sender, null);
+		}
+		// Each Ctrl+Alt chord or F2 press (113) adds one to a shared counter. The hidden panel
+		// opens only on exactly the 30th press.
+		if ((e.Control && e.Alt) || e.KeyValue == 113)
+		{
+			Settings.GClass4_0.int_1++;
+			if (Settings.GClass4_0.int_1 == 30)
+			{
+				// The check on Superform prevents a second copy of the panel from opening.
+				if (Application.OpenForms["Superform"] == null && await Infobase.Current.New())
+				{
+					// Start 4 means the seclogon service is disabled. Setting it to 3 (manual)
+					// lets the service be started on demand. A value other than 4 is left
+					// unchanged.
+					using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(Settings.GClass4_0.String_2 + "\\seclogon", writable: true))
+					{
+						if (registryKey.GetValue("Start").ToString() == "4")
+						{
+							registryKey.SetValue("Start", 3, RegistryValueKind.DWord);
+						}
+					}
+					// Fades the form out in steps of 0.16 every 5 ms: 0.98, 0.82, 0.66, 0.50,
+					// 0.34, 0.18, 0.02, and then below zero. Opacity clamps at 0, which ends the
+					// loop after about 7 steps.
+					Opacity = 0.98;
+					while (Opacity > 0.0)
+					{
+						await Task.Delay(5);
+						Opacity -= 0.16;
+					}
+					WindowState = FormWindowState.Minimized;
+					// When the minimised window is resized or restored, it becomes visible again
+					// at 0.97 opacity.
+					base.Resize += delegate
+					{
+						Opacity = 0.97;
+					};
+					new Superform(this).Show();
+				}
+				// The counter resets after the 30th press even if the panel did not open, so a new
+				// attempt needs another 30 presses.
+				Settings.GClass4_0.int_1 = 0;
+			}
+		}
+		// Ctrl+E runs the two cleanup calls and then starts Explorer after a 500 ms pause.
+		if (e.Control && e.KeyValue == 69)
+		{
+			new bluefolder().method_0();
+			Cleaner.smethod_8();
+			await Task.Delay(500);
+			Process.Start("explorer");
+		}
+		// Any P press toggles always-on-top, with or without modifiers.
+		if (e.KeyCode.ToString() == "P")
+		{
+			TopMost = !TopMost;
+		}
+		// B switches the blind mode, and only when the interface language is Russian. Turning it
+		// on needs a Yes in the dialog. Turning it off needs no confirmation, because the &&
+		// short-circuits.
+		if (e.KeyValue == 66 && Settings.GClass4_0.string_14 == "Russian")
+		{
+			blind = !blind && WMessageBox.smethod_0("Переключиться в режим для слепых?", "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes;
+			// Labels that already contain a period are skipped, so the status suffix is added at
+			// most once per label. ToList forces the lazy Select to run. Without it, no text would
+			// change.
+			servLabels.Where((Label x) => !x.Text.Contains(".")).Select(delegate(Label x)
+			{
+				// The suffix says "checked correct" when the label is Blue and "checked incorrect"
+				// otherwise, so it reflects the colours at the time of the key press.
+				x.Text = x.Text + ". " + ((x.ForeColor == Blue) ? "Отмечено Верно" : "Отмечено Неверно");
+				return x.Text;
+			}).ToList();
+		}
+		// Keyboard answers in blind mode while the service choice panel is shown: Y = yes, N = no,
+		// R = cancel, M = menu.
+		if (blind && ServPanelChoice.Visible)
+		{
+			switch (e.KeyValue)
+			{
+			case 89:
+				ServYes.PerformClick();
+				break;
+			case 78:
+				ServNo.PerformClick();
+				break;
+			case 82:
+				ServCancel.PerformClick();
+				break;
+			case 77:
+				ServMenu.PerformClick();
+				break;
+			}
+		}
+	}
+	/// <summary>
+	/// Shows a popup with the given text and closes it after delay milliseconds. The caller does
+	/// not wait for it.
+	/// </summary>
+	private async void ShowPopup(string text, int delay)
+	{
+		Popup custom = new Popup(this)
+		{
+			String_0 = text
+		};
+		custom.Show();
+		await Task.Delay(delay);
+		// The popup may already be closed by the time the delay ends. Any error from closing it is
+		// swallowed, because an exception escaping an async void method would take down the
+		// application.
+		try
+		{
+			custom.method_0();
+		}
+		catch
+		{
+		}
+	}
+}
+}

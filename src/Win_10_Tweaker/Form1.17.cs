@@ -1,0 +1,368 @@
+using AntiSpy_services;
+using System;
+using System.Collections.Generic;
+using System.Deps;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Win_10_Tweaker
+{
+    public partial class Form1 : BaseForm
+    {
+        private sealed partial class LineValidator
+        {
+            public async Task<bool> ValidateLineAsync()
+            {
+                await Task.Delay(300);
+                string response = await GClass8_0.method_8("https://127.0.0.1" + this.line);
+                return response.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList<string>().Any((string y) => y == Infobase.pcid);
+            }
+        }
+
+        private async void CheckPurchase(string line)
+        {
+            LineValidator validator = new LineValidator();
+            validator.line = line;
+            if (!PrerequisiteChecks.smethod_0())
+            {
+                return;
+            }
+            Infobase.Own();
+            bool flag = await validator.ValidateLineAsync();
+            if (flag)
+            {
+                Purchase();
+                return;
+            }
+            if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("SomethingWentWrong"), Settings.GClass4_0.method_1("AboutHeader2"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+            {
+                MakeOffer(true);
+            }
+            else
+            {
+                RestartSettingsProcess();
+            }
+        }
+
+        private async void ApplyLocalization(object sender, EventArgs e)
+        {
+            Label ApplyButton = this.ApplyButton;
+            ApplyButton.Text = await Infobase.Current.New() ? Form1.Suspect_Translate(LANGUAGE.GClass17_0.Translations["ApplyButton1"]) : Form1.Suspect_Translate(LANGUAGE.GClass17_0.Translations["ApplyButton"]);
+            Settings.GClass4_0.string_3 = this.ApplyButton.Text;
+            if (Settings.GClass4_0.String_3.Contains("7"))
+            {
+                Label label = this.ApplyButton;
+                label.Text += " " + Settings.GClass4_0.method_1("ApplyButton7");
+            }
+            else
+            {
+                if (Settings.GClass4_0.String_3.Contains("8"))
+                {
+                    Label label = this.ApplyButton;
+                    label.Text += " " + Settings.GClass4_0.method_1("ApplyButton8");
+                }
+            }
+            if (!CleanupHelper.smethod_0())
+            {
+                this.ApplyButton.Text = Settings.GClass4_0.method_1("MultipleProgramCopies");
+                this.ApplyButton.ForeColor = Settings.GClass4_0.color_1;
+            }
+            LocalizationMain();
+        }
+
+        private async void LocalizationMain()
+        {
+            this.LeftMenu1.Text = Settings.GClass4_0.method_1(this.LeftMenu1.Name);
+            this.LeftMenu2.Text = Settings.GClass4_0.method_1(this.LeftMenu2.Name);
+            this.LeftMenu3.Text = Settings.GClass4_0.method_1(this.LeftMenu3.Name);
+            this.LeftMenu4.Text = Settings.GClass4_0.method_1(this.LeftMenu4.Name);
+            this.LeftMenu5.Text = Settings.GClass4_0.method_1(this.LeftMenu5.Name);
+            this.LeftMenu6.Text = Settings.GClass4_0.method_1(this.LeftMenu6.Name);
+            this.LeftMenu7.Text = Settings.GClass4_0.method_1(this.LeftMenu7.Name);
+            this.LeftMenu8.Text = Settings.GClass4_0.method_1(this.LeftMenu8.Name);
+            this.LeftMenu9.Text = Settings.GClass4_0.method_1(this.LeftMenu9.Name);
+            this.LeftMenu10.Text = Settings.GClass4_0.method_1(this.LeftMenu10.Name);
+            this.LeftMenu11.Text = Settings.GClass4_0.method_1(this.LeftMenu11.Name);
+            this.TipDefault.Text = Settings.GClass4_0.method_1(this.TipDefault.Name);
+            this.Apply.Text = Settings.GClass4_0.method_1(this.Apply.Name);
+            this.RemAllButton.Text = Settings.GClass4_0.method_1(this.RemAllButton.Name);
+            this.ResAllButton.Text = Settings.GClass4_0.method_1(this.ResAllButton.Name);
+            this.ButtonBack.Text = Settings.GClass4_0.method_1(this.ButtonBack.Name);
+            string text = Settings.GClass4_0.method_1("checkAll");
+            this.checkAll1.Text = text;
+            this.checkAll2.Text = text;
+            this.checkAll3.Text = text;
+            this.checkAll4.Text = text;
+            this.checkAll5.Text = Settings.GClass4_0.method_1("uncheckAll");
+            foreach (Panel panel in new Panel[]
+            {
+                this.MainPanel1,
+                this.MainPanel2,
+                this.MainPanel3,
+                this.MainPanel4,
+                this.MainPanel6
+            })
+            {
+                using (IEnumerator<CheckBox> enumerator2 = panel.Controls.OfType<CheckBox>().GetEnumerator())
+                {
+                    while (enumerator2.MoveNext())
+                    {
+                        CheckBox checkBox2 = enumerator2.Current;
+                        if (checkBox2.Name.Contains("Shift"))
+                        {
+                            if (checkBox2.Name.Contains("Shift"))
+                            {
+                                checkBox2.Text = Settings.GClass4_0.method_1("ShiftCheck");
+                            }
+                        }
+                        else
+                        {
+                            checkBox2.Text = Settings.GClass4_0.method_1(checkBox2.Name);
+                        }
+                    }
+                }
+            }
+            LocalizationButtonsPanels();
+        }
+
+        private async void LocalizationButtonsPanels()
+        {
+            foreach (LinkLabel linkLabel in new LinkLabel[]
+            {
+                this.linkmenu1,
+                this.linkmenu2,
+                this.linkmenu3,
+                this.linkmenu4,
+                this.linkmenu5,
+                this.linkmenu6,
+                this.linkmenu7
+            })
+            {
+                linkLabel.Text = Settings.GClass4_0.method_1("linkmenu1");
+            }
+            foreach (Panel panel in new Panel[]
+            {
+                this.panelmenu1,
+                this.panelmenu2,
+                this.panelmenu3,
+                this.panelmenu4,
+                this.panelmenu5,
+                this.panelmenu6,
+                this.panelmenu7
+            })
+            {
+                using (IEnumerator<CheckBox> enumerator2 = panel.Controls.OfType<CheckBox>().GetEnumerator())
+                {
+                    while (enumerator2.MoveNext())
+                    {
+                        CheckBox checkBox2 = enumerator2.Current;
+                        checkBox2.Text = Settings.GClass4_0.method_1(checkBox2.Name);
+                    }
+                }
+            }
+            this.InterfaceFolder.Location = new Point(this.Interface4.Width + this.Interface4.Location.X, this.Interface4.Location.Y);
+            this.AntiZapret.Location = new Point(this.System10.Width + this.System10.Location.X, this.AntiZapret.Location.Y);
+            this.Shift1.Location = new Point(this.ContextMenu1.Width + this.ContextMenu1.Location.X, this.Shift1.Location.Y);
+            this.Shift2.Location = new Point(this.ContextMenu5.Width + this.ContextMenu5.Location.X, this.Shift2.Location.Y);
+            this.Shift3.Location = new Point(this.ContextMenu6.Width + this.ContextMenu6.Location.X, this.Shift3.Location.Y);
+            this.Shift4.Location = new Point(this.ContextMenu7.Width + this.ContextMenu7.Location.X, this.Shift4.Location.Y);
+            this.Shift5.Location = new Point(this.ContextMenu8.Width + this.ContextMenu8.Location.X, this.Shift5.Location.Y);
+            this.Shift6.Location = new Point(this.ContextMenu9.Width + this.ContextMenu9.Location.X, this.Shift6.Location.Y);
+            this.Shift7.Location = new Point(this.ContextMenu10.Width + this.ContextMenu10.Location.X, this.Shift7.Location.Y);
+            this.Shift8.Location = new Point(this.ContextMenu11.Width + this.ContextMenu11.Location.X, this.Shift8.Location.Y);
+            this.linkmenu1.Location = new Point(this.ContextMenu2.Width + this.ContextMenu2.Location.X - 5, this.ContextMenu2.Location.Y + 1);
+            this.linkmenu2.Location = new Point(this.ContextMenu4.Width + this.ContextMenu4.Location.X - 5, this.ContextMenu4.Location.Y + 1);
+            this.linkmenu3.Location = new Point(this.ContextMenu15.Width + this.ContextMenu15.Location.X - 5, this.ContextMenu15.Location.Y + 1);
+            this.linkmenu4.Location = new Point(this.ContextMenu16.Width + this.ContextMenu16.Location.X - 5, this.ContextMenu16.Location.Y + 1);
+            this.linkmenu5.Location = new Point(this.ContextMenu17.Width + this.ContextMenu17.Location.X - 5, this.ContextMenu17.Location.Y + 1);
+            this.linkmenu6.Location = new Point(this.Interface5.Width + this.Interface5.Location.X - 5, this.Interface5.Location.Y + 1);
+            this.linkmenu7.Location = new Point(this.Interface12.Width + this.Interface12.Location.X - 5, this.Interface12.Location.Y + 1);
+            this.panelmenu1.Location = new Point(this.linkmenu1.Location.X + this.linkmenu1.Width / 2 - this.panelmenu1.Width / 2, this.panelmenu1.Location.Y);
+            this.panelmenu2.Location = new Point(this.linkmenu2.Location.X + this.linkmenu2.Width / 2 - this.panelmenu2.Width / 2, this.panelmenu2.Location.Y);
+            this.panelmenu3.Location = new Point(this.linkmenu3.Location.X + this.linkmenu3.Width / 2 - this.panelmenu3.Width / 2, this.panelmenu3.Location.Y);
+            this.panelmenu4.Location = new Point(this.linkmenu4.Location.X + this.linkmenu4.Width / 2 - this.panelmenu4.Width / 2, this.panelmenu4.Location.Y);
+            this.panelmenu5.Location = new Point(this.linkmenu5.Location.X + this.linkmenu5.Width / 2 - this.panelmenu5.Width / 2, this.panelmenu5.Location.Y);
+            this.panelmenu6.Location = new Point(this.linkmenu6.Location.X + this.linkmenu6.Width / 2 - this.panelmenu6.Width / 2, this.panelmenu6.Location.Y);
+            this.panelmenu7.Location = new Point(this.linkmenu7.Location.X + this.linkmenu7.Width / 2 - this.panelmenu7.Width / 2, this.panelmenu7.Location.Y);
+            this.servLabels.ForEach(delegate(Label x)
+            {
+                x.Text = Settings.GClass4_0.method_1(x.Name);
+            });
+            this.ServStepsLabel.Location = new Point((this.MainPanel1.Width - this.ServStepsLabel.Width) / 2, this.ServStepsLabel.Location.Y);
+            this.ServPanelChoice.Controls.OfType<Button>().Where(delegate(Button x)
+            {
+                return !x.Name.EndsWith("Menu");
+            }).ToList<Button>().ForEach(delegate(Button x)
+            {
+                x.Text = Settings.GClass4_0.method_1(x.Name);
+            });
+            this._os.Text = Settings.GClass4_0.method_1("SysInfo1");
+            this._os.Location = new Point(this._os1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._os.Width, this._os1.Location.Y);
+            this._mother.Text = Settings.GClass4_0.method_1("SysInfo2");
+            this._mother.Location = new Point(this._mother1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._mother.Width, this._mother1.Location.Y);
+            this._cpu.Text = Settings.GClass4_0.method_1("SysInfo3");
+            this._cpu.Location = new Point(this._cpu1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._cpu.Width, this._cpu1.Location.Y);
+            this._gpu.Text = Settings.GClass4_0.method_1("SysInfo4");
+            this._gpu.Location = new Point(this._gpu1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._gpu.Width, this._gpu1.Location.Y);
+            this._monitor.Text = Settings.GClass4_0.method_1("SysInfo5");
+            this._monitor.Location = new Point(this._monitor1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._monitor.Width, this._monitor1.Location.Y);
+            this._ram.Text = Settings.GClass4_0.method_1("SysInfo6");
+            this._ram.Location = new Point(this._ram1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._ram.Width, this._ram1.Location.Y);
+            this._drive.Text = Settings.GClass4_0.method_1("SysInfo7");
+            this._drive.Location = new Point(this._drive1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._drive.Width, this._drive1.Location.Y);
+            this._usb.Text = Settings.GClass4_0.method_1("SysInfo8");
+            this._usb.Location = new Point(this._usb1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._usb.Width, this._usb1.Location.Y);
+            this._pctime.Text = Settings.GClass4_0.method_1("SysInfo9");
+            this._pctime.Location = new Point(this._pctime1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._pctime.Width, this._pctime1.Location.Y);
+            this._ip.Text = Settings.GClass4_0.method_1("SysInfo10");
+            this._ip.Location = new Point(this._ip1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._ip.Width, this._ip1.Location.Y);
+            this._speed.Text = Settings.GClass4_0.method_1("SysInfo11");
+            this._speed.Location = new Point(this._speed1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._speed.Width, this._speed1.Location.Y);
+            this.PersonalPanelPlateLabel.Text = Settings.GClass4_0.method_1("PersonalRecomendations");
+            this.PersonalPanelPlateLabel.Location = new Point((this.PersonalPanelPlate.Width - this.PersonalPanelPlateLabel.Width) / 2, this.PersonalPanelPlateLabel.Location.Y);
+            this.PersonalPanelHeaderLabel.Text = Settings.GClass4_0.method_1("PersonalRecomendations");
+            using (IEnumerator<Button> enumerator3 = this.MainPanel7.Controls.OfType<Button>().GetEnumerator())
+            {
+                while (enumerator3.MoveNext())
+                {
+                    Button button2 = enumerator3.Current;
+                    using (IEnumerator<Label> enumerator4 = this.MainPanel7.Controls.OfType<Label>().GetEnumerator())
+                    {
+                        while (enumerator4.MoveNext())
+                        {
+                            Label label2 = enumerator4.Current;
+                            label2.ForeColor = Color.FromArgb(131, 184, 228);
+                            label2.Text = Settings.GClass4_0.method_1(label2.Name);
+                            label2.TextAlign = ContentAlignment.TopCenter;
+                            label2.AutoSize = false;
+                            label2.Size = new Size(this.WindowsStore_.Width + 6, 40);
+                            if (label2.Name.Replace("_text", "") == button2.Name)
+                            {
+                                label2.Location = new Point(button2.Location.X, button2.Location.Y + button2.Height + 3);
+                            }
+                        }
+                    }
+                }
+            }
+            if (Settings.GClass4_0.String_3.Contains("7"))
+            {
+                this.StartupYellowTip.ForeColor = this.Blue;
+            }
+            this.StartupYellowTip.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupYellowTip.Name) : Settings.GClass4_0.method_1("StartupYellowTip7"));
+            this.StartupBlueWorking.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupBlueWorking.Name) : "");
+            this.StartupGrayTip.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupGrayTip.Name) : "");
+            this.StartupBlueNotWorking.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupBlueNotWorking.Name) : "");
+            this.StartupBottomTip.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupBottomTip.Name) : Settings.GClass4_0.method_1("StartupBottomTip7"));
+            this.StartupYellowTip.Location = new Point((this.MainPanel1.Width - (this.StartupYellowTip.Width + this.StartupBlueWorking.Width)) / 2, this.StartupYellowTip.Location.Y);
+            this.StartupBlueWorking.Location = new Point(this.StartupYellowTip.Location.X + this.StartupYellowTip.Width - 4, this.StartupBlueWorking.Location.Y);
+            this.StartupGrayTip.Location = new Point((this.MainPanel1.Width - (this.StartupGrayTip.Width + this.StartupBlueNotWorking.Width)) / 2, this.StartupGrayTip.Location.Y);
+            this.StartupBlueNotWorking.Location = new Point(this.StartupGrayTip.Location.X + this.StartupGrayTip.Width - 4, this.StartupBlueNotWorking.Location.Y);
+            this.StartupBottomTip.Location = new Point((this.MainPanel1.Width - this.StartupBottomTip.Width) / 2, this.StartupBottomTip.Location.Y);
+            this.checker1.Text = Settings.GClass4_0.method_1("OptDuring");
+            this.compress1.Text = Settings.GClass4_0.method_1("OptStartCompress");
+            this.compress2.Text = this.compress1.Text;
+            this.compress3.Text = this.compress1.Text;
+            this.compress4.Text = Settings.GClass4_0.method_1("OptStartClear");
+            this.compress5.Text = this.compress4.Text;
+            this.buttonYes.Text = Settings.GClass4_0.method_1("OptReplace");
+            this.buttonNo.Text = Settings.GClass4_0.method_1("OptBack");
+            this.dupetittle.Text = Settings.GClass4_0.method_1("OptSearching");
+            this.tip1.Text = Settings.GClass4_0.method_1("OptTip1") + "\n\n";
+            this.tip2.Text = Settings.GClass4_0.method_1("OptTip2") + "\n" + Settings.GClass4_0.method_1("OptDuring") + "\n" + Settings.GClass4_0.method_1("OptCanCompress");
+            this.tip3.Text = Settings.GClass4_0.method_1("OptTip3") + "\n" + Settings.GClass4_0.method_1("OptDuring");
+            this.tip4.Text = Settings.GClass4_0.method_1("OptTip4") + "\n\n";
+            this.tip5.Text = Settings.GClass4_0.method_1("OptTip5") + "\n\n";
+            this.tip6.Text = Settings.GClass4_0.method_1("OptTip6");
+            this.ChooseCompression.Text = Settings.GClass4_0.method_1("ChooseCompression");
+            this.OptRadioButton1.Text = Settings.GClass4_0.method_1(this.OptRadioButton1.Name);
+            this.OptRadioButton2.Text = Settings.GClass4_0.method_1(this.OptRadioButton2.Name);
+            this.OptRadioButton3.Text = Settings.GClass4_0.method_1(this.OptRadioButton3.Name);
+            this.OptRadioButton4.Text = Settings.GClass4_0.method_1(this.OptRadioButton4.Name);
+            this.OptDragText.Text = Settings.GClass4_0.method_1(this.OptDragText.Name);
+            this.tooltip.SetToolTip(this.restore1, Settings.GClass4_0.method_1("OptRestore1"));
+            this.tooltip.SetToolTip(this.restore2, Settings.GClass4_0.method_1("OptRestore2"));
+            this.tooltip.SetToolTip(this.restore3, Settings.GClass4_0.method_1("OptRestore3"));
+            this.Counter1.Location = new Point((this.progressBar1.Width - this.Counter1.Width) / 2 + this.progressBar1.Location.X, this.Counter1.Location.Y);
+            this.Counter3.Location = new Point((this.progressBar3.Width - this.Counter3.Width) / 2 + this.progressBar3.Location.X, this.Counter3.Location.Y);
+            if (!Settings.GClass4_0.Boolean_1)
+            {
+                this.OptRadioButton1.Text = Settings.GClass4_0.method_1("OptLaptop");
+            }
+            if (Settings.GClass4_0.String_3.Contains("8") || Settings.GClass4_0.String_3.Contains("10"))
+            {
+                this.checker3.Text = Settings.GClass4_0.method_1("OptDuring");
+                this.checker4.Text = this.checker3.Text;
+                this.checker5.Text = this.checker3.Text;
+            }
+            if (Settings.GClass4_0.String_3.Contains("7") || Settings.GClass4_0.String_3.Contains("8"))
+            {
+                if (Settings.GClass4_0.String_3.Contains("7"))
+                {
+                    this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
+                    this.checker2.Text = Settings.GClass4_0.method_1("OptUnavailable") + " " + Settings.GClass4_0.method_1("OptOn") + " " +Settings.GClass4_0.String_3;
+                    this.checker2.AutoSize = false;
+                    this.checker2.Width = this.tip2.Width;
+                    this.compress2.Text = Settings.GClass4_0.method_1("OptUnavailable");
+                    this.compress2.Enabled = false;
+                    this.compress2.BackColor = Color.Gainsboro;
+                    this.restore2.Enabled = false;
+                    this.restore2.BackColor = Color.Gainsboro;
+                    this.checker4.ForeColor = Color.FromArgb(227, 206, 129);
+                    this.checker4.Text = Settings.GClass4_0.method_1("OptUnavailable") + " " + Settings.GClass4_0.method_1("OptOn") + " " +Settings.GClass4_0.String_3;
+                    this.checker4.AutoSize = false;
+                    this.checker4.Width = this.tip4.Width;
+                    this.compress4.Text = Settings.GClass4_0.method_1("OptUnavailable");
+                    this.compress4.Enabled = false;
+                    this.compress4.BackColor = Color.Gainsboro;
+                }
+                else
+                {
+                    if (Settings.GClass4_0.String_3.Contains("8"))
+                    {
+                        this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
+                        this.checker2.Text = Settings.GClass4_0.method_1("OptUnavailable") + " " + Settings.GClass4_0.method_1("OptOn") + " " +Settings.GClass4_0.String_3;
+                        this.checker2.AutoSize = false;
+                        this.checker2.Width = this.tip2.Width;
+                        this.compress2.Text = Settings.GClass4_0.method_1("OptUnavailable");
+                        this.compress2.Enabled = false;
+                        this.compress2.BackColor = Color.Gainsboro;
+                        this.restore2.Enabled = false;
+                        this.restore2.BackColor = Color.Gainsboro;
+                    }
+                }
+            }
+            else
+            {
+                try
+                {
+                    ProcessStartInfo processStartInfo = new ProcessStartInfo();
+                    processStartInfo.FileName = "cmd";
+                    processStartInfo.Arguments = "/c chcp 65001 & cls & compact /compactos:query";
+                    processStartInfo.UseShellExecute = false;
+                    processStartInfo.RedirectStandardOutput = true;
+                    processStartInfo.CreateNoWindow = true;
+                    Process process = Process.Start(processStartInfo);
+                    string @string = process.StandardOutput.ReadToEnd();
+                    bool flag = @string.Contains("is in");
+                    if (flag)
+                    {
+                        this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
+                        this.checker2.Text = Settings.GClass4_0.method_1("OptDoesntNeed");
+                    }
+                    else
+                    {
+                        this.checker2.Text = Settings.GClass4_0.method_1("OptCanCompress");
+                    }
+                }
+                catch
+                {
+                }
+            }
+            this.DropFileHereVT.Text = Settings.GClass4_0.method_1(this.DropFileHereVT.Name);
+            this.PleaseWaitVT.Text = Settings.GClass4_0.method_1(this.PleaseWaitVT.Name);
+        }
+    }
+}

@@ -1,0 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Management;
+using System.Management.Automation;
+using System.Management.Automation.Runspaces;
+using System.Net;
+using System.Net.Http;
+using System.ServiceProcess;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace Win_10_Tweaker
+{
+	public partial class Form1 : BaseForm
+	{
+		private async void Apply_Click(object sender, EventArgs e)
+		{
+            // Hidden while the async restore runs so the handler cannot be re-entered, and shown
+            // again at the end.
+            Apply.Visible = false;
+            StartBackgroundSync();
+            string text = "";
+            // Clears any leftover export and waits until the deletion is visible, so AppendAllText
+            // below starts from an empty file.
+            if(System.IO.File.Exists(Path.Combine(SystemPaths.string_1, "ServBackup.reg")))
+            {
+                System.IO.File.Delete(Path.Combine(SystemPaths.string_1, "ServBackup.reg"));
+            }
+            while (System.IO.File.Exists(Path.Combine(SystemPaths.string_1, "ServBackup.reg")))
+            {
+                await Task.Delay(500);
+            }
+            System.Deps.Infobase.Own();
+            // The multi-string backup must exist. If it is absent, the cast yields null and ToList
+            // throws before anything is restored.
+            List<string> saved = ((string[])Settings.GClass4_0.RegistryKey_0.GetValue("Services Backup")).ToList();
+            text = JoinLines(saved);
+            File.AppendAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
+            int count1 = System.IO.File.ReadAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg")).Length;
+            // Polls until the file holds as many characters as the joined backup text, so regedit
+            // never imports a half-written file.
+            while(text.Length != count1)
+                await Task.Delay(1000);
+            // Imports silently and then deletes the file in the same shell. The & makes del run
+            // whether or not the import succeeded.
+            CommandRunner.smethod_0($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" /q /f", false);
+            // Fixed 3 s pause after launching the import, because the checks below read Start
+            // values that the import may rewrite.
+            await Task.Delay(3000);
+            text = null;
+            using(RegistryKey wau2 = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\wuauserv"))
+            {
+                // A Start value of 4 means the service is disabled. A missing key or value gives
+                // null, which is not "4", so the update settings are restored in that case too.
+                if(wau2?.GetValue("Start")?.ToString() != "4")
+                {
+                    (new List<string>
+                    {
+                        Path.Combine(Settings.GClass4_0.string_12, "MusNotifyIcon.exe"),
+                        Path.Combine(Settings.GClass4_0.string_12, "MusNotification.exe")
+                    }).ForEach(x =>
+                    {
+                        // The existence check is needed because this DeleteSubKeyTree overload
+                        // throws when the key is missing.
+                        if (Registry.LocalMachine.OpenSubKey(x) != null)
+                            Registry.LocalMachine.DeleteSubKeyTree(x);
+                    });
+
+                    // Start 3 sets Windows Update to manual (demand) start.
+                    Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_2}\wuauserv").SetValue("Start", 3);
+                    AntiSpy_services.GClass8_0.method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"), false);
+                    // Passing false makes the delete a no-op when the key is absent.
+                    Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate", false);
+                    Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\DeliveryOptimization\Config", false);
+                    Registry.LocalMachine.DeleteSubKeyTree($@"{Confidencial.ConfidentialityTweaks.string_0}\DeliveryOptimization", false);
+                    RegistryPolicy.smethod_2(
+                        @"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate",
+                        null,
+                        RegistryValueKind.DWord);
+
+                    CommandRunner.smethod_0(
+                        $"powershell.exe /command schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan Static Task' /enable; schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan' /enable", false);
+
+                    CommandRunner.smethod_0(
+                        $"cmd.exe /c schtasks /change /tn \"\\Microsoft\\Windows\\WaaSMedic\\PerformRemediation\" /enable", false);
+
+                    AntiSpy_services.GClass8_0.method_14($@"schtasks /change /tn ""\Microsoft\Windows\WindowsUpdate\Scheduled Start"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdatesAsUser"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\SmartRetry"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndContinueUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndScanForUpdates"" /enable");
+                    AntiSpy_services.GClass8_0.method_14($@"netsh advfirewall firewall delete rule name=""Win 10 Tweaker – No Windows Updates""");
+                    text = Path.Combine(SystemPaths.string_6,
+                        @"SoftwareDistribution\Download");
+                    if (File.Exists(text)) File.Delete(text);
+                    CommandRunner.smethod_0(@"cmd.exe /c ren C:\Windows\system32\upfc.bak upfc.exe", false);
+                }
+            }
+
+            using(RegistryKey xxx = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\XblGameSave", true))
+            {
+                if(xxx?.GetValue("Start")?.ToString() != "4")
+                {
+                        AntiSpy_services.GClass8_0.method_14(
+                            @"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /enable");
+                }
+            }
+			using(RegistryKey x = Registry.CurrentUser.OpenSubKey($@"{Settings.GClass4_0.String_0}\GameDVR", true))
+            {
+                // The value is removed only when it is "0". Any other setting is kept.
+                if(x?.GetValue("AppCaptureEnabled")?.ToString() == "0")
+                {
+                    x.DeleteValue("AppCaptureEnabled");
+                }
+            }
+
+            new List<string>
+            {
+                @"SystemFileAssociations\image\shell\print",
+                @"batfile\shell\print",
+                @"cmdfile\shell\print",
+                @"docxfile\shell\print",
+                @"fonfile\shell\print",
+                @"htmlfile\shell\print",
+                @"inffile\shell\print",
+                @"inifile\shell\print",
+                @"JSEFile\shell\print",
+                @"pfmfile\shell\print",
+                @"regfile\shell\print",
+                @"rtffile\shell\print",
+                @"ttcfile\shell\print",
+                @"ttffile\shell\print",
+                @"txtfile\shell\print",
+                @"VBEFile\shell\print",
+                @"VBSFile\shell\print",
+                @"WSFFile\shell\print"
+            }.ForEach(
+                x =>
+                {
+                    using (RegistryKey xx = Registry.ClassesRoot.OpenSubKey(x, true))
+                    {
+                        // Removing ProgrammaticAccessOnly makes the Print verb appear in the
+                        // context menu again. The null check is needed because DeleteValue throws
+                        // on a missing value.
+                        if (xx?.GetValue("ProgrammaticAccessOnly") != null)
+                        {
+                            xx.DeleteValue("ProgrammaticAccessOnly");
+                        }
+                    }
+                });
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey(
+				      @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device",
+				      true))
+            {
+                // Only the value 0 is replaced. Any other build version stays untouched.
+                if(x?.GetValue("DevicePasswordLessBuildVersion")?.ToString() == "0")
+                {
+                    x.SetValue("DevicePasswordLessBuildVersion", 2);
+                }
+            }
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WSearch"))
+            {
+                // Start 2 means WSearch starts automatically, and only then are the per-user
+                // search settings reset.
+                if(x?.GetValue("Start")?.ToString() == "2")
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\Explorer\Search", false);
+                }
+            }	
+
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WMPNetworkSvc"))
+            {
+                if(x?.GetValue("Start")?.ToString() != "4")
+                {
+                    RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!DisableAutoUpdate", null,
+                        RegistryValueKind.DWord);
+                    RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance",
+                        null, RegistryValueKind.DWord);
+                }
+            }
+			Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Remote Assistance")
+					.SetValue("fAllowToGetHelp", 1);
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WdiServiceHost"))
+            {
+                if(x?.GetValue("Start")?.ToString() != "4")
+                {
+                    RegistryPolicy.smethod_2(
+                        @"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled",
+                        null, RegistryValueKind.DWord);
+                }
+            }
+			using(RegistryKey x =
+				  Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting",
+					  true))
+            {
+                // The value is deleted only if present, because DeleteValue throws otherwise.
+                if(x?.GetValue("Disabled") != null)
+                {
+                    x.DeleteValue("Disabled");
+                }
+            }
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\Wecsvc"))
+            {
+                if(x?.GetValue("Start")?.ToString() != "4")
+                {
+                    RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", null,
+                        RegistryValueKind.DWord);
+                    RegistryPolicy.smethod_2(
+                        @"HKLM\Software\Policies\Microsoft\Windows\Windows Error Reporting!Disabled",
+                        null, RegistryValueKind.DWord);
+                    RegistryPolicy.smethod_2(
+                        @"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER",
+                        null, RegistryValueKind.DWord);
+                    AntiSpy_services.GClass8_0.method_14(
+                        @"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /enable");
+
+                    (new List<string>()
+                    {
+                        "AppModel",
+                        "Circular Kernel Context Logger",
+                        "DefenderApiLogger",
+                        "DefenderAuditLogger",
+                        "DiagLog",
+                        "Diagtrack-Listener",
+                        "LwtNetLog",
+                        "NtfsLog",
+                        "ReadyBoot",
+                        "SQMLogger",
+                        "UBPM",
+                        "WdiContextLog",
+                        "WFP-IPsec Trace",
+                        "WiFiDriverIHVSession",
+                        "WiFiDriverIHVSessionRepro",
+                        "WiFiSession",
+                        "WinPhoneCritical"
+                    }).ForEach(delegate(string name)
+                    {
+                        using(RegistryKey z = Registry.LocalMachine.OpenSubKey(
+                            $@"SYSTEM\CurrentControlSet\Control\WMI\Autologger\{name}",
+                            true))
+                        {
+                            // Autologger sessions with Start 0 are switched to 1 so they start at
+                            // boot again. Other values are left as they are.
+                            if(z?.GetValue("Start") != null && z.GetValue("Start").ToString() == "0")
+                                z.SetValue("Start", 1);
+                        }
+                    });
+                }
+            }
+
+            using(RegistryKey serv = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}", true))
+            {
+                // Unlike the checks above, there is no null-conditional here: the Services key and
+                // its PerfHost subkey must exist, or this line throws.
+                if(serv.OpenSubKey("PerfHost")
+                    .GetValue("Start")?.ToString() != "4")
+                {
+                    serv.GetSubKeyNames()
+                        .ToList().ForEach(x =>
+                        {
+                            // Only a direct child named "Performance" of each service key is
+                            // touched.
+                            serv.OpenSubKey(x, RegistryKeyPermissionCheck.ReadSubTree).GetSubKeyNames()
+                                .Where(y => y == "Performance").ToList().ForEach(y =>
+                                {
+                                    RegistryKey param_rk = serv.OpenSubKey(x).OpenSubKey(y, true);
+                                    if(param_rk.GetValue("Disable Performance Counters") != null)
+                                    {
+                                        param_rk.DeleteValue("Disable Performance Counters");
+                                    }
+                                });
+                        });
+                }
+            }
+            
+            // Labels are reset before the checks repaint them with the restored state.
+            servLabels.ForEach(SetLabelNeutral);
+            ServChecker();
+            ServCommon();
+            Apply.Visible = true;
+            Popup($"{Settings.GClass4_0.String_6}\n{Settings.GClass4_0.method_1("RestartRequired")}", 8000);
+        }
+
+		private async void Compact_Click(object sender, EventArgs e)
+		{
+			await Compactos5(false);
+		}
+
+		private async void showip_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				await Task.Run(delegate
+				{
+					// The whole body, including the download, runs on the UI thread through
+					// Invoke. A download exception comes back through Invoke and Task.Run to the
+					// catch below.
+					Invoke(new Action(delegate
+					{
+						_ip1.Visible = false;
+						_ip1.Text = new WebClient().DownloadString("https://myexternalip.com/raw");
+						_ip1.Click += delegate
+						{
+							try
+							{
+								Process.Start(new ProcessStartInfo
+									{ FileName = $"https://myip.ms/info/whois/{_ip1.Text}" });
+							}
+							catch
+							{
+								WMessageBox.smethod_0(Settings.GClass4_0.method_1("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
+							}
+						};
+						// A null Tag is the only case that triggers the extra call.
+						if(Tag == null) AntiSpy_services.GClass8_0.method_5();
+					}));
+				});
+			}
+			catch
+			{
+				_ip1.Text = Settings.GClass4_0.method_1("SysInfoConnectionError");
+			}
+
+			showip.Visible = false;
+			_ip1.Visible = true;
+			// The copy icon is placed only when a real address is shown, to the right of the
+			// label.
+			if(_ip1.Text != Settings.GClass4_0.method_1("SysInfoConnectionError") && !_ip1.Text.Contains("..."))
+			{
+				SetCopy(copics[6], _ip1.Location.X + _ip1.Width, _ip1.Location.Y);
+			}
+		}
+
+		private async void Form1_Load(object sender, EventArgs e)
+		{
+			// Brings the window above others at startup. Awaiting keeps the UI responsive during
+			// the 1.7 s before TopMost is released.
+			TopMost = true;
+			await Task.Delay(1700);
+            base.TopMost = false;
+        }
+	}
+}

@@ -1,0 +1,561 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
+
+namespace Win_10_Tweaker
+{
+	public partial class Form1 : BaseForm
+	{
+		[DebuggerHidden]
+		private void ProcessWindowMessage(ref Message m)
+		{
+			base.WndProc(ref m);
+		}
+
+		private void ToggleMenuSection(LinkLabel link, Panel pnl)
+		{
+			// Unless the clicked link is already showing the "linkmenu2" text, all other sections
+			// in both panels are collapsed first, so only one section is open at a time.
+			if (link.Text != Settings.GClass4_0.method_1("linkmenu2"))
+			{
+				foreach (Panel panel in this.MainPanel2.Controls.OfType<Panel>())
+				{
+					panel.Visible = false;
+				}
+				foreach (Panel panel2 in this.MainPanel3.Controls.OfType<Panel>())
+				{
+					panel2.Visible = false;
+				}
+				foreach (LinkLabel linkLabel in this.MainPanel2.Controls.OfType<LinkLabel>())
+				{
+					if (linkLabel.Name.Contains("menu"))
+					{
+						linkLabel.Text = Settings.GClass4_0.method_1("linkmenu1");
+					}
+				}
+				foreach (LinkLabel linkLabel2 in this.MainPanel3.Controls.OfType<LinkLabel>())
+				{
+					if (linkLabel2.Name.Contains("menu"))
+					{
+						linkLabel2.Text = Settings.GClass4_0.method_1("linkmenu1");
+					}
+				}
+			}
+			// Clicking the same link again collapses its section and sets its text back to
+			// "linkmenu1".
+			if (!pnl.Visible)
+			{
+				pnl.Visible = true;
+				link.Text = Settings.GClass4_0.method_1("linkmenu2");
+			}
+			else
+			{
+				pnl.Visible = false;
+				link.Text = Settings.GClass4_0.method_1("linkmenu1");
+			}
+		}
+
+		[AsyncStateMachine(typeof(Form1.BackgroundWorkState))]
+		private void StartBackgroundWork()
+		{
+			Form1.BackgroundWorkState @struct = default;
+			@struct.Builder = AsyncVoidMethodBuilder.Create();
+			@struct.Form = this;
+			@struct.State = -1;
+			AsyncVoidMethodBuilder builder = @struct.Builder;
+			builder.Start<Form1.BackgroundWorkState>(ref @struct);
+		}
+
+		internal static void EnableDoubleBuffering(Panel p)
+		{
+			// DoubleBuffered is a protected property on Control, so it can only be set from
+			// outside through reflection.
+			typeof(Panel).InvokeMember("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.SetProperty, null, p, new object[]
+			{
+				true
+			});
+		}
+
+		private void VerifySettingsFile()
+		{
+			// An empty settings file closes the form at once; if the file does not exist,
+			// FileInfo.Length throws instead.
+			if (new FileInfo(Settings.GClass4_0.String_11).Length == 0L)
+			{
+				this.ForceClose();
+			}
+		}
+
+		private bool IsLabelColorBlue(Label x)
+		{
+			return x.ForeColor == this.Blue;
+		}
+
+		private void HandleAutorunsVisibleChanged(object sender, EventArgs e)
+		{
+			if (this.autorunpanel.Visible)
+			{
+				this.Autoruns();
+			}
+		}
+
+		private void RestoreOpacityAndShowPersonal(object sender, EventArgs e)
+		{
+			// Form.Opacity runs from 0.0 to 1.0 and larger values are clamped, so 100.0 means
+			// fully opaque.
+			base.Opacity = 100.0;
+			this.PersonalPanel.Visible = true;
+		}
+
+		private void SetSemiOpacityAndShowPersonal(object sender, EventArgs e)
+		{
+			base.Opacity = 0.97;
+			this.PersonalPanel.Visible = true;
+		}
+
+		internal static string GetCurrentSkin()
+		{
+			// GetValue returns null when "Skin" is missing, and ToString on it then throws; any
+			// value not listed here returns null.
+			if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "DarkSkin")
+			{
+				return "DarkSkin";
+			}
+			if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "SkySkin")
+			{
+				return "SkySkin";
+			}
+			if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "SeaSkin")
+			{
+				return "SeaSkin";
+			}
+			return null;
+		}
+
+		[AsyncStateMachine(typeof(Form1.AsyncTaskState))]
+		private Task RunAsyncTask()
+		{
+			Form1.AsyncTaskState @struct = default;
+			@struct.Builder = AsyncTaskMethodBuilder.Create();
+			@struct.Form = this;
+			@struct.State = -1;
+			@struct.Builder.Start<Form1.AsyncTaskState>(ref @struct);
+			return @struct.Builder.Task;
+		}
+
+		private void SetDefaultOpacity(object sender, EventArgs e)
+		{
+			base.Opacity = 0.97;
+		}
+
+		[AsyncStateMachine(typeof(Form1.BackgroundRefreshState))]
+		private void StartBackgroundRefresh()
+		{
+			Form1.BackgroundRefreshState @struct = default;
+			@struct.Builder = AsyncVoidMethodBuilder.Create();
+			@struct.Form = this;
+			@struct.State = -1;
+			AsyncVoidMethodBuilder builder = @struct.Builder;
+			builder.Start<Form1.BackgroundRefreshState>(ref @struct);
+		}
+
+		private void ResetUiState()
+		{
+			this.Anim();
+			this.CheckBoxesChecker();
+			this.Uncheck();
+		}
+
+		internal static void ShowNoServiceChoiceMessage()
+		{
+			WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServNoChoice2") ?? "", Settings.GClass4_0.method_1("ServNoChoice1") ?? "", WMessageBox.MessageButtons.OK, false, "", null);
+		}
+
+		private bool IsLabelColorNeutral(Label x)
+		{
+			return x.ForeColor == this.Neutral;
+		}
+
+		private bool IsLabelColorBlueChecked(Label x)
+		{
+			return x.ForeColor == this.Blue;
+		}
+
+		private bool IsLabelColorBlueStrict(Label label)
+		{
+			return label.ForeColor == this.Blue;
+		}
+
+		[AsyncStateMachine(typeof(Form1.DisableServicesScript))]
+		internal static Task RunServiceTasksAsync(List<string> servs, int n)
+		{
+			Form1.DisableServicesScript @struct = default;
+			@struct.Builder = AsyncTaskMethodBuilder.Create();
+			@struct.servs = servs;
+			@struct.SessionId = n;
+			@struct.State = -1;
+			@struct.Builder.Start<Form1.DisableServicesScript>(ref @struct);
+			return @struct.Builder.Task;
+		}
+
+		private void RunCleanerTask()
+		{
+			this.CleanerTask();
+		}
+
+		/// <summary>
+		/// The target is read through the Shell.Application COM object: open the folder, then the
+		/// item, and take the target of its link.
+		/// </summary>
+		private static string ResolveShortcutTarget(ref Form1.ShortcutHolder b)
+		{
+			string directoryName = Path.GetDirectoryName(b.obj.FileName);
+			string fileName = Path.GetFileName(b.obj.FileName);
+			if (Form1.ConvertCallSiteCache.aec == null)
+			{
+				// The dynamic conversion call site is created once and cached in a static field
+				// for later calls.
+				Form1.ConvertCallSiteCache.aec = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
+			}
+			return Form1.ConvertCallSiteCache.aec.Target(Form1.ConvertCallSiteCache.aec, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName).Object_0).String_0;
+		}
+
+		[AsyncStateMachine(typeof(Form1.ServicesState))]
+		private void Services()
+		{
+			Form1.ServicesState @struct = default;
+			@struct.Builder = AsyncVoidMethodBuilder.Create();
+			@struct.Form = this;
+			@struct.State = -1;
+			AsyncVoidMethodBuilder builder = @struct.Builder;
+			builder.Start<Form1.ServicesState>(ref @struct);
+		}
+
+		[AsyncStateMachine(typeof(Form1.AnimateDots))]
+		private void StartBackgroundSync()
+		{
+			Form1.AnimateDots @struct = default;
+			@struct.Builder = AsyncVoidMethodBuilder.Create();
+			@struct.Form = this;
+			@struct.State = -1;
+			AsyncVoidMethodBuilder builder = @struct.Builder;
+			builder.Start<Form1.AnimateDots>(ref @struct);
+		}
+
+		private void SetLabelNeutral(Label x)
+		{
+			x.ForeColor = this.Neutral;
+		}
+
+		private void LoadMetroAppButtons()
+		{
+			string text = SystemPaths.string_9 + "\\WindowsApps";
+			// Package folders are lower-cased once here, so the name test below only has to
+			// lower-case the button side; a missing WindowsApps folder yields an empty list, so
+			// every app that is not installed counts as removed.
+			List<string> list = Directory.Exists(text) ? Enumerable.ToList<string>(Enumerable.Select<string, string>(Directory.GetDirectories(text), (string x) => x.ToLower())) : new List<string>();
+			// Installed apps are only queried when the version string contains "10"; otherwise a
+			// single space is used, so no button name matches and every app is treated as not
+			// installed.
+			string text2 = (Settings.GClass4_0.String_3.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").Replace("XboxGameCallableUI", "").ToLower() : " ");
+			using (IEnumerator<Button> enumerator = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					Button current = enumerator.Current;
+					Button button = current;
+					// Buttons whose names contain "_del" are the remove buttons; every other
+					// button in the panel is an app tile that restores its app when clicked.
+					if (button.Name.Contains("_del"))
+					{
+						button.BackColor = Color.FromArgb(67, 77, 107);
+						button.BackgroundImage = UWP_APP.Bitmap_19;
+						button.BackgroundImageLayout = ImageLayout.Stretch;
+						button.FlatStyle = FlatStyle.Flat;
+						// Remove buttons are shown only for apps found in the installed list; the
+						// lookup drops "_del" and compares case-insensitively.
+						if (!text2.Contains(button.Name.Replace("_del", "").ToLower()))
+						{
+							this.Invoke(new Action(delegate()
+							{
+								button.Visible = false;
+							}));
+						}
+						else
+						{
+							this.Invoke(new Action(delegate()
+							{
+								button.Visible = true;
+							}));
+						}
+						using (IEnumerator<Button> enumerator2 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+						{
+							while (enumerator2.MoveNext())
+							{
+								Button button2 = enumerator2.Current;
+								Button app = button2;
+								// Dropping "del" from a name like "X_del" gives "X_", so the
+								// matching tile's name must keep the trailing underscore for the
+								// remove handler to be attached.
+								if (button.Name.Replace("del", "") == app.Name)
+								{
+									button.Click += delegate(object sender, EventArgs e)
+									{
+										// In permanent mode a Yes/No/Cancel prompt picks permanent
+										// or ordinary removal; Cancel returns before the remove
+										// button is hidden or any tooltip changes.
+										if (this.permanent)
+										{
+											DialogResult dialogResult = WMessageBox.smethod_0(Settings.GClass4_0.method_1("RemovePermanently2"), Settings.GClass4_0.method_1("RemovePermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
+											if (dialogResult != DialogResult.Cancel)
+											{
+												this.RemoveMetroApp(app.Name.Replace("_", ""), dialogResult == DialogResult.Yes);
+												app.BackgroundImage = this.GrayScale(app.BackgroundImage, dialogResult == DialogResult.Yes);
+												if (dialogResult == DialogResult.Yes)
+												{
+													GraphicsPath graphicsPath = new GraphicsPath();
+													// The ellipse starts half a width to the left and is
+													// twice the width across, so a 64-pixel tile is
+													// clipped to an arch with its top edge 2 pixels
+													// down.
+													graphicsPath.AddEllipse(-app.Width / 2, 2, app.Width * 2, app.Width * 2);
+													app.Region = new Region(graphicsPath);
+													app.Paint += delegate(object h, PaintEventArgs i)
+													{
+														Font font = new Font(new FontFamily("Times New Roman"), 14f, FontStyle.Bold, GraphicsUnit.Point);
+														i.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+														// Drawn one pixel down and right of the dark text to
+														// give it a grey drop shadow.
+														i.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF((float)(app.Width / 8 + 1), (float)(app.Width - app.Width / 3 + 1)));
+														i.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20, 20, 20)), new PointF((float)(app.Width / 8), (float)(app.Width - app.Width / 3)));
+														i.Graphics.DrawPath(new Pen(Color.Gray, 2f), graphicsPath);
+													};
+													app.Invalidate();
+												}
+											}
+											else
+											{
+												return;
+											}
+										}
+										else
+										{
+											// Always true in this branch, since it is only reached
+											// when permanent is false.
+											if (!this.permanent)
+											{
+												this.RemoveMetroApp(app.Name.Replace("_", ""), false);
+												app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(app.Name) as Bitmap, false);
+											}
+										}
+										(sender as Button).Visible = false;
+										this.tooltip.SetToolTip(app, this.TooltipDeleted(app.Name));
+									};
+								}
+							}
+							// After wiring a remove button, the rest of the loop body, which sets
+							// up app tiles, is skipped.
+							continue;
+						}
+					}
+					button.BackgroundImageLayout = ImageLayout.Stretch;
+					// Underscores are dropped from tile names before matching the installed list,
+					// the same way RemoveMetroApp and RestoreMetroApp get the package name.
+					if (text2.Contains(button.Name.Replace("_", "").ToLower()))
+					{
+						button.BackgroundImage = (UWP_APP.ResourceManager_0.GetObject(button.Name) as Bitmap);
+						this.tooltip.SetToolTip(button, this.TooltipInstalled(button.Name));
+					}
+					else if (!Enumerable.Any<string>(list, (string x) => x.Contains(button.Name.ToLower().Replace("_", ""))))
+					{
+						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(button.Name) as Bitmap, true);
+						GraphicsPath graphicsPath = new GraphicsPath();
+						graphicsPath.AddEllipse(-button.Width / 2, 2, button.Width * 2, button.Width * 2);
+						// Region, paint handler and tooltip changes are sent through Invoke, which
+						// shows this method is expected to run off the UI thread.
+						this.Invoke(new Action(delegate()
+						{
+							button.Region = new Region(graphicsPath);
+							button.Paint += delegate(object sender, PaintEventArgs e)
+							{
+								Font font = new Font(new FontFamily("Times New Roman"), 14f, FontStyle.Bold, GraphicsUnit.Point);
+								e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+								e.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF((float)(button.Width / 8 + 1), (float)(button.Width - button.Width / 3 + 1)));
+								e.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20, 20, 20)), new PointF((float)(button.Width / 8), (float)(button.Width - button.Width / 3)));
+								e.Graphics.DrawPath(new Pen(Color.Gray, 2f), graphicsPath);
+							};
+							button.Invalidate();
+						}));
+						this.Invoke(new Action(delegate()
+						{
+							this.tooltip.SetToolTip(button, this.TooltipDeleted(button.Name));
+						}));
+					}
+					else
+					{
+						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(button.Name) as Bitmap, false);
+						this.Invoke(new Action(delegate()
+						{
+							this.tooltip.SetToolTip(button, this.TooltipDeleted(button.Name));
+						}));
+					}
+					button.Click += delegate(object sender, EventArgs e)
+					{
+						this.RestoreMetroApp((sender as Button).Name.Replace("_", ""));
+						// The installed list is queried again after the restore, so the tile only
+						// returns to colour and its remove button only reappears if the restore
+						// actually took effect.
+						if ((Settings.GClass4_0.String_3.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").ToLower() : " ").Contains((sender as Button).Name.Replace("_", "").ToLower()))
+						{
+							(sender as Button).BackgroundImage = (UWP_APP.ResourceManager_0.GetObject((sender as Button).Name) as Bitmap);
+							this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
+							using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+							{
+								while (enumerator3.MoveNext())
+								{
+									Button button3 = enumerator3.Current;
+									if (button3.Name.Replace("del", "") == (sender as Button).Name)
+									{
+										button3.Visible = true;
+									}
+								}
+							}
+						}
+					};
+				}
+			}
+		}
+
+		internal static int GetWindowsAppsSize()
+		{
+			string path = SystemPaths.string_9 + "\\WindowsApps";
+			int size = 0;
+			Enumerable.ToList<string>(Directory.GetFiles(path, "*", SearchOption.AllDirectories)).ForEach(delegate(string x)
+			{
+				// Sizes are added as int, so if the folder holds more than about 2 GB the sum
+				// overflows and comes back negative or wrapped; Directory.GetFiles also throws if
+				// the folder is missing.
+				size += (int)new FileInfo(x).Length;
+			});
+			return size;
+		}
+
+		private void ApplyGrayBackground(Button x)
+		{
+			x.BackgroundImage = this.GrayScale(x.BackgroundImage, true);
+		}
+
+		private static string ResolveShortcutDestination(ref Form1.FileTarget b)
+		{
+			string directoryName = Path.GetDirectoryName(b.@file);
+			string fileName = Path.GetFileName(b.@file);
+			if (Form1.ConvertCallSiteCacheAlt.ahu == null)
+			{
+				Form1.ConvertCallSiteCacheAlt.ahu = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
+			}
+			return Form1.ConvertCallSiteCacheAlt.ahu.Target(Form1.ConvertCallSiteCacheAlt.ahu, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName).Object_0).String_0;
+		}
+
+		private int CountAllFiles()
+		{
+			int num = this.CountFiles(SystemPaths.string_2);
+			// The folder under string_10 is only counted when Boolean_0 is set, in line with the
+			// folders the compact commands cover.
+			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.GClass4_0.Boolean_0 ? this.CountFiles(SystemPaths.string_10) : 0);
+			int num3 = this.CountFiles(SystemPaths.string_11);
+			int num4 = this.CountFiles(SystemPaths.string_6);
+			return num + num2 + num3 + num4;
+		}
+
+		private void CompressXpress4k()
+		{
+			// The commands are joined with &&, so a failure in one folder stops the later ones; /i
+			// continues past errors inside a folder, /f forces files that are already compressed,
+			// and /q keeps the output short.
+			this.OptCmd("compact /c /i /a /f /q /s /exe:xpress4k \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private void CompressXpress8k()
+		{
+			this.OptCmd("compact /c /i /a /f /q /s /exe:xpress8k \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress8k \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress8k \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress8k \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private void CompressXpress16k()
+		{
+			this.OptCmd("compact /c /i /a /f /q /s /exe:xpress16k \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress16k \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress16k \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress16k \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private void CompressLzx()
+		{
+			this.OptCmd("compact /c /i /a /f /q /s /exe:lzx \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s /exe:lzx \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s /exe:lzx \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s /exe:lzx \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private void CompressDefault()
+		{
+			this.OptCmd("compact /c /i /a /f /q /s \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private int CountCompressibleFiles()
+		{
+			int num = this.CountFiles(SystemPaths.string_2);
+			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.GClass4_0.Boolean_0 ? this.CountFiles(SystemPaths.string_10) : 0);
+			int num3 = this.CountFiles(SystemPaths.string_11);
+			int num4 = this.CountFiles(SystemPaths.string_6);
+			return num + num2 + num3 + num4;
+		}
+
+		private void DecompressExecutables()
+		{
+			// /u with /exe reverses the executable compression; plain /u in DecompressAll undoes
+			// ordinary NTFS compression.
+			this.OptCmd("compact /u /i /a /f /q /s /exe \"%systemroot%\\*.*\" && compact /u /i /a /f /q /s /exe \"%programfiles%\\*.*\" && compact /u /i /a /f /q /s /exe \"%programfiles(x86)%\\*.*\" && compact /u /i /a /f /q /s /exe \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private void DecompressAll()
+		{
+			this.OptCmd("compact /u /i /a /f /q /s \"%systemroot%\\*.*\" && compact /u /i /a /f /q /s \"%programfiles%\\*.*\" && compact /u /i /a /f /q /s \"%programfiles(x86)%\\*.*\" && compact /u /i /a /f /q /s \"%programdata%\\*.*\"", this.progressBar1, this.Counter1);
+		}
+
+		private void SetWinSxSProgressMaximum()
+		{
+			// The progress bar maximum is the WinSxS file count, so it must be set before the
+			// WinSxS compression runs.
+			this.progressBar3.Maximum = this.CountFiles(SystemPaths.string_6 + "\\WinSxS");
+		}
+
+		private void CompressWinSxSLzx()
+		{
+			this.OptCmd("compact /c /i /a /f /q /s /exe:lzx \"%systemroot%\\winsxs\\*.*\"", this.progressBar3, this.Counter3);
+		}
+
+		private void CompressWinSxS()
+		{
+			this.OptCmd("compact /c /i /a /f /q /s \"%systemroot%\\winsxs\\*.*\"", this.progressBar3, this.Counter3);
+		}
+
+		private void InitWinSxSProgressMaximum()
+		{
+			this.progressBar3.Maximum = this.CountFiles(SystemPaths.string_6 + "\\WinSxS");
+		}
+
+		private void DecompressWinSxSLzx()
+		{
+			this.OptCmd("compact /u /i /a /f /q /s /exe:lzx \"%systemroot%\\winsxs\\*.*\"", this.progressBar3, this.Counter3);
+		}
+
+		private void DecompressWinSxS()
+		{
+			this.OptCmd("compact /u /i /a /f /q /s \"%systemroot%\\winsxs\\*.*\"", this.progressBar3, this.Counter3);
+		}
+	}
+}

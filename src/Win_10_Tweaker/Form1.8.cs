@@ -1,0 +1,784 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Diagnostics.Eventing.Reader;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using AntiSpy_services;
+using Microsoft.VisualBasic.Devices;
+using Microsoft.Win32;
+using Settings;
+using System.Net;
+
+namespace Win_10_Tweaker
+{
+	public partial class Form1 : BaseForm
+	{
+		/// <summary>
+		/// Fills the system-info labels and stacks them vertically. Most label writes go through
+		/// Invoke, so this is expected to run off the UI thread; each row's Y is taken from the row
+		/// above it, so the steps must keep their order.
+		/// </summary>
+		private void UpdateSystemInfo()
+		{
+			// Row pitch taken from the designer layout: the gap between the OS row and the board
+			// row. Every later row is placed using this value.
+			int vi = this._mother.Location.Y - this._os.Location.Y;
+			bool bLaptop = !Globals.IsDesktop;
+			if (bLaptop)
+			{
+				this.pctype.Text = Globals.GetText("SysInfoLaptop");
+			}
+			else
+			{
+				base.Invoke(new Action(delegate()
+				{
+					this.pctype.Text = Globals.GetText("SysInfoPC");
+				}));
+			}
+			base.Invoke(new Action(delegate()
+			{
+				this._os1.Text = string.Concat(new string[]
+				{
+					Globals.OsName,
+					" ",
+					Globals.Is64BitOs ? "x64" : "x86",
+					" ",
+					Globals.OsBuild
+				});
+				this.tooltip.SetToolTip(this._os1, Globals.GetText("SysInfoOS") + " " + SystemTools.GetOsDescription());
+			}));
+			PictureBox pictureBox = this.copics[0];
+			int x = this._os1.Location.X + this._os1.Width;
+			Point location = this._os1.Location;
+			this.SetCopy(pictureBox, x, location.Y);
+			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM  Win32_BaseBoard");
+			foreach (ManagementBaseObject managementBaseObject in managementObjectSearcher.Get())
+			{
+				ManagementObject objManagemnet = (ManagementObject)managementBaseObject;
+				base.Invoke(new Action(delegate()
+				{
+					string str = objManagemnet.GetPropertyValue("Manufacturer").ToString() + " " + objManagemnet.GetPropertyValue("Product").ToString();
+					string text;
+					if (str.Length <= 50)
+					{
+						text = str;
+					}
+					else
+					{
+						// Keeps the label at 50 characters: 47 kept plus "..." is 50. The full
+						// string goes in the tooltip.
+						text = str.Remove(47) + "...";
+					}
+					this._mother1.Text = text;
+					// The tooltip test uses >= while truncation uses <=, so a string of exactly 50
+					// characters is shown whole and also gets a tooltip.
+					bool flag5 = str.Length >= 50;
+					if (flag5)
+					{
+						this.tooltip.SetToolTip(this._mother1, str);
+					}
+				}));
+				bool flag2 = !Globals.IsDesktop;
+				if (flag2)
+				{
+					// For laptops the board product is appended to the type label. The monitor
+					// line later copies this text.
+					this.pctype.Text = this.pctype.Text + " " + objManagemnet.GetPropertyValue("Product").ToString();
+				}
+			}
+			PictureBox pictureBox2 = this.copics[1];
+			int x2 = this._mother1.Location.X + this._mother1.Width;
+			Point location2 = this._mother1.Location;
+			this.SetCopy(pictureBox2, x2, location2.Y);
+			base.Invoke(new Action(delegate()
+			{
+				this._cpu1.Text = Regex.Replace(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\\\DESCRIPTION\\\\System\\\\CentralProcessor\\\\0").GetValue("ProcessorNameString").ToString(), "\\s+", " ");
+			}));
+			// Only AMD names get the clock speed added, read from "~MHz" in MHz. For example, 3600
+			// becomes "3.6GHz".
+			bool flag4 = this._cpu1.Text.Contains("AMD");
+			if (flag4)
+			{
+				base.Invoke(new Action(delegate()
+				{
+					Label cpu = this._cpu1;
+					cpu.Text = cpu.Text + " " + (Convert.ToDouble(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0").GetValue("~MHz").ToString()) / 1000.0).ToString("#.##").Replace(",", ".") + "GHz";
+				}));
+			}
+			PictureBox pictureBox3 = this.copics[2];
+			int x3 = this._cpu1.Location.X + this._cpu1.Width;
+			Point location3 = this._cpu1.Location;
+			this.SetCopy(pictureBox3, x3, location3.Y);
+			base.Invoke(new Action(delegate()
+			{
+				this._gpu1.Text = "";
+			}));
+			string ram = "";
+			ManagementObjectSearcher managementObjectSearcher2 = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_VideoController");
+			using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator = managementObjectSearcher2.Get().GetEnumerator())
+			{
+				while (managementObjectEnumerator.MoveNext())
+				{
+					ManagementObject obj = (ManagementObject)managementObjectEnumerator.Current;
+					string videoname = obj.GetPropertyValue("Name").ToString();
+					using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Control\\Class\\{4d36e968-e325-11ce-bfc1-08002be10318}"))
+					{
+						try
+						{
+							foreach (string text in registryKey.GetSubKeyNames())
+							{
+								// Only adapter instance subkeys whose names contain "000" are
+								// read. Other subkeys under the class key are skipped.
+								bool flag9 = text.Contains("000");
+								if (flag9)
+								{
+									RegistryKey registryKey2 = registryKey.OpenSubKey(text);
+									// If the driver does not report qwMemorySize, WMI AdapterRAM
+									// is used instead. Because the loop keeps going, the last
+									// matching subkey wins.
+									bool flag10 = registryKey2.GetValue("HardwareInformation.qwMemorySize") == null;
+									if (flag10)
+									{
+										object propertyValue = obj.GetPropertyValue("AdapterRAM");
+										bool flag11 = propertyValue == null || Convert.ToDouble(propertyValue) == 0.0;
+										if (flag11)
+										{
+											ram = "0 GB";
+										}
+										else
+										{
+											// Bytes to GiB. For example, 4294967296 / 1073741824
+											// gives "4 GB".
+											double num = Convert.ToDouble(propertyValue) / 1073741824.0;
+											ram = (num.ToString("#.#") + " GB").Replace(",", ".");
+										}
+									}
+									else
+									{
+										// A registry size is used only when DriverDesc equals this
+										// controller's WMI name. This keeps multi-GPU systems from
+										// mixing up sizes.
+										bool flag12 = registryKey2.GetValue("DriverDesc") as string == videoname;
+										if (!flag12)
+										{
+											continue;
+										}
+										double num = Convert.ToDouble(registryKey2.GetValue("HardwareInformation.qwMemorySize")) / 1073741824.0;
+										ram = (num.ToString("#.#") + " GB").Replace(",", ".");
+									}
+								}
+							}
+						}
+						catch
+						{
+						}
+					}
+					// The "#.#" format prints values under 1 with no leading zero, so 0.5 becomes
+					// ".5". Adding the zero gives "0.5 GB".
+					if (ram.StartsWith("."))
+					{
+						ram = ram.Replace(".", "0.");
+					}
+					base.Invoke(new Action(delegate()
+					{
+						Label gpu = this._gpu1;
+						gpu.Text = gpu.Text + Regex.Replace(videoname, "\\s+", " ") + ", " + ram + "\n";
+					}));
+				}
+			}
+			PictureBox pictureBox4 = this.copics[3];
+			int x4 = this._gpu1.Location.X + this._gpu1.Width;
+			Point location4 = this._gpu1.Location;
+			this.SetCopy(pictureBox4, x4, location4.Y);
+			string freq = "";
+			base.Invoke(new Action(delegate()
+			{
+				this._monitor1.Text = "";
+			}));
+			Rectangle bounds = Screen.PrimaryScreen.Bounds;
+			try
+			{
+				// If there are several controllers, the last one's refresh rate wins. If the
+				// property is null, ToString throws and Win32_DisplayConfiguration is queried
+				// instead.
+				foreach (ManagementObject controller in new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM  Win32_VideoController").Get())
+				{
+					freq = controller.GetPropertyValue("CurrentRefreshRate").ToString();
+				}
+			}
+			catch
+			{
+				foreach (ManagementObject configuration in new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM  Win32_DisplayConfiguration").Get())
+				{
+					freq = configuration.GetPropertyValue("DisplayFrequency").ToString();
+				}
+			}
+			try
+			{
+				foreach (ManagementBaseObject monitorObject in new ManagementObjectSearcher("root\\WMI", "SELECT * FROM WmiMonitorID").Get())
+				{
+					// UserFriendlyName is an array of UTF-16 code units, each one turned into a
+					// character. Padding zeros are kept as they are.
+					foreach (ushort code in (ushort[])((ManagementObject)monitorObject)["UserFriendlyName"])
+					{
+						this._monitor1.Text += ((char)code).ToString();
+					}
+				}
+				this._monitor1.Text += string.Format(" @{0} ({1} x {2})\n", freq, bounds.Width, bounds.Height);
+			}
+			catch
+			{
+				string monitorName = Globals.GetText("SysInfoMonitor");
+				base.Invoke(new Action(delegate()
+				{
+					this._monitor1.Text = string.Format("{0} @{1} ({2} x {3})\n", new object[]
+					{
+						monitorName,
+						freq,
+						bounds.Width,
+						bounds.Height
+					});
+				}));
+			}
+			bool flag13 = this.pctype.Text != Globals.GetText("SysInfoPC");
+			if (flag13)
+			{
+				// Every result that is not the plain desktop text gets prefixed to the monitor
+				// line, with the laptop word stripped off. For a laptop, that leaves the board
+				// product name added earlier.
+				this._monitor1.Text = this.pctype.Text.Replace(Globals.GetText("SysInfoLaptop") + " ", "") + this._monitor1.Text;
+			}
+			base.Invoke(new Action(delegate()
+			{
+				this._monitor1.Visible = true;
+			}));
+			this._monitor.Location = new Point(this._monitor.Location.X, this._gpu1.Location.Y + this._gpu1.Height + vi - this._os.Height);
+			this._monitor1.Location = new Point(this._monitor1.Location.X, this._gpu1.Location.Y + this._gpu1.Height + vi - this._os.Height);
+			PictureBox pictureBox5 = this.copics[4];
+			int x5 = this._monitor1.Location.X + this._monitor1.Width;
+			Point location5 = this._monitor1.Location;
+			this.SetCopy(pictureBox5, x5, location5.Y);
+			this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
+			this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
+			// RAM is filled in only if the label does not already contain "GB", so a value set
+			// earlier is kept.
+			bool flag14 = !this._ram1.Text.Contains("GB");
+			if (flag14)
+			{
+				ulong mem = new ComputerInfo().TotalPhysicalMemory;
+				base.Invoke(new Action(delegate()
+				{
+					// Total bytes to whole GiB, rounding halves up. For example, 8.5 GiB shows as
+					// "9 GB".
+					this._ram1.Text = (Math.Round(mem / 1073741824.0, MidpointRounding.AwayFromZero).ToString() + " GB").Replace(",", ".");
+				}));
+				this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
+				this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
+			}
+			try
+			{
+				this._drive1.Text = "";
+				// "Unspecified" is swapped for "zzz" so that the later Remove(3) keeps a token
+				// that can be mapped back to "Media Storage".
+				string disks = Form1.RunPowerShell("Get-PhysicalDisk | select FriendlyName,MediaType").Replace("Unspecified", "zzz");
+				bool flag15 = disks.Contains("SSD");
+				if (flag15)
+				{
+					this.HasSsd = true;
+				}
+				ManagementObjectSearcher diskSearcher = new ManagementObjectSearcher("select * from Win32_DiskDrive");
+				foreach (ManagementObject disk in diskSearcher.Get())
+				{
+					ManagementObjectSearcher partitionSearcher = new ManagementObjectSearcher(string.Format("associators of {{{0}}} where AssocClass = Win32_DiskDriveToDiskPartition", disk.Path.RelativePath));
+					foreach (ManagementObject partition in partitionSearcher.Get())
+					{
+						ManagementObjectSearcher logicalSearcher = new ManagementObjectSearcher(string.Format("associators of {{{0}}} where AssocClass = Win32_LogicalDiskToPartition", partition.Path.RelativePath));
+						foreach (ManagementObject logicalDisk in logicalSearcher.Get())
+						{
+							string name = Convert.ToString(logicalDisk.Properties["Name"].Value);
+							// Partition size in whole GiB. Integer division truncates, so 255.9
+							// GiB shows as 255.
+							string size = (Convert.ToInt64(Convert.ToString(logicalDisk.Properties["Size"].Value)) / 1073741824L).ToString();
+							string model = Convert.ToString(disk.Properties["Model"].Value).Replace(" USB Device", "").Replace(" SCSI Disk Device", "").Replace("ATA Device", "");
+							bool flag16 = Globals.OsName.Contains("10");
+							if (flag16)
+							{
+								try
+								{
+									// Splits the PowerShell table on the model name and takes the
+									// first word after it as the media type, for example "SSD" or
+									// "HDD". If the model is not found, index [1] throws, and the
+									// catch falls back to a line without a media type.
+									string mediaType = string.Join(" ", disks.Split(new string[]
+									{
+										model
+									}, StringSplitOptions.None)[1].Split(new char[]
+									{
+										' '
+									}, StringSplitOptions.RemoveEmptyEntries));
+									// Remove(3) keeps the first three characters, for example
+									// "SSD", "HDD" or "zzz". A shorter token throws and falls
+									// through to the plain line.
+									this._drive1.Text += (name + " " + size + " GB [" + model + "] " + mediaType.Remove(3) + "\n").Replace("zzz", "Media Storage");
+									continue;
+								}
+								catch
+								{
+								}
+							}
+							this._drive1.Text += name + " " + size + " GB [" + model + "]\n";
+						}
+					}
+				}
+			}
+			catch
+			{
+			}
+			// More than five drive letters switch the label to a fixed 232x60 box with an
+			// ellipsis, so the rows below stay in place.
+			bool flag17 = this._drive1.Text.Count((char c) => c == ':') > 5;
+			if (flag17)
+			{
+				this._drive1.AutoSize = false;
+				this._drive1.AutoEllipsis = true;
+				this._drive1.Size = new Size(232, 60);
+			}
+			this._drive.Location = new Point(this._drive.Location.X, this._ram1.Location.Y + this._ram1.Height + vi - this._os.Height);
+			this._drive1.Location = new Point(this._drive1.Location.X, this._ram1.Location.Y + this._ram1.Height + vi - this._os.Height);
+			PictureBox pictureBox6 = this.copics[5];
+			int x6 = this._drive1.Location.X + this._drive1.Width;
+			Point location6 = this._drive1.Location;
+			this.SetCopy(pictureBox6, x6, location6.Y);
+			int usbCount = 0;
+			// Joins "Media Storage" into one word so it can be counted with a split on spaces.
+			string drivesText = this._drive1.Text.Replace("Media Storage", "MediaStorage ");
+			int mediaCount = 0;
+			foreach (string word in drivesText.Split(new char[]
+			{
+				' '
+			}))
+			{
+				if (word == "MediaStorage")
+				{
+					mediaCount++;
+				}
+			}
+			string flash = Globals.GetText("SysInfoUSB");
+			string connected = Globals.GetText("SysInfoConnected");
+			string connected78 = Globals.GetText("SysInfoConnected78");
+			ManagementObjectSearcher usbSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_USBHub");
+			// Counts every Win32_USBHub instance, so root hubs are included.
+			foreach (ManagementBaseObject hub in usbSearcher.Get())
+			{
+				usbCount++;
+			}
+			base.Invoke(new Action(delegate()
+			{
+				// Windows 10 gets both the hub count and the media-storage count. Other systems
+				// show only the count.
+				this._usb1.Text = (Globals.OsName.Contains("10") ? string.Format("{0} {1} ({2} {3})", new object[]
+				{
+					connected,
+					usbCount,
+					flash,
+					mediaCount
+				}) : string.Format("{0} {1}", usbCount, connected78));
+				this._usb.Location = new Point(this._usb.Location.X, this._drive1.Location.Y + this._drive1.Height + vi - this._os.Height);
+				this._usb1.Location = new Point(this._usb1.Location.X, this._drive1.Location.Y + this._drive1.Height + vi - this._os.Height);
+				this._pctime.Location = new Point(this._pctime.Location.X, this._usb1.Location.Y + this._usb1.Height + vi - this._os.Height);
+				this._pctime1.Location = new Point(this._pctime1.Location.X, this._usb1.Location.Y + this._usb1.Height + vi - this._os.Height);
+				// The IP and speed rows follow the uptime row at a fixed pitch, without the height
+				// correction used above.
+				this._ip.Location = new Point(this._ip.Location.X, this._pctime1.Location.Y + vi);
+				this._ip1.Location = new Point(this._ip1.Location.X, this._pctime1.Location.Y + vi);
+				this.showip.Location = new Point(this._ip1.Location.X, this._ip1.Location.Y);
+				this._speed.Location = new Point(this._speed.Location.X, this._ip1.Location.Y + vi);
+				this._speed1.Location = new Point(this._speed1.Location.X, this._ip1.Location.Y + vi);
+			}));
+			base.Invoke(new Action(delegate()
+			{
+				this.showip.Text = Globals.GetText("IPShow");
+			}));
+		}
+
+		/// <summary>
+		/// Runs one PowerShell command with no window and returns its full stdout. This blocks
+		/// until the output stream closes.
+		/// </summary>
+		internal static string RunPowerShell(string line)
+		{
+			return Process.Start(new ProcessStartInfo
+			{
+				FileName = "powershell",
+				Arguments = "-command " + line,
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				CreateNoWindow = true
+			}).StandardOutput.ReadToEnd();
+		}
+
+		private void LoadExternalIp()
+		{
+			base.Invoke(new Action(delegate()
+			{
+				this._ip1.Visible = false;
+				// Runs a synchronous download on the UI thread inside Invoke, so the form waits
+				// for the network. An exception here reaches the caller of Invoke.
+				this._ip1.Text = new WebClient().DownloadString("https://myexternalip.com/raw");
+				// A new Click handler is attached on every call.
+				this._ip1.Click += delegate(object sender, EventArgs e)
+				{
+					try
+					{
+						Process.Start("https://myip.ms/info/whois/" + this._ip1.Text);
+					}
+					catch
+					{
+						WMessageBox.Show(Globals.GetText("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
+					}
+				};
+				// The loaded notice is raised only when Tag is null.
+				bool flag = this.Tag == null;
+				if (flag)
+				{
+					SystemTools.OnExternalIpLoaded();
+				}
+			}));
+		}
+
+		private void AddPersonalOption(string text, Action applyAction, Action restoreAction, Color color, bool apply, bool restore)
+		{
+			PersonalApplied pia = new PersonalApplied(text, applyAction, restoreAction, color, apply, restore, this.Apply.Width, this.Apply.Height);
+			pia.Location = new Point(pia.Location.X, pia.Location.Y);
+			// Width fills the panel, leaving room for a vertical scrollbar plus 2 px. Height is
+			// two Apply-button heights.
+			pia.Size = new Size(this.FlowPanel.Width - this.FlowPanel.Location.X - SystemInformation.VerticalScrollBarWidth - 2, this.Apply.Height * 2);
+			this.FlowPanel.Controls.Add(pia);
+		}
+
+		internal static void EnableDelayedNetworkStart()
+		{
+			SystemTools.RunCommand("sc config NlaSvc start= delayed-auto & sc config EventSystem start= delayed-auto");
+		}
+
+		internal static void SetNetworkStartAuto()
+		{
+			SystemTools.RunCommand("sc config NlaSvc start= auto & sc config EventSystem start= auto");
+		}
+
+		internal static void SetJpegImportQuality()
+		{
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop").SetValue("JPEGImportQuality", 100);
+		}
+
+		internal static void ResetJpegImportQuality()
+		{
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop").DeleteValue("JPEGImportQuality");
+		}
+
+		internal static bool IsFileLocked(string file)
+		{
+			bool result;
+			try
+			{
+				// The file counts as locked if opening it for writing throws for any reason,
+				// including when it is missing or access is denied.
+				File.OpenWrite(new FileInfo(file).FullName).Close();
+				result = false;
+			}
+			catch
+			{
+				result = true;
+			}
+			return result;
+		}
+
+		private void CleanReservedStorage()
+		{
+			// Measures free space on C before and after turning reserved storage off. The
+			// difference is reported as the space cleaned, so any other disk activity in between
+			// changes the figure.
+			DriveInfo driveInfo = new DriveInfo("C");
+			long availableFreeSpace = driveInfo.AvailableFreeSpace;
+			SystemTools.RunCommandAndWait("dism /online /set-reservedstoragestate /state:disabled");
+			long availableFreeSpace2 = driveInfo.AvailableFreeSpace;
+			this.Popup(string.Concat(new string[]
+			{
+				"Win 10 Tweaker Pro",
+				Environment.NewLine,
+				Globals.GetText("Cleaned1"),
+				" ",
+				SystemTools.FormatSize(availableFreeSpace2 - availableFreeSpace)
+			}), 8000);
+		}
+
+		internal static void EnableReservedStorage()
+		{
+			SystemTools.RunCommandAndWait("dism /online /set-reservedstoragestate /state:enabled");
+		}
+
+		internal static int GetDirectorySize(string paths)
+		{
+			bool flag = Directory.Exists(paths);
+			int result;
+			if (flag)
+			{
+				// All files under the folder are included. The total is an int, so each length is
+				// cast to int and the sum wraps past about 2 GiB.
+				List<string> filesAndDirs = Directory.GetFiles(paths, "*", SearchOption.AllDirectories).ToList<string>();
+				int size = 0;
+				filesAndDirs.ForEach(delegate(string x)
+				{
+					size += (int)new FileInfo(x).Length;
+				});
+				result = size;
+			}
+			else
+			{
+				result = 0;
+			}
+			return result;
+		}
+
+		private void ClearFlowPanel()
+		{
+			this.FlowPanel.Controls.Clear();
+			// Rebuilds the panel contents after clearing it.
+			this.PersonalMethod();
+		}
+
+		private void Max_PowerPlan()
+		{
+			string line = Process.Start(new ProcessStartInfo
+			{
+				FileName = "powercfg",
+				Arguments = "-duplicatescheme e9a42b02-d5df-448d-aa00-03f14749eb61",
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				CreateNoWindow = true
+			}).StandardOutput.ReadToEnd();
+			// Takes the GUID that powercfg prints after ": " and ending at the next space, then
+			// makes that new scheme active. Output without ": " or a trailing space throws.
+			string text = line.Substring(line.IndexOf(": ") + 2);
+			string line2 = text.Remove(text.IndexOf(" "));
+			SystemTools.RunCommandAndWait("powercfg /s " + line2);
+			this.ClearFlowPanel();
+		}
+
+		private void DisablePagefile()
+		{
+			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Session Manager\\Memory Management", RegistryKeyPermissionCheck.ReadWriteSubTree);
+			// Saves the current PagingFiles value to PagingFiles_bak before clearing it, so the
+			// restore can put it back. Disabling twice overwrites the backup with the already
+			// empty list.
+			registryKey.SetValue("PagingFiles_bak", (string[])registryKey?.GetValue("PagingFiles"), RegistryValueKind.MultiString);
+			registryKey.SetValue("PagingFiles", new string[0], RegistryValueKind.MultiString);
+			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+		}
+
+		private void RestorePagefile()
+		{
+			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Session Manager\\Memory Management", RegistryKeyPermissionCheck.ReadWriteSubTree);
+			// With no backup, the default of one system-managed pagefile is written. "?:" stands
+			// for any drive.
+			bool flag = registryKey.GetValue("PagingFiles_bak") != null;
+			if (flag)
+			{
+				registryKey.SetValue("PagingFiles", (string[])registryKey?.GetValue("PagingFiles_bak"), RegistryValueKind.MultiString);
+				registryKey.DeleteValue("PagingFiles_bak");
+			}
+			else
+			{
+				registryKey.SetValue("PagingFiles", new string[]
+				{
+					"?:\\pagefile.sys"
+				}, RegistryValueKind.MultiString);
+			}
+			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+		}
+
+		internal static void DisableHibernation()
+		{
+			SystemTools.RunCommand("powercfg -h off");
+		}
+
+		internal static void SetMonitorTimeoutNever()
+		{
+			SystemTools.RunCommand("powercfg /change monitor-timeout-ac 0");
+		}
+
+		internal static void SetMonitorTimeoutTenMinutes()
+		{
+			SystemTools.RunCommand("powercfg /change monitor-timeout-ac 10");
+		}
+
+		internal static void SetDiskTimeoutNever()
+		{
+			SystemTools.RunCommand("powercfg /change disk-timeout-ac 0");
+		}
+
+		internal static void SetDiskTimeoutTwentyMinutes()
+		{
+			SystemTools.RunCommand("powercfg /change disk-timeout-ac 20");
+		}
+
+		private void DisableUsbPowerSaving()
+		{
+			// Sets PnPCapabilities on the 0001 instance only. 24 is the value used here to disable
+			// USB power saving. The restore deletes the value.
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).SetValue("PnPCapabilities", 24);
+			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+		}
+
+		private void RestoreUsbPowerSaving()
+		{
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).DeleteValue("PnPCapabilities");
+			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+		}
+
+		internal static void DisableQuietHours()
+		{
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Notifications\\Settings\\QuietHours").SetValue("Enabled", 0);
+		}
+
+		internal static void EnableQuietHours()
+		{
+			using (RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Notifications\\Settings\\QuietHours", true))
+			{
+				// Throws if the key is missing, because OpenSubKey then returns null. Deleting a
+				// value that is not there also throws.
+				registryKey.DeleteValue("Enabled");
+			}
+		}
+
+		internal static void EnlargeEventLogs()
+		{
+			EventLogSession.GlobalSession.GetLogNames().ToList<string>().ForEach(delegate(string x)
+			{
+				using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\WINEVT\\Channels\\" + x, true))
+				{
+					try
+					{
+						bool flag = registryKey?.GetValue("MaxSize") != null;
+						if (flag)
+						{
+							// The old MaxSize and Enabled values are saved under "_old" names
+							// before they are overwritten, and the restore puts them back. Running
+							// this twice overwrites the saved values with 64 and 0.
+							registryKey.SetValue("MaxSize_old", (int)registryKey.GetValue("MaxSize"));
+							registryKey.SetValue("MaxSize", 64);
+						}
+						bool flag2 = registryKey?.GetValue("Enabled") != null;
+						if (flag2)
+						{
+							registryKey.SetValue("Enabled_old", (int)registryKey.GetValue("Enabled"));
+							registryKey.SetValue("Enabled", 0);
+						}
+					}
+					catch
+					{
+					}
+				}
+			});
+		}
+
+		internal static void RestoreEventLogs()
+		{
+			EventLogSession.GlobalSession.GetLogNames().ToList<string>().ForEach(delegate(string x)
+			{
+				using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\WINEVT\\Channels\\" + x, true))
+				{
+					try
+					{
+						// A value is restored only when both the current and the saved entries
+						// exist, and then the saved copy is removed.
+						bool flag = registryKey?.GetValue("MaxSize") != null && registryKey?.GetValue("MaxSize_old") != null;
+						if (flag)
+						{
+							registryKey.SetValue("MaxSize", (int)registryKey.GetValue("MaxSize_old"));
+							registryKey.DeleteValue("MaxSize_old");
+						}
+						bool flag2 = registryKey?.GetValue("Enabled") != null && registryKey?.GetValue("Enabled_old") != null;
+						if (flag2)
+						{
+							registryKey.SetValue("Enabled", (int)registryKey.GetValue("Enabled_old"));
+							registryKey.DeleteValue("Enabled_old");
+						}
+					}
+					catch
+					{
+					}
+				}
+			});
+		}
+
+		internal static void EnableNumLockOnStartup()
+		{
+			// "2" turns NumLock on at logon and "0" turns it off.
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Keyboard").SetValue("InitialKeyboardIndicators", "2");
+		}
+
+		internal static void DisableNumLockOnStartup()
+		{
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Keyboard").SetValue("InitialKeyboardIndicators", "0");
+		}
+
+		internal static void IncreaseIconCache()
+		{
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer").SetValue("Max Cached Icons", "4096");
+		}
+
+		internal static void ResetIconCache()
+		{
+			using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer", true))
+			{
+				registryKey.DeleteValue("Max Cached Icons");
+			}
+		}
+
+		internal static void DisableStickyKeysHotkey()
+		{
+			// "506" turns the shortcut off and "510" turns it on.
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Accessibility\\StickyKeys").SetValue("Flags", "506");
+		}
+
+		internal static void EnableStickyKeysHotkey()
+		{
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Accessibility\\StickyKeys").SetValue("Flags", "510");
+		}
+
+		internal static void EnableLegacyBootMenu()
+		{
+			SystemTools.RunCommand("bcdedit /set {default} bootmenupolicy legacy");
+		}
+
+		internal static void DisableLegacyBootMenu()
+		{
+			SystemTools.RunCommand("bcdedit /set {default} bootmenupolicy standard");
+		}
+
+		internal static void RemoveCmdContextMenu()
+		{
+			new List<string>
+			{
+				"SOFTWARE\\Classes\\Directory\\shell\\cmd",
+				"SOFTWARE\\Classes\\Directory\\background\\shell\\cmd"
+			}.ForEach(delegate(string x)
+			{
+				// Ownership is taken first because these keys cannot be written by default, so
+				// opening them with write access would fail. DeleteValue throws if the value is
+				// missing.
+				SystemTools.TakeOwnership(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x), true);
+				using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x, true))
+				{
+					registryKey.DeleteValue("HideBasedOnVelocityId");
+				}
+			});
+		}
+	}
+}

@@ -1,0 +1,163 @@
+using System;
+using System.Linq;
+using AntiSpy;
+using AntiSpy_services;
+using System.Reflection;
+using FA_theme;
+using Microsoft.Win32;
+using Settings;
+using System.IO;
+using Win_10_Tweaker.Properties;
+using WMPLib;
+using System.Collections.Generic;
+using System.Management;
+using System.ServiceProcess;
+using WindowsUpdate;
+using System.Windows.Forms;
+using System.Security.Principal;
+using IWshRuntimeLibrary;
+using Microsoft.Deployment.Compression.Cab;
+using File = System.IO.File;
+using static FA_theme.UnmanagedMethods;
+using static System.Windows.Forms.AutoScaleMode;
+using static System.Windows.Forms.FormWindowState;
+using static System.Windows.Forms.TextImageRelation;
+using static System.Windows.Forms.ToolStripItemImageScaling;
+using static System.Windows.Forms.DockStyle;
+using static AntiSpy_services.GClass7;
+using static AntiSpy_services.GClass8_0;
+using static Services.ServiceCatalog;
+using static Services.Methods;
+using static Settings.Class17;
+using static Settings.GClass4_0;
+using static WindowsUpdate.UpdateManager;
+
+namespace Win_10_Tweaker
+{
+    public partial class Form1 : BaseForm
+    {
+        internal static void HideCommandPromptContextMenu()
+        {
+            var array = new List<string>
+            {
+                "SOFTWARE\\Classes\\Directory\\shell\\cmd", "SOFTWARE\\Classes\\Directory\\background\\shell\\cmd"
+            };
+            array.ForEach(x =>
+            {
+                // method_17 receives a read-only handle opened before the writable one below; the
+                // order is kept as is.
+                GClass8_0.method_17(Registry.LocalMachine.OpenSubKey(x), true);
+
+                using (var key = Registry.LocalMachine.OpenSubKey(x, true))
+                    key.SetValue("HideBasedOnVelocityId", 6527944);
+            });
+        }
+        
+        internal static void DisableNotificationCenter()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Policies\\Microsoft\\Windows\\Explorer"))
+                key.SetValue("DisableNotificationCenter", 1);
+            
+            using (var key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\PushNotifications"))
+                key.SetValue("ToastEnabled", 0);
+        }
+
+        internal static void EnableNotificationCenter()
+        {
+            // DeleteValue without a flag throws when the value is missing, and OpenSubKey returns
+            // null when the key is missing, so calling Enable before Disable fails.
+            using (var key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Policies\\Microsoft\\Windows\\Explorer", true))
+                key.DeleteValue("DisableNotificationCenter");
+            
+            using (var key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\PushNotifications", true))
+                key.DeleteValue("ToastEnabled");
+        }
+
+        internal static void AddDayOfWeekToShortDate()
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey("Control Panel\\International", true))
+            {
+                // The backup is rewritten on every call, even when the prefix is already there, so
+                // RestoreShortDate afterwards restores the prefixed format rather than the
+                // pre-prefix one.
+                key.SetValue("sShortDate_bak", key.GetValue("sShortDate"));
+                // The prefix check keeps repeated calls from stacking it, e.g. "dd.MM.yyyy"
+                // becomes "ddd, dd.MM.yyyy" once and then stays so.
+                if (!key.GetValue("sShortDate").ToString().StartsWith("ddd, "))
+                    key.SetValue("sShortDate", $"ddd, {key.GetValue("sShortDate")}");
+            }
+        }
+        
+        internal static void RestoreShortDate()
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey("Control Panel\\International", true))
+            {
+                // Throws if sShortDate_bak is absent, so this assumes AddDayOfWeekToShortDate ran
+                // first; the backup is removed only after it is copied back.
+                key.SetValue("sShortDate", key.GetValue("sShortDate_bak").ToString());
+                key.DeleteValue("sShortDate_bak");
+            }
+        }
+        
+        /// <summary>
+        /// Unlike the other setters, this key handle is never disposed.
+        /// </summary>
+        internal static void DisableAudioDucking() => Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Multimedia\\Audio").SetValue("UserDuckingPreference", 3);
+        
+        internal static void EnableAudioDucking()
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Multimedia\\Audio", true))
+                key.DeleteValue("UserDuckingPreference");
+        }
+
+        private void RunCleanupAndApply()
+        {
+            CleanerTask();
+            Apply.PerformClick();
+            CloseIcon.PerformClick();
+        }
+        
+        private void SetTranslucency(object sender, EventArgs e)
+        {
+            Opacity = 0.97;
+        }
+       
+        private string AppendCheckResult(Label x)
+        {
+            // The result suffix is appended to the label text, so repeated calls keep adding to
+            // it.
+            return x.Text += ". " + (x.ForeColor == Blue ? "Отмечено Верно" : "Отмечено Неверно");
+        }
+        
+        internal static void InvokeMatchingRestoreActions(Panel panel, LinkLabelLinkClickedEventHandler link)
+        {
+            foreach (var button in panel.Controls.OfType<Button>())
+                foreach (var checkBox in panel.Controls.OfType<CheckBox>())
+                    foreach (var methodInfo in typeof(Form1).GetMethods())
+                    {
+                        // Runs a button only when its name, minus "Restore", equals a checkbox
+                        // name, a public Form1 method name contains the button name plus "_C", and
+                        // the checkbox has color_2. Because the loop is per method, a button fires
+                        // once for each matching method, and the link handler runs before each
+                        // click.
+                        if (!methodInfo.Name.Contains(button.Name + "_C") || button.Name.Replace("Restore", "") != checkBox.Name || checkBox.ForeColor != GClass4_0.color_2) continue;
+                        link(null, null);
+                        button.PerformClick();
+                    }
+        }
+
+        /// <summary>
+        /// Kills the process named by String_10, waits one second, then starts it again through the
+        /// same shell command line.
+        /// </summary>
+        internal static void RestartSettingsProcess() => GClass8_0.method_14("Taskkill /f /im \"" + GClass4_0.String_10 + "\" && Timeout /t 1 && \"" + GClass4_0.String_10 + "\"");
+
+        public class DriversList
+        {
+            public string PublishedName { get; set; }
+            public string OriginalFileName { get; set; }
+            public string ProviderName { get; set; }
+            public Version Version { get; set; }
+        }
+    }
+}
