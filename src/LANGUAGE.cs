@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 public partial class LANGUAGE
@@ -22,6 +25,28 @@ public partial class LANGUAGE
                 }
             }
             return LANGUAGE.instance;
+        }
+    }
+
+    private LANGUAGE()
+    {
+        this.Load(Settings.GClass4_0.string_14);
+    }
+
+    /// <summary>
+    /// Reads the files in Languages\&lt;language&gt; beside the program: one "key=text" a line,
+    /// "\n" for a line break.
+    /// </summary>
+    public void Load(string language)
+    {
+        this.Translations.Clear();
+        foreach (string line in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(LANGUAGE).Assembly.Location), "Languages", language), "*.txt").SelectMany(File.ReadAllLines))
+        {
+            int i = line.IndexOf('=');
+            if (i > 0)
+            {
+                this.Translations[line.Substring(0, i)] = line.Substring(i + 1).Replace("\\n", "\n");
+            }
         }
     }
 

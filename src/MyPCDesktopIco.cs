@@ -18,7 +18,7 @@ internal class MyPCDesktopIco
 			return;
 		}
 		bool deleted = false;
-		string[] files = Directory.GetFiles(AppPaths.string_5, "*.lnk");
+		string[] files = Directory.GetFiles(SystemPaths.string_5, "*.lnk");
 		string[] files2 = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\Programs", "*.lnk", SearchOption.AllDirectories);
 		// Union drops duplicate paths, so a shortcut found in both lists is offered only once.
 		IEnumerable<string> enumerable = files.Union(files2);
@@ -28,8 +28,8 @@ internal class MyPCDesktopIco
 			{
 				string directoryName = Path.GetDirectoryName(shortcut);
 				string fileName = Path.GetFileName(shortcut);
-				IShellFolderItem folderItem = ((GInterface11)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName);
-				GInterface12 link = (GInterface12)folderItem?.Object_0;
+				IShellFolderItem folderItem = ((IShellDispatch)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName);
+				IShellTarget link = (IShellTarget)folderItem?.Object_0;
 				if (link == null)
 				{
 					return;
@@ -58,7 +58,7 @@ internal class MyPCDesktopIco
 		// One popup covers all deletions.
 		if (deleted)
 		{
-			MyPCDesktopIco.mainForm.Popup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("BrokenShortcutDeleted"), 8000);
+			MyPCDesktopIco.mainForm.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("BrokenShortcutDeleted"), 8000);
 		}
 	}
 

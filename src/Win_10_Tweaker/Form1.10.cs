@@ -14,14 +14,14 @@ namespace Win_10_Tweaker
         /// Startup sequence. It applies the skin and settings, restores saved checkbox choices,
         /// counts service tweaks and then handles the launch mode taken from the command line.
         /// </summary>
-        private async void TweakerMethodAsync(object sender, bool e)
+        private async void LinkLabel6_LinkClicked(object sender, EventArgs e)
         {
             Tag = "beta";
             // Not awaited, so startup continues while the check runs. A zero-length file forces
             // the app to close.
             Task.Run(() => {if(new FileInfo(Settings.GClass4_0.String_11).Length == 0) ForceClose(); });
 
-            Translate();
+            ApplyLocalization(this, EventArgs.Empty);
 
             // A missing Skin value defaults to DarkSkin. A saved non-dark skin is reset to
             // DarkSkin, with a popup, when New() returns false.
@@ -34,7 +34,7 @@ namespace Win_10_Tweaker
                 if (!await System.Deps.Infobase.Current.New() && Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() != "DarkSkin")
                 {
                     Settings.GClass4_0.RegistryKey_0.SetValue("Skin", "DarkSkin");
-                    Popup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("SkinPro"), 8000);
+                    ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("SkinPro"), 8000);
                 }
             }
 
@@ -87,7 +87,7 @@ namespace Win_10_Tweaker
             ServiceController[] source = ServiceController.GetServices();
             source.ToList().ForEach(x =>
             {
-                global::Services.list_0.Add(x.ServiceName);
+                global::Services.ServiceCatalog.list_0.Add(x.ServiceName);
             });
 
 
@@ -171,7 +171,7 @@ namespace Win_10_Tweaker
 
                         // The form stays invisible at Opacity 0. The popup shows the cleaner log,
                         // and the app closes after 4 seconds even if CleanerTask threw.
-                        Popup($"Win 10 Tweaker Pro\n{CleanerLog.Text}", 3000);
+                        ShowPopup($"Win 10 Tweaker Pro\n{CleanerLog.Text}", 3000);
 
                         await Task.Delay(4000);
                         ForceClose();
@@ -318,7 +318,7 @@ namespace Win_10_Tweaker
                         AntiSpy_services.GClass8_0.method_15($"pnputil -i -a \"{file}\"");
                     }
                     mainTimer.Stop();
-                    Popup(Settings.GClass4_0.method_1("DriversInstalled"), 8000);
+                    ShowPopup(Settings.GClass4_0.method_1("DriversInstalled"), 8000);
                     await Task.Delay(4000);
                     ForceClose();
                     return;
@@ -392,8 +392,7 @@ namespace Win_10_Tweaker
                     Check79.Enabled = false;
                 }
 
-                MyPCDesktopIco.smethod_0();
-                Suspect_Class.smethod_0();
+                MyPCDesktopIco.CleanBrokenShortcuts();
 
                 // Each time the form is activated, Autoruns is refreshed, but only while the
                 // autorun panel is visible.
@@ -406,8 +405,6 @@ namespace Win_10_Tweaker
                 };
                 AppsGridRules();
                 SystemInfo();
-                AntiSpy_services.GClass8_0.method_18();
-                AntiSpy_services.GClass8_0.method_11();
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Win_10_Tweaker
 {
 	public partial class Form1 : BaseForm
 	{
-		private async void Form1_Load(object sender, EventArgs e)
+		private async void LeftMenu9_LinkClicked(object sender, EventArgs e)
 		{
 			Form1.PaintDND(AntiSpy_services.GClass8_0.method_10(""), this.PanelDragnDropArea);
 			this.ClickLeftMenu(this.LeftMenu9, this.MainPanel9);
@@ -53,7 +53,7 @@ namespace Win_10_Tweaker
 			});
 		}
 
-		private async void LeftMenu11_Click(object sender, EventArgs e)
+		private async void LeftMenu11_LinkClicked(object sender, EventArgs e)
 		{
 			if (!this.MainPanel11.Visible)
 			{
@@ -124,7 +124,7 @@ namespace Win_10_Tweaker
 			await Task.Run(() => this.UpdateSystemInfoAsync());
 		}
 
-		private async void MakeOffer(bool arg)
+		internal async void MakeOffer(bool arg)
 		{
 			if (!this.OptWorking())
 			{

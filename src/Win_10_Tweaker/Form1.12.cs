@@ -32,10 +32,10 @@ namespace Win_10_Tweaker
         /// runs what was checked again. The sum of freed bytes in this.sum is reset at the end, so
         /// it only holds the current run.
         /// </summary>
-        private async void Apply_Click(object sender, EventArgs e)
+        private async void CleanerApply_Click(object sender, EventArgs e)
         {
             this.Apply.Visible = false;
-            this.WorkingDots();
+            this.StartBackgroundSync();
             this.CleanerLog.Visible = false;
             this.CleanerView();
             this.Table.Rows.Clear();
@@ -182,7 +182,7 @@ namespace Win_10_Tweaker
                 // The size is taken before removal so the amount freed can be shown as before
                 // minus after.
                 int i = GetWindowsAppsSize();
-                this.Popup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsPleaseWait"), 8000);
+                this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsPleaseWait"), 8000);
                 await Task.Run(() =>
                 {
                     try
@@ -227,7 +227,7 @@ namespace Win_10_Tweaker
                     button.Invalidate();
                 });
 
-                this.Popup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsDone") + Environment.NewLine + Settings.GClass4_0.method_1("AppsNewSize") + " " + 
+                this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsDone") + Environment.NewLine + Settings.GClass4_0.method_1("AppsNewSize") + " " + 
                            AntiSpy_services.GClass8_0.method_6(i - GetWindowsAppsSize()), 8000);
             }
             else if (result == DialogResult.No)

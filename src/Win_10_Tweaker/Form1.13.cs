@@ -7,14 +7,14 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Path = System.IO.Path;
 using Task = System.Threading.Tasks.Task;
-using static AntiSpy_services.SystemHelper;
+using static AntiSpy_services.GClass8_0;
 using static Win_10_Tweaker.SystemPaths;
 
 namespace Win_10_Tweaker
 {
 	public partial class Form1 : BaseForm
 	{
-		private async void Drop_DragDrop(object sender, DragEventArgs e)
+		private async void Autorunpanel_DragDrop(object sender, DragEventArgs e)
 		{
 			var files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 			for (var i = 0; i < files.Length; i++)
@@ -22,7 +22,7 @@ namespace Win_10_Tweaker
 				var file = files[i];
 				if (!file.EndsWith(".lnk") && !file.EndsWith(".exe") && !file.EndsWith(".cmd") && !file.EndsWith(".bat") && !file.EndsWith(".vbs"))
 				{
-					WMessageBox.Show(Settings.Config.GetText("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
+					WMessageBox.smethod_0(Settings.GClass4_0.method_1("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
 					continue;
 				}
 
@@ -31,14 +31,14 @@ namespace Win_10_Tweaker
 				var fileName = Path.GetFileNameWithoutExtension(file);
 				if (file.EndsWith(".vbs"))
 				{
-					CMDLoad("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"wscript.exe '" + filePath + "'\" /rl highest /f");
+					method_15("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"wscript.exe '" + filePath + "'\" /rl highest /f");
 				}
 				else
 				{
-					CMDLoad("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"'" + filePath + "'\" /rl highest /f");
+					method_15("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"'" + filePath + "'\" /rl highest /f");
 				}
 
-				var taskPath = System32 + "\\Tasks\\" + fileName + " task";
+				var taskPath = string_3 + "\\Tasks\\" + fileName + " task";
 
 				while (!File.Exists(taskPath))
 				{
@@ -50,16 +50,16 @@ namespace Win_10_Tweaker
 					.Replace("PT1H", "PT0S") //1h
 					.Replace("PT72H", "PT0S"); //72h
 				File.WriteAllText(taskPath, xmlTask, Encoding.Unicode);
-				CMDLoad($"schtasks /create /xml \"{taskPath}\" /tn \"{fileName}\" /f");
+				method_15($"schtasks /create /xml \"{taskPath}\" /tn \"{fileName}\" /f");
 				//delete the original task
-				CMDRun($"schtasks /delete /tn \"{fileName} task\" /f");
+				method_14($"schtasks /delete /tn \"{fileName} task\" /f");
 				await Task.Delay(100);
 
 				Autoruns();
 			}
 		}
 
-        private async void OptRadioButton2_Click(object sender, EventArgs e)
+        private async void Compress1_Click(object sender, EventArgs e)
         {
             var driveLetter = Path.GetPathRoot(Environment.SystemDirectory);
             var drive = new DriveInfo(driveLetter);
@@ -69,14 +69,14 @@ namespace Win_10_Tweaker
 
             progBar.Maximum = await Task.Run(() =>
             {
-                var folderA = CountFiles(Tweaker_BOX);
-                var folderB = CountFiles(Winsxs) + (Settings.Config.CompressExtraFolders ? CountFiles(Folders) : 0);
-                var folderC = CountFiles(Winsxs_backup);
-                var folderD = CountFiles(Tweaker);
+                var folderA = CountFiles(string_2);
+                var folderB = CountFiles(string_9) + (Settings.GClass4_0.Boolean_0 ? CountFiles(string_10) : 0);
+                var folderC = CountFiles(string_11);
+                var folderD = CountFiles(string_6);
                 return folderA + folderB + folderC + folderD;
             });
 
-            if (!Settings.Config.WindowsVersion.Contains("7") & !Settings.Config.WindowsVersion.Contains("8"))
+            if (!Settings.GClass4_0.String_3.Contains("7") & !Settings.GClass4_0.String_3.Contains("8"))
             {
                 if (OptRadioButton1.Checked)
                     await Task.Run(() => OptCmd("compact /c /i /a /f /q /s /exe:xpress4k \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programdata%\\*.*\"", progressBar1, Counter1));
@@ -92,16 +92,15 @@ namespace Win_10_Tweaker
                 await Task.Run(() => OptCmd("compact /c /i /a /f /q /s \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s \"%programdata%\\*.*\"", progressBar1, Counter1));
             }
 
-            System.Deps.Compress.Start();
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             var space2 = drive.AvailableFreeSpace;
-            tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
+            tip1.Text = Settings.GClass4_0.method_1("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
             tip1.Text = tip1.Text.Replace("-", ""); //remove minus
             Change12();
-            compress2.Text = Settings.Config.GetText("OptNotRequired");
+            compress2.Text = Settings.GClass4_0.method_1("OptNotRequired");
             compress2.Enabled = false;
             compress2.BackColor = Color.Gainsboro;
-            compress3.Text = Settings.Config.GetText("OptNotRequired");
+            compress3.Text = Settings.GClass4_0.method_1("OptNotRequired");
             compress3.Enabled = false;
             compress3.BackColor = Color.Gainsboro;
             TopMost = false;
@@ -115,7 +114,7 @@ namespace Win_10_Tweaker
 			progressBar1.Visible = false;
 			restore1.Visible = true;
 			compress1.Enabled = false;
-			compress1.Text = Settings.Config.GetText("OptDone");
+			compress1.Text = Settings.GClass4_0.method_1("OptDone");
 			compress1.Visible = true;
 			compress1.BackColor = Color.Gainsboro;
 			restore1.Enabled = true;
@@ -123,27 +122,27 @@ namespace Win_10_Tweaker
             checker1.Visible = false;
         }
 
-		private async void RestoreComp1(object sender, EventArgs e)
+		private async void Restore1_Click(object sender, EventArgs e)
 		{
 			compress1.Visible = false;
 			restore1.Visible = false;
 			checker1.Text = "";
 
-			tip1.Text = Settings.Config.GetText("OptWaitRestore");
+			tip1.Text = Settings.GClass4_0.method_1("OptWaitRestore");
 			tip1.Font = new Font("Verdana", 12.75f);
 
 			var progBar = progressBar1;
 
             progBar.Maximum = await Task.Run(() =>
             {
-                var folderA = CountFiles(Tweaker_BOX);
-                var folderB = CountFiles(Winsxs) + (Settings.Config.CompressExtraFolders ? CountFiles(Folders) : 0);
-                var folderC = CountFiles(Winsxs_backup);
-                var folderD = CountFiles(Tweaker);
+                var folderA = CountFiles(string_2);
+                var folderB = CountFiles(string_9) + (Settings.GClass4_0.Boolean_0 ? CountFiles(string_10) : 0);
+                var folderC = CountFiles(string_11);
+                var folderD = CountFiles(string_6);
                 return folderA + folderB + folderC + folderD;
             });
 
-            if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
+            if (Settings.GClass4_0.String_3.Contains("7") | Settings.GClass4_0.String_3.Contains("8"))
             {
                 await Task.Run(() => OptCmd("compact /u /i /a /f /q /s \"%systemroot%\\*.*\" && compact /u /i /a /f /q /s \"%programfiles%\\*.*\" && compact /u /i /a /f /q /s \"%programfiles(x86)%\\*.*\" && compact /u /i /a /f /q /s \"%programdata%\\*.*\"", progressBar1, Counter1));
             }
@@ -159,12 +158,12 @@ namespace Win_10_Tweaker
 			progressBar1.Visible = false;
 			restore1.Visible = true;
 			restore1.Enabled = false;
-			compress1.Text = Settings.Config.GetText("OptStartCompress");
+			compress1.Text = Settings.GClass4_0.method_1("OptStartCompress");
 			compress1.Visible = true;
 			compress1.Enabled = true;
 			compress1.BackColor = Color.FromArgb(216, 229, 240);
 			tip1.Font = new Font("Tahoma", 8.25f);
-			tip1.Text = Settings.Config.GetText("OptTip1");
+			tip1.Text = Settings.GClass4_0.method_1("OptTip1");
 			restore1.Enabled = false;
 			restore1.BackColor = Color.Gainsboro;
             checker1.Visible = false;
@@ -172,7 +171,7 @@ namespace Win_10_Tweaker
         }
         //folder2
 
-        private async void compress2_Click(object sender, EventArgs e)
+        private async void Compress2_Click(object sender, EventArgs e)
         {
             var driveLetter = Path.GetPathRoot(Environment.SystemDirectory);
             var drive = new DriveInfo(driveLetter);
@@ -181,10 +180,10 @@ namespace Win_10_Tweaker
             restore2.Visible = false;
             checker2.Text = "";
 
-            tip2.Text = Settings.Config.GetText("OptWaitCompress");
+            tip2.Text = Settings.GClass4_0.method_1("OptWaitCompress");
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
-            await Task.Run(() => { CMDLoad("compact /compactos:always"); }); //compress system
+            await Task.Run(() => { method_15("compact /compactos:always"); }); //compress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();
 
@@ -194,27 +193,27 @@ namespace Win_10_Tweaker
             progressBar2.Visible = false;
             restore2.Visible = true;
             compress2.Enabled = false;
-            compress2.Text = Settings.Config.GetText("OptDone");
+            compress2.Text = Settings.GClass4_0.method_1("OptDone");
             compress2.Visible = true;
             compress2.BackColor = Color.Gainsboro;
             var space2 = drive.AvailableFreeSpace;
-            tip2.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
+            tip2.Text = Settings.GClass4_0.method_1("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
             tip2.Text = tip2.Text.Replace("-", ""); //remove minus
             checker2.Visible = false;
             restore2.Enabled = true;
             restore2.BackColor = Color.FromArgb(216, 229, 240);
         }
 
-        private async void restore2_Click(object sender, EventArgs e)
+        private async void Restore2_Click(object sender, EventArgs e)
         {
             compress2.Visible = false;
             restore2.Visible = false;
             checker2.Text = "";
 
-            tip2.Text = Settings.Config.GetText("OptWaitRestore");
+            tip2.Text = Settings.GClass4_0.method_1("OptWaitRestore");
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
-            await Task.Run(() => { CMDLoad("compact /compactos:never"); }); //uncompress system
+            await Task.Run(() => { method_15("compact /compactos:never"); }); //uncompress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();
 
@@ -224,12 +223,12 @@ namespace Win_10_Tweaker
             progressBar2.Visible = false;
             restore2.Visible = true;
             restore2.Enabled = false;
-            compress2.Text = Settings.Config.GetText("OptStartCompress");
+            compress2.Text = Settings.GClass4_0.method_1("OptStartCompress");
             compress2.Visible = true;
             compress2.Enabled = true;
             compress2.BackColor = Color.FromArgb(216, 229, 240);
             tip2.Font = new Font("Tahoma", 8.25f);
-            tip2.Text = Settings.Config.GetText("OptTip2") +"\n" +Settings.Config.GetText("OptDuring") + "\n" + Settings.Config.GetText("OptCanCompress");
+            tip2.Text = Settings.GClass4_0.method_1("OptTip2") +"\n" +Settings.GClass4_0.method_1("OptDuring") + "\n" + Settings.GClass4_0.method_1("OptCanCompress");
             checker2.Visible = false;
             restore2.Enabled = false;
             restore2.BackColor = Color.Gainsboro;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Management;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Win_10_Tweaker.Settings;
 
 namespace Win_10_Tweaker
 {
@@ -38,7 +37,7 @@ namespace Win_10_Tweaker
             }
             TopMost = false;
         }
-        private async void Cleaner() //очистка WinSxS
+        private async void Compress3_Click(object sender, EventArgs e) //очистка WinSxS
         {
             var drive = new DriveInfo(Path.GetPathRoot(Environment.SystemDirectory));
             // Free space on the system drive before compaction. The difference afterwards is the
@@ -84,7 +83,7 @@ namespace Win_10_Tweaker
             restore3.BackColor = Color.FromArgb(216, 229, 240);
             checker3.Visible = false; //пропал чекер очистки
         }
-        private async void Restore()
+        private async void Restore3_Click(object sender, EventArgs e)
         {
             compress3.Visible = false;
             restore3.Visible = false;

@@ -56,7 +56,7 @@ namespace Win_10_Tweaker
                 // Keys that occur more than once are the duplicate groups; a key appearing once is
                 // never listed.
                 Owner.dupesNamesandHash = slashes.GroupBy(x => x).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
-                Owner.dupetittle.Text = GenerallySet.GetString("OptWait");
+                Owner.dupetittle.Text = Settings.GClass4_0.method_1("OptWait");
 
                 List<string> fulldupes = new List<string>();
                 Owner.dupesNamesandHash.ForEach(x =>
@@ -92,16 +92,16 @@ namespace Win_10_Tweaker
                 // an empty result.
                 if (Owner.dupes == null || Owner.dupes.Count == 0)
                 {
-                    Owner.dupetittle.Text = GenerallySet.GetString("OptNodupes");
+                    Owner.dupetittle.Text = Settings.GClass4_0.method_1("OptNodupes");
                     return;
                 }
-                Owner.dupetittle.Text = string.Format("{0} {1}", Owner.OPtqt, GenerallySet.GetString("OptCanBeReplaced"));
+                Owner.dupetittle.Text = string.Format("{0} {1}", Owner.OPtqt, Settings.GClass4_0.method_1("OptCanBeReplaced"));
                 Owner.buttonYes.Enabled = true;
             }
 
             internal void DeleteDuplicate(object sender, EventArgs e)
             {
-                if (WMessageBox.ShowMessage(GenerallySet.GetString("OptConfirmDelete"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("OptConfirmDelete"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
                     PictureBox icon = (PictureBox)sender;
                     FileSystem.DeleteFile(icon.Tag.ToString(), UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -123,8 +123,8 @@ namespace Win_10_Tweaker
             buttonYes.Enabled = false;
             panelLog.Visible = true;
             panelChoice.Visible = true;
-            dupetittle.Font = new Font("Arial", GenerallySet.DpiValue == "96" ? 11.25f : 9.25f);
-            dupetittle.Text = GenerallySet.GetString("OptSearching");
+            dupetittle.Font = new Font("Arial", Settings.GClass4_0.String_16 == "96" ? 11.25f : 9.25f);
+            dupetittle.Text = Settings.GClass4_0.method_1("OptSearching");
             dupetittle.TextAlign = ContentAlignment.MiddleCenter;
             dupetittle.Size = new Size(440, 42);
             dupetittle.Location = new Point((panelLog.Width - dupetittle.Width) / 2, 5);
@@ -147,8 +147,8 @@ namespace Win_10_Tweaker
             {
                 labels[i] = new Label();
                 icons[i] = new PictureBox();
-                tooltip.SetToolTip(labels[i], GenerallySet.GetString("OptClicktoNavigate"));
-                tooltip.SetToolTip(icons[i], GenerallySet.GetString("OptMoveTrash"));
+                tooltip.SetToolTip(labels[i], Settings.GClass4_0.method_1("OptClicktoNavigate"));
+                tooltip.SetToolTip(icons[i], Settings.GClass4_0.method_1("OptMoveTrash"));
                 labels[i].Text = dupes[i];
                 labels[i].AutoSize = true;
                 // Rows are 18 pixels apart starting at 50, e.g. the fourth entry sits at y = 104.
@@ -169,9 +169,9 @@ namespace Win_10_Tweaker
                     label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Regular);
                     label.Cursor = Cursors.Default;
                 };
-                icons[i].Image = Properties.Resources.TrashIcon;
+                icons[i].Image = UWP_APP.TrashIcon;
                 icons[i].SizeMode = PictureBoxSizeMode.StretchImage;
-                icons[i].Location = new Point(12, labels[i].Location.Y + (GenerallySet.DpiValue == "96" ? 0 : 2));
+                icons[i].Location = new Point(12, labels[i].Location.Y + (Settings.GClass4_0.String_16 == "96" ? 0 : 2));
                 icons[i].Size = new Size(12, 12);
                 // The tag holds the path that DeleteDuplicate sends to the recycle bin and matches
                 // against label text to hide the row.
@@ -189,7 +189,7 @@ namespace Win_10_Tweaker
         private async void ReplaceDuplicates()
         {
             buttonYes.Enabled = false;
-            dupetittle.Text = GenerallySet.GetString("OptReplacing");
+            dupetittle.Text = Settings.GClass4_0.method_1("OptReplacing");
             DupesProgressBar.Visible = true;
             DupesProgressBar.Maximum = OPtqt;
 
@@ -232,15 +232,15 @@ namespace Win_10_Tweaker
                 // separate copies.
                 temppanel.Dispose();
                 dupetittle.Text = string.Format("{0} {1}\n{2} {3} {4}",
-                    GenerallySet.GetString("OptReplaced"),
+                    Settings.GClass4_0.method_1("OptReplaced"),
                     OPtqt,
-                    GenerallySet.GetString("OptFreeUp1"),
-                    ClassForUtils.FormatSize(OPtvolume),
-                    GenerallySet.GetString("OptFreeUp2"));
+                    Settings.GClass4_0.method_1("OptFreeUp1"),
+                    AntiSpy_services.GClass8_0.method_6(OPtvolume),
+                    Settings.GClass4_0.method_1("OptFreeUp2"));
             });
         }
 
-        private async void Form1_DragEnter(object sender, DragEventArgs e)
+        private async void PanelVT_DragDrop(object sender, DragEventArgs e)
         {
             if (!await Infobase.Current.New())
                 MakeOffer(false);
@@ -250,7 +250,7 @@ namespace Win_10_Tweaker
             { 
                 panelVT.Paint += new PaintEventHandler(delegate (object senderflp, PaintEventArgs epflp)
                 {
-                    epflp.Graphics.Clear(GenerallySet.BackgroundColor);
+                    epflp.Graphics.Clear(Settings.GClass4_0.Color_0);
                 });
                 panelVT.Invalidate();
 
@@ -263,27 +263,27 @@ namespace Win_10_Tweaker
                     CheckOnVT(files[0], 0);
                 }
                 else
-                    WMessageBox.ShowMessage(GenerallySet.GetString("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
+                    WMessageBox.smethod_0(Settings.GClass4_0.method_1("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
             }
         }
 
-        private async void Fieldd_Click(object sender, EventArgs e)
+        private async void PanelVT_Click(object sender, EventArgs e)
         {
             if (!await Infobase.Current.New())
                 MakeOffer(false);
             else if (APIKey() != "")
             {
-                PaintDND(ClassForUtils.HexToColor("171C2A"), panelVT);
+                PaintDND(AntiSpy_services.GClass8_0.method_10("171C2A"), panelVT);
                 panelVT.Controls.Clear();
                 OpenFileDialog dialog = new OpenFileDialog
                 {
-                    Title = GenerallySet.GetString("VirusTotalSelectFiles"),
-                    InitialDirectory = SystemPaths.InitialFolder
+                    Title = Settings.GClass4_0.method_1("VirusTotalSelectFiles"),
+                    InitialDirectory = SystemPaths.string_4
                 };
                 if (dialog.ShowDialog() == DialogResult.OK)
                     CheckOnVT(dialog.FileName, 0);
                 else
-                    PaintDND(ClassForUtils.HexToColor("47556D"), panelVT);
+                    PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), panelVT);
             }
             else
                 APIVideo();
@@ -341,7 +341,7 @@ namespace Win_10_Tweaker
                     while (true)
                     {
                         await Task.Delay(2000);
-                        Screenshot.Owner.scanner.Image = (Bitmap)Properties.Resources.ResourceManager.GetObject($"Uploader{GenerallySet.SettingsKey.GetValue("Skin")}");
+                        Screenshot.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.GClass4_0.RegistryKey_0.GetValue("Skin")}");
 
                         await Task.Run(new Func<Task>(RescanAsync));
 
@@ -349,7 +349,7 @@ namespace Win_10_Tweaker
                         // endpoint.
                         File.Create(tmpfile).Dispose();
                         await Task.Delay(1500);
-                        Screenshot.Owner.scanner.Image = Properties.Resources.UploaderDone;
+                        Screenshot.Owner.scanner.Image = UWP_APP.UploaderDone;
 
                         try
                         {

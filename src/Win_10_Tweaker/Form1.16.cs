@@ -248,19 +248,6 @@ public partial class Form1 : BaseForm
 	private sealed partial class LineValidator
 	{
 		public string line;
-		/// <summary>
-		/// Starts the async state machine by hand. State -1 marks it as not yet started, and the
-		/// caller gets the builder's task, which completes when the machine finishes.
-		/// </summary>
-		internal Task<bool> ValidateLineAsync()
-		{
-			PingCheckStateMachine stateMachine = default(PingCheckStateMachine);
-			stateMachine.Builder = AsyncTaskMethodBuilder<bool>.Create();
-			stateMachine.Owner = this;
-			stateMachine.State = -1;
-			stateMachine.Builder.Start(ref stateMachine);
-			return stateMachine.Builder.Task;
-		}
 	}
 	/// <summary>
 	/// async void: the caller cannot await this refresh, and an exception thrown in it is not
@@ -396,7 +383,7 @@ public partial class Form1 : BaseForm
 	/// Shows a popup with the given text and closes it after delay milliseconds. The caller does
 	/// not wait for it.
 	/// </summary>
-	private async void ShowPopup(string text, int delay)
+	internal async void ShowPopup(string text, int delay)
 	{
 		Popup custom = new Popup(this)
 		{

@@ -50,7 +50,7 @@ namespace Win_10_Tweaker
         private async void ApplyLocalization(object sender, EventArgs e)
         {
             Label ApplyButton = this.ApplyButton;
-            ApplyButton.Text = await Infobase.Current.New() ? Form1.Suspect_Translate(LANGUAGE.GClass17_0.Translations["ApplyButton1"]) : Form1.Suspect_Translate(LANGUAGE.GClass17_0.Translations["ApplyButton"]);
+            ApplyButton.Text = await Infobase.Current.New() ? Form1.Suspect_Translate(LANGUAGE.Instance.Translations["ApplyButton1"]) : Form1.Suspect_Translate(LANGUAGE.Instance.Translations["ApplyButton"]);
             Settings.GClass4_0.string_3 = this.ApplyButton.Text;
             if (Settings.GClass4_0.String_3.Contains("7"))
             {
@@ -65,7 +65,7 @@ namespace Win_10_Tweaker
                     label.Text += " " + Settings.GClass4_0.method_1("ApplyButton8");
                 }
             }
-            if (!CleanupHelper.smethod_0())
+            if (!CleanupHelper.TryAcquire())
             {
                 this.ApplyButton.Text = Settings.GClass4_0.method_1("MultipleProgramCopies");
                 this.ApplyButton.ForeColor = Settings.GClass4_0.color_1;

@@ -19,7 +19,7 @@ namespace Win_10_Tweaker
 {
 	public partial class Form1 : BaseForm
 	{
-		private async void Apply_Click(object sender, EventArgs e)
+		private async void ButtonBack_Click(object sender, EventArgs e)
 		{
             // Hidden while the async restore runs so the handler cannot be re-entered, and shown
             // again at the end.
@@ -280,10 +280,10 @@ namespace Win_10_Tweaker
             ServChecker();
             ServCommon();
             Apply.Visible = true;
-            Popup($"{Settings.GClass4_0.String_6}\n{Settings.GClass4_0.method_1("RestartRequired")}", 8000);
+            ShowPopup($"{Settings.GClass4_0.String_6}\n{Settings.GClass4_0.method_1("RestartRequired")}", 8000);
         }
 
-		private async void Compact_Click(object sender, EventArgs e)
+		private async void Compress5_Click(object sender, EventArgs e)
 		{
 			await Compactos5(false);
 		}

@@ -30,7 +30,7 @@ namespace Win_10_Tweaker {
             MainPanel2 = new Panel();
             linkmenu5 = new LinkLabel();
             panelmenu5 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check57 = new CheckBox();
             Check56 = new CheckBox();
             Check55 = new CheckBox();
@@ -40,7 +40,7 @@ namespace Win_10_Tweaker {
             Check51 = new CheckBox();
             RestoreContextMenu17 = new Button();
             panelmenu4 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check45 = new CheckBox();
             Check42 = new CheckBox();
             Check43 = new CheckBox();
@@ -48,7 +48,7 @@ namespace Win_10_Tweaker {
             Check41 = new CheckBox();
             RestoreContextMenu16 = new Button();
             panelmenu3 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check38 = new CheckBox();
             Check37 = new CheckBox();
             Check36 = new CheckBox();
@@ -59,13 +59,13 @@ namespace Win_10_Tweaker {
             Check31 = new CheckBox();
             RestoreContextMenu15 = new Button();
             panelmenu2 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check22 = new CheckBox();
             Check23 = new CheckBox();
             Check21 = new CheckBox();
             RestoreContextMenu14 = new Button();
             panelmenu1 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check1 = new CheckBox();
             Check2 = new CheckBox();
             Check3 = new CheckBox();
@@ -103,7 +103,7 @@ namespace Win_10_Tweaker {
             ContextMenu14 = new CheckBox();
             MainPanel3 = new Panel();
             panelmenu7 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check80 = new CheckBox();
             Check79 = new CheckBox();
             Check78 = new CheckBox();
@@ -115,7 +115,7 @@ namespace Win_10_Tweaker {
             Check72 = new CheckBox();
             Check71 = new CheckBox();
             panelmenu6 =
-            new MenuPanel();
+            new MenuGroupPanel();
             Check66 = new CheckBox();
             Check65 = new CheckBox();
             Check64 = new CheckBox();
@@ -427,18 +427,18 @@ namespace Win_10_Tweaker {
             buttonYes = new Button();
             PanelDragnDropArea = new Panel();
             OptDragText = new Label();
-            restore1 = new ActionButton();
-            compress1 = new ActionButton();
+            restore1 = new MenuButton();
+            compress1 = new MenuButton();
             OptRadioButton1 = new RadioButton();
             OptRadioButton2 = new RadioButton();
             OptRadioButton3 = new RadioButton();
             OptRadioButton4 = new RadioButton();
-            restore2 = new ActionButton();
-            compress2 = new ActionButton();
-            restore3 = new ActionButton();
-            compress3 = new ActionButton();
-            compress4 = new ActionButton();
-            compress5 = new ActionButton();
+            restore2 = new MenuButton();
+            compress2 = new MenuButton();
+            restore3 = new MenuButton();
+            compress3 = new MenuButton();
+            compress4 = new MenuButton();
+            compress5 = new MenuButton();
             checker4 = new Label();
             checker3 = new Label();
             checker2 = new Label();
@@ -472,11 +472,11 @@ namespace Win_10_Tweaker {
             Column1 = new DataGridViewTextBoxColumn();
             Column2 = new DataGridViewTextBoxColumn();
             Column3 = new DataGridViewTextBoxColumn();
-            PanelOffer = new DefenderPanel();
+            PanelOffer = new InfoPanel();
             HeaderPanel = new Panel();
             LeftPanel = new Panel();
             TipDefault = new Label();
-            Apply = new ActionButton();
+            Apply = new MenuButton();
             ResAllButton = new Button();
             RemAllButton = new Button();
             LogoutRestartRequired = new Label();
@@ -494,11 +494,11 @@ namespace Win_10_Tweaker {
             dot3 = new Label();
             dot2 = new Label();
             dot1 = new Label();
-            ButtonBack = new ActionButton();
+            ButtonBack = new MenuButton();
             ServDownPanel = new Panel();
             ServStepsLabel = new Label();
             ServProgressBar = new ProgressBar();
-            OffDefender = new DefenderPanel();
+            OffDefender = new InfoPanel();
             PersonalPanel = new Panel();
             FlowPanel = new FlowLayoutPanel();
             PersonalPanelHeaderPanel = new Panel();

@@ -125,6 +125,7 @@ namespace Win_10_Tweaker
             this.ButtonBack.Size = new System.Drawing.Size(110, 22);
             this.ButtonBack.TabIndex = 189;
             this.ButtonBack.UseVisualStyleBackColor = false;
+            this.ButtonBack.Click += new System.EventHandler(this.ButtonBack_Click);
             // 
             // ServDownPanel
             // 

@@ -65,17 +65,6 @@ namespace Win_10_Tweaker
 			}
 		}
 
-		[AsyncStateMachine(typeof(Form1.BackgroundWorkState))]
-		private void StartBackgroundWork()
-		{
-			Form1.BackgroundWorkState @struct = default;
-			@struct.Builder = AsyncVoidMethodBuilder.Create();
-			@struct.Form = this;
-			@struct.State = -1;
-			AsyncVoidMethodBuilder builder = @struct.Builder;
-			builder.Start<Form1.BackgroundWorkState>(ref @struct);
-		}
-
 		internal static void EnableDoubleBuffering(Panel p)
 		{
 			// DoubleBuffered is a protected property on Control, so it can only be set from
@@ -142,15 +131,9 @@ namespace Win_10_Tweaker
 			return null;
 		}
 
-		[AsyncStateMachine(typeof(Form1.AsyncTaskState))]
-		private Task RunAsyncTask()
+		private async Task DoTweaks()
 		{
-			Form1.AsyncTaskState @struct = default;
-			@struct.Builder = AsyncTaskMethodBuilder.Create();
-			@struct.Form = this;
-			@struct.State = -1;
-			@struct.Builder.Start<Form1.AsyncTaskState>(ref @struct);
-			return @struct.Builder.Task;
+			throw new NotImplementedException();
 		}
 
 		private void SetDefaultOpacity(object sender, EventArgs e)
@@ -158,15 +141,14 @@ namespace Win_10_Tweaker
 			base.Opacity = 0.97;
 		}
 
-		[AsyncStateMachine(typeof(Form1.BackgroundRefreshState))]
-		private void StartBackgroundRefresh()
+		private async void StartBackgroundRefresh()
 		{
-			Form1.BackgroundRefreshState @struct = default;
-			@struct.Builder = AsyncVoidMethodBuilder.Create();
-			@struct.Form = this;
-			@struct.State = -1;
-			AsyncVoidMethodBuilder builder = @struct.Builder;
-			builder.Start<Form1.BackgroundRefreshState>(ref @struct);
+			while (base.Opacity > 0.0)
+			{
+				await Task.Delay(5);
+				base.Opacity -= 0.08;
+			}
+			this.ForceClose();
 		}
 
 		private void ResetUiState()
@@ -196,16 +178,9 @@ namespace Win_10_Tweaker
 			return label.ForeColor == this.Blue;
 		}
 
-		[AsyncStateMachine(typeof(Form1.DisableServicesScript))]
-		internal static Task RunServiceTasksAsync(List<string> servs, int n)
+		internal static async Task RunServiceTasksAsync(List<string> servs, int n)
 		{
-			Form1.DisableServicesScript @struct = default;
-			@struct.Builder = AsyncTaskMethodBuilder.Create();
-			@struct.servs = servs;
-			@struct.SessionId = n;
-			@struct.State = -1;
-			@struct.Builder.Start<Form1.DisableServicesScript>(ref @struct);
-			return @struct.Builder.Task;
+			throw new NotImplementedException();
 		}
 
 		private void RunCleanerTask()
@@ -230,26 +205,23 @@ namespace Win_10_Tweaker
 			return Form1.ConvertCallSiteCache.aec.Target(Form1.ConvertCallSiteCache.aec, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName).Object_0).String_0;
 		}
 
-		[AsyncStateMachine(typeof(Form1.ServicesState))]
-		private void Services()
+		private async void Services()
 		{
-			Form1.ServicesState @struct = default;
-			@struct.Builder = AsyncVoidMethodBuilder.Create();
-			@struct.Form = this;
-			@struct.State = -1;
-			AsyncVoidMethodBuilder builder = @struct.Builder;
-			builder.Start<Form1.ServicesState>(ref @struct);
+			throw new NotImplementedException();
 		}
 
-		[AsyncStateMachine(typeof(Form1.AnimateDots))]
-		private void StartBackgroundSync()
+		private async void StartBackgroundSync()
 		{
-			Form1.AnimateDots @struct = default;
-			@struct.Builder = AsyncVoidMethodBuilder.Create();
-			@struct.Form = this;
-			@struct.State = -1;
-			AsyncVoidMethodBuilder builder = @struct.Builder;
-			builder.Start<Form1.AnimateDots>(ref @struct);
+			Label[] dots = { this.dot1, this.dot2, this.dot3 };
+			for (int i = 0; !this.Apply.Visible; i = (i + 1) % 4)
+			{
+				for (int j = 0; j < dots.Length; j++)
+				{
+					dots[j].Visible = j < i;
+				}
+				await Task.Delay(300);
+			}
+			Array.ForEach(dots, x => x.Visible = false);
 		}
 
 		private void SetLabelNeutral(Label x)

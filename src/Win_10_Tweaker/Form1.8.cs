@@ -28,29 +28,29 @@ namespace Win_10_Tweaker
 			// Row pitch taken from the designer layout: the gap between the OS row and the board
 			// row. Every later row is placed using this value.
 			int vi = this._mother.Location.Y - this._os.Location.Y;
-			bool bLaptop = !Globals.IsDesktop;
+			bool bLaptop = !Settings.GClass4_0.Boolean_1;
 			if (bLaptop)
 			{
-				this.pctype.Text = Globals.GetText("SysInfoLaptop");
+				this.pctype.Text = Settings.GClass4_0.method_1("SysInfoLaptop");
 			}
 			else
 			{
 				base.Invoke(new Action(delegate()
 				{
-					this.pctype.Text = Globals.GetText("SysInfoPC");
+					this.pctype.Text = Settings.GClass4_0.method_1("SysInfoPC");
 				}));
 			}
 			base.Invoke(new Action(delegate()
 			{
 				this._os1.Text = string.Concat(new string[]
 				{
-					Globals.OsName,
+					Settings.GClass4_0.String_3,
 					" ",
-					Globals.Is64BitOs ? "x64" : "x86",
+					Settings.GClass4_0.Boolean_0 ? "x64" : "x86",
 					" ",
-					Globals.OsBuild
+					Settings.GClass4_0.Int32_0.ToString()
 				});
-				this.tooltip.SetToolTip(this._os1, Globals.GetText("SysInfoOS") + " " + SystemTools.GetOsDescription());
+				this.tooltip.SetToolTip(this._os1, Settings.GClass4_0.method_1("SysInfoOS") + " " + AntiSpy_services.GClass8_0.GetOsDescription());
 			}));
 			PictureBox pictureBox = this.copics[0];
 			int x = this._os1.Location.X + this._os1.Width;
@@ -83,7 +83,7 @@ namespace Win_10_Tweaker
 						this.tooltip.SetToolTip(this._mother1, str);
 					}
 				}));
-				bool flag2 = !Globals.IsDesktop;
+				bool flag2 = !Settings.GClass4_0.Boolean_1;
 				if (flag2)
 				{
 					// For laptops the board product is appended to the type label. The monitor
@@ -233,7 +233,7 @@ namespace Win_10_Tweaker
 			}
 			catch
 			{
-				string monitorName = Globals.GetText("SysInfoMonitor");
+				string monitorName = Settings.GClass4_0.method_1("SysInfoMonitor");
 				base.Invoke(new Action(delegate()
 				{
 					this._monitor1.Text = string.Format("{0} @{1} ({2} x {3})\n", new object[]
@@ -245,13 +245,13 @@ namespace Win_10_Tweaker
 					});
 				}));
 			}
-			bool flag13 = this.pctype.Text != Globals.GetText("SysInfoPC");
+			bool flag13 = this.pctype.Text != Settings.GClass4_0.method_1("SysInfoPC");
 			if (flag13)
 			{
 				// Every result that is not the plain desktop text gets prefixed to the monitor
 				// line, with the laptop word stripped off. For a laptop, that leaves the board
 				// product name added earlier.
-				this._monitor1.Text = this.pctype.Text.Replace(Globals.GetText("SysInfoLaptop") + " ", "") + this._monitor1.Text;
+				this._monitor1.Text = this.pctype.Text.Replace(Settings.GClass4_0.method_1("SysInfoLaptop") + " ", "") + this._monitor1.Text;
 			}
 			base.Invoke(new Action(delegate()
 			{
@@ -289,7 +289,7 @@ namespace Win_10_Tweaker
 				bool flag15 = disks.Contains("SSD");
 				if (flag15)
 				{
-					this.HasSsd = true;
+					this.SSD = true;
 				}
 				ManagementObjectSearcher diskSearcher = new ManagementObjectSearcher("select * from Win32_DiskDrive");
 				foreach (ManagementObject disk in diskSearcher.Get())
@@ -305,7 +305,7 @@ namespace Win_10_Tweaker
 							// GiB shows as 255.
 							string size = (Convert.ToInt64(Convert.ToString(logicalDisk.Properties["Size"].Value)) / 1073741824L).ToString();
 							string model = Convert.ToString(disk.Properties["Model"].Value).Replace(" USB Device", "").Replace(" SCSI Disk Device", "").Replace("ATA Device", "");
-							bool flag16 = Globals.OsName.Contains("10");
+							bool flag16 = Settings.GClass4_0.String_3.Contains("10");
 							if (flag16)
 							{
 								try
@@ -368,9 +368,9 @@ namespace Win_10_Tweaker
 					mediaCount++;
 				}
 			}
-			string flash = Globals.GetText("SysInfoUSB");
-			string connected = Globals.GetText("SysInfoConnected");
-			string connected78 = Globals.GetText("SysInfoConnected78");
+			string flash = Settings.GClass4_0.method_1("SysInfoUSB");
+			string connected = Settings.GClass4_0.method_1("SysInfoConnected");
+			string connected78 = Settings.GClass4_0.method_1("SysInfoConnected78");
 			ManagementObjectSearcher usbSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_USBHub");
 			// Counts every Win32_USBHub instance, so root hubs are included.
 			foreach (ManagementBaseObject hub in usbSearcher.Get())
@@ -381,7 +381,7 @@ namespace Win_10_Tweaker
 			{
 				// Windows 10 gets both the hub count and the media-storage count. Other systems
 				// show only the count.
-				this._usb1.Text = (Globals.OsName.Contains("10") ? string.Format("{0} {1} ({2} {3})", new object[]
+				this._usb1.Text = (Settings.GClass4_0.String_3.Contains("10") ? string.Format("{0} {1} ({2} {3})", new object[]
 				{
 					connected,
 					usbCount,
@@ -402,7 +402,7 @@ namespace Win_10_Tweaker
 			}));
 			base.Invoke(new Action(delegate()
 			{
-				this.showip.Text = Globals.GetText("IPShow");
+				this.showip.Text = Settings.GClass4_0.method_1("IPShow");
 			}));
 		}
 
@@ -439,14 +439,14 @@ namespace Win_10_Tweaker
 					}
 					catch
 					{
-						WMessageBox.Show(Globals.GetText("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
+						WMessageBox.smethod_0(Settings.GClass4_0.method_1("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
 					}
 				};
 				// The loaded notice is raised only when Tag is null.
 				bool flag = this.Tag == null;
 				if (flag)
 				{
-					SystemTools.OnExternalIpLoaded();
+					AntiSpy_services.GClass8_0.method_5();
 				}
 			}));
 		}
@@ -463,12 +463,12 @@ namespace Win_10_Tweaker
 
 		internal static void EnableDelayedNetworkStart()
 		{
-			SystemTools.RunCommand("sc config NlaSvc start= delayed-auto & sc config EventSystem start= delayed-auto");
+			AntiSpy_services.GClass8_0.method_14("sc config NlaSvc start= delayed-auto & sc config EventSystem start= delayed-auto");
 		}
 
 		internal static void SetNetworkStartAuto()
 		{
-			SystemTools.RunCommand("sc config NlaSvc start= auto & sc config EventSystem start= auto");
+			AntiSpy_services.GClass8_0.method_14("sc config NlaSvc start= auto & sc config EventSystem start= auto");
 		}
 
 		internal static void SetJpegImportQuality()
@@ -505,21 +505,21 @@ namespace Win_10_Tweaker
 			// changes the figure.
 			DriveInfo driveInfo = new DriveInfo("C");
 			long availableFreeSpace = driveInfo.AvailableFreeSpace;
-			SystemTools.RunCommandAndWait("dism /online /set-reservedstoragestate /state:disabled");
+			AntiSpy_services.GClass8_0.method_15("dism /online /set-reservedstoragestate /state:disabled");
 			long availableFreeSpace2 = driveInfo.AvailableFreeSpace;
-			this.Popup(string.Concat(new string[]
+			this.ShowPopup(string.Concat(new string[]
 			{
 				"Win 10 Tweaker Pro",
 				Environment.NewLine,
-				Globals.GetText("Cleaned1"),
+				Settings.GClass4_0.method_1("Cleaned1"),
 				" ",
-				SystemTools.FormatSize(availableFreeSpace2 - availableFreeSpace)
+				AntiSpy_services.GClass8_0.method_6(availableFreeSpace2 - availableFreeSpace)
 			}), 8000);
 		}
 
 		internal static void EnableReservedStorage()
 		{
-			SystemTools.RunCommandAndWait("dism /online /set-reservedstoragestate /state:enabled");
+			AntiSpy_services.GClass8_0.method_15("dism /online /set-reservedstoragestate /state:enabled");
 		}
 
 		internal static int GetDirectorySize(string paths)
@@ -566,7 +566,7 @@ namespace Win_10_Tweaker
 			// makes that new scheme active. Output without ": " or a trailing space throws.
 			string text = line.Substring(line.IndexOf(": ") + 2);
 			string line2 = text.Remove(text.IndexOf(" "));
-			SystemTools.RunCommandAndWait("powercfg /s " + line2);
+			AntiSpy_services.GClass8_0.method_15("powercfg /s " + line2);
 			this.ClearFlowPanel();
 		}
 
@@ -578,7 +578,7 @@ namespace Win_10_Tweaker
 			// empty list.
 			registryKey.SetValue("PagingFiles_bak", (string[])registryKey?.GetValue("PagingFiles"), RegistryValueKind.MultiString);
 			registryKey.SetValue("PagingFiles", new string[0], RegistryValueKind.MultiString);
-			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
 		}
 
 		private void RestorePagefile()
@@ -599,32 +599,32 @@ namespace Win_10_Tweaker
 					"?:\\pagefile.sys"
 				}, RegistryValueKind.MultiString);
 			}
-			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
 		}
 
 		internal static void DisableHibernation()
 		{
-			SystemTools.RunCommand("powercfg -h off");
+			AntiSpy_services.GClass8_0.method_14("powercfg -h off");
 		}
 
 		internal static void SetMonitorTimeoutNever()
 		{
-			SystemTools.RunCommand("powercfg /change monitor-timeout-ac 0");
+			AntiSpy_services.GClass8_0.method_14("powercfg /change monitor-timeout-ac 0");
 		}
 
 		internal static void SetMonitorTimeoutTenMinutes()
 		{
-			SystemTools.RunCommand("powercfg /change monitor-timeout-ac 10");
+			AntiSpy_services.GClass8_0.method_14("powercfg /change monitor-timeout-ac 10");
 		}
 
 		internal static void SetDiskTimeoutNever()
 		{
-			SystemTools.RunCommand("powercfg /change disk-timeout-ac 0");
+			AntiSpy_services.GClass8_0.method_14("powercfg /change disk-timeout-ac 0");
 		}
 
 		internal static void SetDiskTimeoutTwentyMinutes()
 		{
-			SystemTools.RunCommand("powercfg /change disk-timeout-ac 20");
+			AntiSpy_services.GClass8_0.method_14("powercfg /change disk-timeout-ac 20");
 		}
 
 		private void DisableUsbPowerSaving()
@@ -632,13 +632,13 @@ namespace Win_10_Tweaker
 			// Sets PnPCapabilities on the 0001 instance only. 24 is the value used here to disable
 			// USB power saving. The restore deletes the value.
 			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).SetValue("PnPCapabilities", 24);
-			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
 		}
 
 		private void RestoreUsbPowerSaving()
 		{
 			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).DeleteValue("PnPCapabilities");
-			this.Popup(Globals.AppTitle + "\n" + Globals.GetText("RestartRequired"), 8000);
+			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
 		}
 
 		internal static void DisableQuietHours()
@@ -754,12 +754,12 @@ namespace Win_10_Tweaker
 
 		internal static void EnableLegacyBootMenu()
 		{
-			SystemTools.RunCommand("bcdedit /set {default} bootmenupolicy legacy");
+			AntiSpy_services.GClass8_0.method_14("bcdedit /set {default} bootmenupolicy legacy");
 		}
 
 		internal static void DisableLegacyBootMenu()
 		{
-			SystemTools.RunCommand("bcdedit /set {default} bootmenupolicy standard");
+			AntiSpy_services.GClass8_0.method_14("bcdedit /set {default} bootmenupolicy standard");
 		}
 
 		internal static void RemoveCmdContextMenu()
@@ -773,7 +773,7 @@ namespace Win_10_Tweaker
 				// Ownership is taken first because these keys cannot be written by default, so
 				// opening them with write access would fail. DeleteValue throws if the value is
 				// missing.
-				SystemTools.TakeOwnership(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x), true);
+				AntiSpy_services.GClass8_0.method_17(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x), true);
 				using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x, true))
 				{
 					registryKey.DeleteValue("HideBasedOnVelocityId");

@@ -1,36 +1,24 @@
 using System;
 using System.Linq;
-using AntiSpy;
 using AntiSpy_services;
 using System.Reflection;
-using FA_theme;
 using Microsoft.Win32;
 using Settings;
 using System.IO;
-using Win_10_Tweaker.Properties;
-using WMPLib;
 using System.Collections.Generic;
 using System.Management;
 using System.ServiceProcess;
-using WindowsUpdate;
 using System.Windows.Forms;
 using System.Security.Principal;
-using IWshRuntimeLibrary;
-using Microsoft.Deployment.Compression.Cab;
 using File = System.IO.File;
-using static FA_theme.UnmanagedMethods;
 using static System.Windows.Forms.AutoScaleMode;
 using static System.Windows.Forms.FormWindowState;
 using static System.Windows.Forms.TextImageRelation;
 using static System.Windows.Forms.ToolStripItemImageScaling;
 using static System.Windows.Forms.DockStyle;
-using static AntiSpy_services.GClass7;
 using static AntiSpy_services.GClass8_0;
 using static Services.ServiceCatalog;
-using static Services.Methods;
-using static Settings.Class17;
 using static Settings.GClass4_0;
-using static WindowsUpdate.UpdateManager;
 
 namespace Win_10_Tweaker
 {

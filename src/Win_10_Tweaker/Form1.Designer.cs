@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace Win_10_Tweaker
 {
-    public partial class Form1 : CustomForm
+    public partial class Form1 : BaseForm
     {
         private System.Drawing.Point Serv2EndPosition;
         private bool expectation;

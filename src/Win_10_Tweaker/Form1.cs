@@ -15,6 +15,8 @@ using System.Security.Principal;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Services;
+using static System.Drawing.Color;
 
 namespace Win_10_Tweaker
 {
@@ -42,7 +44,7 @@ namespace Win_10_Tweaker
         
         private async void MinimizeIcon_Click(object sender, EventArgs e)
         {
-            if (CleanupHelper.bool_2 || AntiSpy_services.GClass8_0.method_22("ServInstallLinkLabel") == "Download" && AntiSpy_services.GClass8_0.method_22("ServInstallLinkLabel") == "Setup")
+            if (CleanupHelper.bool_2)
                 M.ShowWindow(M.GetConsoleWindow(), 1);
             base.WindowState = FormWindowState.Minimized;
             if (MainPanel4DoTweaks.Visible || MainPanel5Serv1.Visible || CleanerMainPanel.Visible)
@@ -94,9 +96,7 @@ namespace Win_10_Tweaker
 
         public void ForceClose()
         {
-            CleanupHelper.smethod_1();
-
-            AntiSpy_services.GClass8_0.method_18();
+            CleanupHelper.Release();
 
             AntiSpy_services.GClass8_0.method_14($"taskkill /f /pid \"{Process.GetCurrentProcess().Id}\"");
         }
@@ -105,6 +105,12 @@ namespace Win_10_Tweaker
         {
             if (MainPanel4DoTweaks.Visible)
                 await DoTweaks();
+
+            else if (MainPanel6.Visible)
+                CleanerApply_Click(sender, e);
+
+            else if (MainPanel11.Visible)
+                CopyAll();
 
             else if (!MainPanel5Serv1.Visible ||
                WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServRestoreButton2") ?? "", Settings.GClass4_0.method_1("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
@@ -116,7 +122,7 @@ namespace Win_10_Tweaker
             if (MainPanel6.Visible)
             {
                 SaveCleaner();
-                Popup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("CleanerSavedMarks"), 8000);
+                ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("CleanerSavedMarks"), 8000);
             }
 
             else if (!MainPanel5Serv1.Visible
@@ -539,14 +545,15 @@ namespace Win_10_Tweaker
                 {
                     foreach (DataGridViewCell item in row.Cells)
                     {
-                        if (item.ColumnIndex == 3)
+                        if (item.ColumnIndex == 2)
                         {
                             cell = item;
                         }
                     }
                 }
 
-                cell.Value = true;
+                if (cell != null)
+                    cell.Value = true;
             });
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-internal class RoundedButton : Button
+internal class MenuButton : Button
 {
     [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
     private static extern IntPtr CreateRoundRectRgn(int left, int top, int right, int bottom, int widthEllipse, int heightEllipse);
@@ -12,7 +12,7 @@ internal class RoundedButton : Button
         base.OnPaint(pevent);
         // The region is one pixel larger than the control on each axis so the right and bottom
         // edges are not clipped; corners use a 3-pixel ellipse.
-        IntPtr intPtr = RoundedButton.CreateRoundRectRgn(0, 0, base.Width + 1, base.Height + 1, 3, 3);
+        IntPtr intPtr = MenuButton.CreateRoundRectRgn(0, 0, base.Width + 1, base.Height + 1, 3, 3);
         // Region is set on every paint, so the rounded shape follows size changes.
         base.Region = System.Drawing.Region.FromHrgn(intPtr);
     }

@@ -1,0 +1,76 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace AntiSpy_services
+{
+    /// <summary>
+    /// Helpers: colours, commands through cmd, sizes and web requests.
+    /// </summary>
+    public static class GClass8_0
+    {
+        private static readonly HttpClient httpClient = new HttpClient();
+
+        /// <summary>"RRGGBB" to a colour.</summary>
+        public static Color method_10(string hex)
+        {
+            return Color.FromArgb(255, Color.FromArgb(Convert.ToInt32(hex, 16)));
+        }
+
+        /// <summary>Runs the command through cmd without waiting for it.</summary>
+        public static void method_14(string command)
+        {
+            GClass8_0.StartCmd(command);
+        }
+
+        /// <summary>Runs the command through cmd and waits until it ends.</summary>
+        public static void method_15(string command)
+        {
+            GClass8_0.StartCmd(command).WaitForExit();
+        }
+
+        private static Process StartCmd(string command)
+        {
+            return Process.Start(new ProcessStartInfo("cmd", "/c " + command)
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true
+            });
+        }
+
+        /// <summary>A byte count as text with its unit, e.g. "1.5 MB".</summary>
+        public static string method_6(double bytes)
+        {
+            string[] units = { "B", "KB", "MB", "GB", "TB" };
+            int unit = 0;
+            while (Math.Abs(bytes) >= 1024 && unit < units.Length - 1)
+            {
+                bytes /= 1024;
+                unit++;
+            }
+            return $"{bytes:0.##} {units[unit]}";
+        }
+
+        public static void method_16(string script) { throw new NotImplementedException(); }
+
+        public static string smethod_27(string name) { throw new NotImplementedException(); }
+
+        public static void smethod_33(string path) { throw new NotImplementedException(); }
+
+        public static void method_17(Microsoft.Win32.RegistryKey key, bool flag) { throw new NotImplementedException(); }
+
+        public static void method_5() { throw new NotImplementedException(); }
+
+        public static string GetOsDescription() { throw new NotImplementedException(); }
+
+        public static void method_7() { throw new NotImplementedException(); }
+
+        /// <summary>The body of the answer to a GET request.</summary>
+        public static async Task<string> method_8(string url)
+        {
+            return await GClass8_0.httpClient.GetStringAsync(url);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Settings;
+
+namespace Win_10_Tweaker
+{
+    /// <summary>
+    /// The agreement shown on the first run: accepted, it is not shown again; refused, the
+    /// program ends.
+    /// </summary>
+    public class Agreement : Form
+    {
+        public Agreement(Form1 owner)
+        {
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.BackColor = GClass4_0.Color_0;
+            this.ForeColor = Color.White;
+            this.Font = new Font("Tahoma", 9f);
+            this.Size = new Size(440, 200);
+            this.Controls.Add(new Label
+            {
+                Text = GClass4_0.method_1("AgreementText"),
+                Location = new Point(15, 15),
+                Size = new Size(410, 130)
+            });
+            Button accept = new Button { Text = GClass4_0.method_1("AgreementAccept"), Location = new Point(200, 160), Size = new Size(110, 26), FlatStyle = FlatStyle.Flat };
+            accept.Click += (sender, e) =>
+            {
+                GClass4_0.RegistryKey_0.SetValue("First Run Agreement", "true");
+                this.Close();
+            };
+            Button refuse = new Button { Text = GClass4_0.method_1("AgreementRefuse"), Location = new Point(315, 160), Size = new Size(110, 26), FlatStyle = FlatStyle.Flat };
+            refuse.Click += (sender, e) => owner.ForceClose();
+            this.Controls.Add(accept);
+            this.Controls.Add(refuse);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Win_10_Tweaker
+{
+    public class BaseForm : Form
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Win_10_Tweaker
+{
+    public partial class Form1 : BaseForm
+    {
+        private void ThreadCleaner(double a, double b) { throw new NotImplementedException(); }
+    }
+}

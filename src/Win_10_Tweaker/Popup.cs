@@ -1,0 +1,49 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Settings;
+
+namespace Win_10_Tweaker
+{
+    /// <summary>
+    /// A toast in the current skin at the bottom right of the screen.
+    /// </summary>
+    public class Popup : Form
+    {
+        private readonly Label label = new Label
+        {
+            Location = new Point(12, 12),
+            MaximumSize = new Size(300, 0),
+            AutoSize = true
+        };
+
+        public Popup(Form1 owner)
+        {
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.ShowInTaskbar = false;
+            this.TopMost = true;
+            this.StartPosition = FormStartPosition.Manual;
+            this.BackColor = GClass4_0.Color_0;
+            this.ForeColor = Color.White;
+            this.Font = new Font("Tahoma", 9f);
+            this.Controls.Add(this.label);
+        }
+
+        public string String_0
+        {
+            get => this.label.Text;
+            set
+            {
+                this.label.Text = value;
+                this.Size = new Size(324, this.label.PreferredHeight + 24);
+                Rectangle area = Screen.PrimaryScreen.WorkingArea;
+                this.Location = new Point(area.Right - this.Width - 10, area.Bottom - this.Height - 10);
+            }
+        }
+
+        /// <summary>Closes the toast.</summary>
+        public void method_0()
+        {
+            this.Close();
+        }
+    }
+}

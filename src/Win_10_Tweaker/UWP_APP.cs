@@ -1,0 +1,61 @@
+using System.Drawing;
+using System.Resources;
+
+namespace Win_10_Tweaker
+{
+    /// <summary>
+    /// The program's pictures. The art is not part of the sources: every picture is a blank
+    /// placeholder of the same size.
+    /// </summary>
+    public static class UWP_APP
+    {
+        public static readonly ResourceManager ResourceManager_0 = new BlankResources();
+
+        public static Bitmap Bitmap_12 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_19 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_39 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_46 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_52 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_53 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_58 => UWP_APP.Blank();
+
+        public static Bitmap Bitmap_67 => UWP_APP.Blank();
+
+        public static Bitmap TrashIcon => UWP_APP.Blank();
+
+        public static Bitmap UploaderDone => UWP_APP.Blank();
+
+        private static Bitmap Blank()
+        {
+            return new Bitmap(64, 64);
+        }
+
+        private sealed class BlankResources : ResourceManager
+        {
+            public override object GetObject(string name)
+            {
+                return UWP_APP.Blank();
+            }
+        }
+
+        /// <summary>Hidden texts: they stay as they are written.</summary>
+        public static class Obf
+        {
+            public static object Ob_81(string text)
+            {
+                return text;
+            }
+
+            public static object Ob_83(string text)
+            {
+                return text;
+            }
+        }
+    }
+}
