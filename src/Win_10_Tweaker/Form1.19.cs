@@ -21,6 +21,8 @@ namespace Win_10_Tweaker
             };
             this.Load += this.Form1_Load;
             this.autorunpanel.VisibleChanged += this.HandleAutorunsVisibleChanged;
+            this.OpenPage(this.LeftMenu1, this.MainPanel1, "TipDefault", true);
+            this.dot1.Visible = this.dot2.Visible = this.dot3.Visible = false;
         }
 
         // The colour of the marked menu entry and of a service label chosen to be disabled.
@@ -48,13 +50,24 @@ namespace Win_10_Tweaker
             base.WndProc(ref message);
         }
 
+        /// <summary>
+        /// Fades the window in, and slides the header icons, which the start moved up one icon
+        /// height, back down to their place (int_2).
+        /// </summary>
         private void Timer_Tick(object sender, EventArgs e)
         {
             if (this.Opacity < 0.97)
             {
                 this.Opacity += 0.05;
             }
-            else
+            if (this.CloseIcon.Location.Y < Settings.GClass4_0.int_2)
+            {
+                foreach (Control icon in new Control[] { this.CloseIcon, this.AboutIcon, this.SettingsIcon, this.PlayIcon, this.MinimizeIcon })
+                {
+                    icon.Location = new Point(icon.Location.X, icon.Location.Y + 1);
+                }
+            }
+            else if (this.Opacity >= 0.97)
             {
                 this.mainTimer.Stop();
             }

@@ -4,7 +4,7 @@ using System.Resources;
 namespace Win_10_Tweaker
 {
     /// <summary>
-    /// The program's pictures. The art is not part of the sources: every picture is a blank
+    /// The program's pictures. The art is not part of the sources: every picture is a blank grey
     /// placeholder of the same size.
     /// </summary>
     public static class UWP_APP
@@ -33,7 +33,12 @@ namespace Win_10_Tweaker
 
         private static Bitmap Blank()
         {
-            return new Bitmap(64, 64);
+            Bitmap bitmap = new Bitmap(64, 64);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.FromArgb(71, 85, 109));
+            }
+            return bitmap;
         }
 
         private sealed class BlankResources : ResourceManager
