@@ -43,11 +43,16 @@ namespace Win_10_Tweaker
             return this.Handle;
         }
 
+        /// <summary>The window follows the pointer while the title is held.</summary>
         private void Header_MouseDown(object sender, MouseEventArgs e)
         {
-            this.ApplyButton.Capture = false;
-            Message message = Message.Create(this.GetWindowHandle(), 0xa1, new IntPtr(0x2), IntPtr.Zero);
-            base.WndProc(ref message);
+            Point start = Cursor.Position;
+            Point origin = this.Location;
+            while (Control.MouseButtons == MouseButtons.Left)
+            {
+                this.Location = new Point(origin.X + Cursor.Position.X - start.X, origin.Y + Cursor.Position.Y - start.Y);
+                Application.DoEvents();
+            }
         }
 
         /// <summary>
