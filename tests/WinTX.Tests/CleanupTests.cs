@@ -27,12 +27,23 @@ namespace WinTX.Tests
         [Fact]
         public void ASecondCopyCannotTakeTheProgramLock()
         {
-            Assert.True(CleanupHelper.TryAcquire());
-            bool second = true;
+            bool first = false, second = true;
+            ManualResetEvent held = new ManualResetEvent(false), done = new ManualResetEvent(false);
+            Thread owner = new Thread(() =>
+            {
+                first = CleanupHelper.TryAcquire();
+                held.Set();
+                done.WaitOne();
+                CleanupHelper.Release();
+            });
+            owner.Start();
+            held.WaitOne();
             Thread other = new Thread(() => second = CleanupHelper.TryAcquire());
             other.Start();
             other.Join();
-            CleanupHelper.Release();
+            done.Set();
+            owner.Join();
+            Assert.True(first);
             Assert.False(second);
         }
     }

@@ -26,6 +26,8 @@ namespace WinTX.Tests
             Form1 form = new Form1();
             form.Show();
             Ui.PumpUntil(() => !Ui.Get<System.Windows.Forms.Timer>(form, "mainTimer").Enabled && form.Opacity >= 0.97);
+            // The start took the single-copy lock on this thread; the next start or test takes it anew.
+            CleanupHelper.Release();
             return form;
         }
 
