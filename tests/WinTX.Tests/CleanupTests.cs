@@ -34,6 +34,10 @@ namespace WinTX.Tests
                 first = CleanupHelper.TryAcquire();
                 held.Set();
                 done.WaitOne();
+                // The refused attempt cleared the shared flag; taking the lock again sets it, so
+                // both holds are let go and later tests find the lock free.
+                CleanupHelper.TryAcquire();
+                CleanupHelper.Release();
                 CleanupHelper.Release();
             });
             owner.Start();
