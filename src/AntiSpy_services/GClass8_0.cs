@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Net.Http;
+using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Threading.Tasks;
+using Microsoft.Win32;
 
 namespace AntiSpy_services
 {
@@ -59,11 +62,43 @@ namespace AntiSpy_services
 
         public static void smethod_33(string path) { throw new NotImplementedException(); }
 
-        public static void method_17(Microsoft.Win32.RegistryKey key, bool flag) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Makes the current user owner of the HKLM key and grants that user full control of it
+        /// and of the subkeys that inherit; a missing key or a refusal is left alone. What the
+        /// flag chose is not known: it is not used.
+        /// </summary>
+        public static void method_17(RegistryKey key, bool flag)
+        {
+            try
+            {
+                string name = key.Name.Substring(key.Name.IndexOf('\\') + 1);
+                SecurityIdentifier sid = WindowsIdentity.GetCurrent().User;
+                using (RegistryKey owned = Registry.LocalMachine.OpenSubKey(name, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.TakeOwnership))
+                {
+                    RegistrySecurity security = owned.GetAccessControl();
+                    security.SetOwner(sid);
+                    owned.SetAccessControl(security);
+                }
+                using (RegistryKey granted = Registry.LocalMachine.OpenSubKey(name, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ChangePermissions))
+                {
+                    RegistrySecurity security = granted.GetAccessControl();
+                    security.SetAccessRule(new RegistryAccessRule(sid, RegistryRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                    granted.SetAccessControl(security);
+                }
+            }
+            catch
+            {
+            }
+        }
 
-        public static void method_5() { throw new NotImplementedException(); }
-
-        public static string GetOsDescription() { throw new NotImplementedException(); }
+        /// <summary>The release and full build of this Windows, e.g. "22H2 19045.2965".</summary>
+        public static string GetOsDescription()
+        {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion"))
+            {
+                return $"{key?.GetValue("DisplayVersion") ?? key?.GetValue("ReleaseId")} {key?.GetValue("CurrentBuild")}.{key?.GetValue("UBR")}";
+            }
+        }
 
         public static void method_7() { throw new NotImplementedException(); }
 

@@ -121,7 +121,7 @@ namespace Win_10_Tweaker
 				}
 			}
 			new RecommendationsHandler(this).method_6();
-			await Task.Run(() => this.UpdateSystemInfoAsync());
+			await Task.Run(() => this.UpdateSystemInfo());
 		}
 
 		internal async void MakeOffer(bool arg)

@@ -313,8 +313,6 @@ namespace Win_10_Tweaker
 								WMessageBox.smethod_0(Settings.GClass4_0.method_1("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
 							}
 						};
-						// A null Tag is the only case that triggers the extra call.
-						if(Tag == null) AntiSpy_services.GClass8_0.method_5();
 					}));
 				});
 			}

@@ -1068,6 +1068,7 @@ namespace Win_10_Tweaker
 			showip.Name = "showip";
 			showip.Size = new System.Drawing.Size(0, 13);
 			showip.TabIndex = 184;
+			showip.Click += new System.EventHandler(showip_Click);
 			pctype.AutoSize = true;
 			pctype.Font = new System.Drawing.Font("Calibri", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			pctype.ForeColor = System.Drawing.Color.FromArgb(131, 184, 228);

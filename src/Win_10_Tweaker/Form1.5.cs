@@ -238,6 +238,8 @@ namespace Win_10_Tweaker
 
             this._ip1.Text = "...";
 
+            this._ip1.Visible = false;
+
             this._speed.AutoSize = true;
 
             this._speed.ForeColor = Color.AliceBlue;

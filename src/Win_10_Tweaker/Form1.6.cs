@@ -208,6 +208,7 @@ namespace Win_10_Tweaker
             this.CloseRecommendations.Size = new System.Drawing.Size(22, 22);
             this.CloseRecommendations.TabIndex = 34;
             this.CloseRecommendations.UseVisualStyleBackColor = false;
+            this.CloseRecommendations.Click += new System.EventHandler(this.CloseRecommendations_Click);
             // 
             // PersonalPanelHeaderLabel
             // 

@@ -422,35 +422,6 @@ namespace Win_10_Tweaker
 			}).StandardOutput.ReadToEnd();
 		}
 
-		private void LoadExternalIp()
-		{
-			base.Invoke(new Action(delegate()
-			{
-				this._ip1.Visible = false;
-				// Runs a synchronous download on the UI thread inside Invoke, so the form waits
-				// for the network. An exception here reaches the caller of Invoke.
-				this._ip1.Text = new WebClient().DownloadString("https://myexternalip.com/raw");
-				// A new Click handler is attached on every call.
-				this._ip1.Click += delegate(object sender, EventArgs e)
-				{
-					try
-					{
-						Process.Start("https://myip.ms/info/whois/" + this._ip1.Text);
-					}
-					catch
-					{
-						WMessageBox.smethod_0(Settings.GClass4_0.method_1("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
-					}
-				};
-				// The loaded notice is raised only when Tag is null.
-				bool flag = this.Tag == null;
-				if (flag)
-				{
-					AntiSpy_services.GClass8_0.method_5();
-				}
-			}));
-		}
-
 		private void AddPersonalOption(string text, Action applyAction, Action restoreAction, Color color, bool apply, bool restore)
 		{
 			PersonalApplied pia = new PersonalApplied(text, applyAction, restoreAction, color, apply, restore, this.Apply.Width, this.Apply.Height);
