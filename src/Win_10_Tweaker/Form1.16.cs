@@ -84,7 +84,7 @@ public partial class Form1 : BaseForm
 			MainForm.ContextMenu13.ForeColor = checker.method_68() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.ContextMenu14.ForeColor = checker.method_69() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.ContextMenu15.ForeColor = checker.method_70() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check31.ForeColor = checker.method_70() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check31.ForeColor = checker.method_71() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check32.ForeColor = checker.method_72() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check33.ForeColor = checker.method_73() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check34.ForeColor = checker.method_74() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
@@ -93,7 +93,7 @@ public partial class Form1 : BaseForm
 			MainForm.Check37.ForeColor = checker.method_77() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check38.ForeColor = checker.method_78() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.ContextMenu16.ForeColor = checker.method_79() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check41.ForeColor = checker.method_79() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Check41.ForeColor = checker.method_80() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check42.ForeColor = checker.method_81() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check43.ForeColor = checker.method_82() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
 			MainForm.Check44.ForeColor = checker.method_83() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;

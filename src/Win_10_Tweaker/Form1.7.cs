@@ -133,7 +133,15 @@ namespace Win_10_Tweaker
 
 		private async Task DoTweaks()
 		{
-			throw new NotImplementedException();
+			Panel page = this.MainPanel4DoTweaks;
+			List<CheckBox> ticked = page.Controls.OfType<CheckBox>().Where(x => x.Checked && x.Enabled).ToList();
+			// An entry brings along the ticked boxes of its parts (its sub-menu).
+			List<string> names = ticked.Select(x => x.Name).Concat(ticked.SelectMany(x => INTERFACE.Form0_0.method_2(x.Name)).Where(x => page.Controls.Find(x, true).Any(y => ((CheckBox)y).Checked && y.Enabled))).Distinct().ToList();
+			this.Apply.Visible = false;
+			this.StartBackgroundSync();
+			bool reboot = await Task.Run(() => INTERFACE.Form0_0.method_1(names, true));
+			this.ResetUiState();
+			this.RestartPopup(reboot);
 		}
 
 		private void SetDefaultOpacity(object sender, EventArgs e)
