@@ -22,10 +22,17 @@ namespace WinTX.Tests
         {
             Directory.SetCurrentDirectory(Path.GetTempPath());
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // Mono posts every continuation to one control made on the first thread that used the
+            // context; xunit may run this test on another thread, so the control is made here.
+            Control marshal = new Control();
+            marshal.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Any).SetValue(null, marshal);
             Settings.GClass4_0.RegistryKey_0.SetValue("First Run Agreement", "true");
             Form1 form = new Form1();
             form.Show();
             Ui.PumpUntil(() => !Ui.Get<System.Windows.Forms.Timer>(form, "mainTimer").Enabled && form.Opacity >= 0.97);
+            // The start took the program lock on this thread; a later test may run on another one.
+            CleanupHelper.Release();
             return form;
         }
 

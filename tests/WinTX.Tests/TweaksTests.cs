@@ -1,0 +1,77 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Win_10_Tweaker;
+using Xunit;
+
+namespace WinTX.Tests
+{
+    public class TweaksTests
+    {
+        private static object Value(string key, string name)
+        {
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(key))
+            {
+                return k?.GetValue(name);
+            }
+        }
+
+        private const string Advanced = @"Software\Microsoft\Windows\CurrentVersion\Explorer\Advanced";
+        private const string Privacy = @"Software\Microsoft\Windows\CurrentVersion\Privacy";
+        private const string Languages = @"Control Panel\International\User Profile";
+
+        [Fact]
+        public void ApplyPaintsATweakAppliedAndItsRestoreButtonUndoesIt()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                CheckBox box = Ui.Get<CheckBox>(form, "Confidentiality10");
+                box.Checked = true;
+                Ui.Call(form, "Apply_Click", null, EventArgs.Empty);
+                Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_2);
+                Assert.Equal(0, Value(Advanced, "Start_TrackProgs"));
+                Assert.False(box.Checked);
+
+                Ui.Call(form, "RestoreConfidentiality10_Click", Ui.Get<Button>(form, "RestoreConfidentiality10"), EventArgs.Empty);
+                Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_0);
+                Assert.Equal(1, Value(Advanced, "Start_TrackProgs"));
+            }
+        }
+
+        [Fact]
+        public void DoTweaksAppliesOnlyTheTickedTweaksOfTheShownPage()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                try
+                {
+                    Ui.Get<CheckBox>(form, "Confidentiality6").Checked = true;
+                    Ui.Get<CheckBox>(form, "System8").Checked = true;
+                    Task task = (Task)Ui.Call(form, "DoTweaks");
+                    Ui.PumpUntil(() => task.IsCompleted);
+                    Assert.Equal(0, Value(Privacy, "TailoredExperiencesWithDiagnosticDataEnabled"));
+                    Assert.Null(Value(Languages, "HttpAcceptLanguageOptOut"));
+                    Assert.Null(Value(@"Control Panel\Accessibility\StickyKeys", "Flags"));
+                }
+                finally
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(Privacy, false);
+                }
+            }
+        }
+
+        [Fact]
+        public void ImportAppliesTheTweaksNamedByLinesAndSkipsTheOthers()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "ImportTweaksMethod", new[] { "Cleaner", "checkBoxCleaner1", "", "Confidentiality11 ", "NoSuchTweak" }, true);
+                Assert.Equal(1, Value(Languages, "HttpAcceptLanguageOptOut"));
+                // Its restore removes the value, and the key that it leaves empty.
+                Ui.Call(form, "RestoreConfidentiality11_Click", Ui.Get<Button>(form, "RestoreConfidentiality11"), EventArgs.Empty);
+                Assert.Null(Registry.CurrentUser.OpenSubKey(Languages));
+            }
+        }
+    }
+}
