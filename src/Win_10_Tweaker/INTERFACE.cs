@@ -115,6 +115,7 @@ namespace Win_10_Tweaker
             return reboot;
         }
 
+        /// <summary>The check boxes applied (when ticked) and restored with the tweak.</summary>
         public string[] method_2(string name) => Tweaks.TryGetValue(name, out Tweak tweak) ? tweak.Parts : new string[0];
 
         private static RegistryKey Hive(string path) => path.StartsWith("HKLM") ? Registry.LocalMachine : path.StartsWith("HKCR") ? Registry.ClassesRoot : Registry.CurrentUser;
