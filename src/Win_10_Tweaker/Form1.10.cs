@@ -65,7 +65,7 @@ namespace Win_10_Tweaker
 
             servLabels.ForEach(x => { x.Padding = new Padding(4, 4, 4, 4); });
 
-            string iniPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\Win10Tweaker.ini";
+            string iniPath = "Win10Tweaker.ini";
             // Each line of the ini is a checkbox name. A checkbox on MainPanel6 ends up checked
             // only if some line matches its name exactly, and every other one is cleared.
             if (File.Exists(iniPath))

@@ -167,9 +167,9 @@ namespace Win_10_Tweaker
             // The row count is read before sorting, and sorting doesn't change it.
             this.HeaderCleanerLog.Text = String.Format("{0}: {1}", Settings.GClass4_0.method_1("CleanerLogQT"), this.Table.Rows.Count);
             Cleaner.delegate0_0 -= AddRows;
+            this.sum = 0;
             Table.Sort(Column3, ListSortDirection.Descending);
             TableOrderByNum();
-            this.sum = 0;
         }
         #region Choise UI functions
         private async void button101_Click(object sender, EventArgs e)

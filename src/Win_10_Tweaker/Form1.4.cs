@@ -33,9 +33,10 @@ namespace Win_10_Tweaker
 			CleanerLog.LinkColor = System.Drawing.Color.FromArgb(103, 137, 178);
 			CleanerLog.Location = new System.Drawing.Point(63, 397);
 			CleanerLog.Name = "CleanerLog";
-			CleanerLog.Size = new System.Drawing.Size(330, 20);
+			CleanerLog.Size = new System.Drawing.Size(330, 22);
 			CleanerLog.TabIndex = 177;
-			CleanerLog.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			CleanerLog.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			CleanerLog.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(CleanerLog_LinkClicked);
 			checkBoxCleaner1.AutoSize = true;
 			checkBoxCleaner1.BackColor = System.Drawing.Color.Transparent;
 			checkBoxCleaner1.Checked = true;

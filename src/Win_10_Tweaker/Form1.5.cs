@@ -1273,6 +1273,7 @@ namespace Win_10_Tweaker
             this.CloseCleaner.TabIndex = 33;
 
             this.CloseCleaner.UseVisualStyleBackColor = false;
+            this.CloseCleaner.Click += new EventHandler(this.CloseCleaner_Click);
 
             this.HeaderCleanerLog.AutoSize = true;
 

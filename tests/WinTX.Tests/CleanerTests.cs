@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Win_10_Tweaker;
+using Xunit;
+
+namespace WinTX.Tests
+{
+    public class CleanerTests
+    {
+        private static readonly Type Cleaner = typeof(Form1).Assembly.GetType("Win_10_Tweaker.Cleaner");
+
+        private static readonly string Temp = SystemPaths.string_6 + "/Temp";
+
+        [Fact]
+        public void ACleanerEmptiesItsFolderAndReportsTheBytes()
+        {
+            Directory.CreateDirectory(Temp + "/sub");
+            File.WriteAllBytes(Temp + "/a.tmp", new byte[1000]);
+            File.WriteAllBytes(Temp + "/sub/b.tmp", new byte[234]);
+            List<string> rows = new List<string>();
+            EventInfo report = Cleaner.GetEvent("delegate0_0", BindingFlags.Static | BindingFlags.NonPublic);
+            object[] handler = { new Action<List<string>>(rows.AddRange) };
+            report.GetAddMethod(true).Invoke(null, handler);
+            Ui.Call(Cleaner, "smethod_5");
+            report.GetRemoveMethod(true).Invoke(null, handler);
+            Assert.Empty(Directory.GetFileSystemEntries(Temp));
+            Assert.Equal(new[] { Settings.GClass4_0.method_1("checkBoxCleaner2") + ": " + SystemPaths.string_6 + "\\Temp>1234" }, rows);
+        }
+
+        [Fact]
+        public void ApplyTotalsTheRowsOfTheTickedCleaners()
+        {
+            Directory.CreateDirectory(Temp);
+            File.WriteAllBytes(Temp + "/a.tmp", new byte[3 * 1024 * 1024]);
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "LeftMenu6_LinkClicked", null, null);
+                for (int i = 1; i <= 18; i++)
+                {
+                    Ui.Get<CheckBox>(form, "checkBoxCleaner" + i).Checked = i == 2 || i == 17;
+                }
+                Ui.Call(form, "Apply_Click", null, null);
+                Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
+                Assert.Equal(1, Ui.Get<DataGridView>(form, "Table").Rows.Count);
+                Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 3 MB " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
+                // The run unticked its boxes: the next one frees nothing and counts from zero.
+                Ui.Call(form, "Apply_Click", null, null);
+                Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
+                Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 0 B " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
+            }
+        }
+
+        [Fact]
+        public void TheSavedMarksAreTickedAtTheNextStart()
+        {
+            try
+            {
+                using (Form1 form = Ui.StartedForm())
+                {
+                    Ui.Call(form, "LeftMenu6_LinkClicked", null, null);
+                    for (int i = 1; i <= 18; i++)
+                    {
+                        Ui.Get<CheckBox>(form, "checkBoxCleaner" + i).Checked = i == 3 || i == 18;
+                    }
+                    Ui.Call(form, "AddToApply_Click", null, null);
+                }
+                using (Form1 form = Ui.StartedForm())
+                {
+                    Assert.True(Ui.Get<CheckBox>(form, "checkBoxCleaner3").Checked);
+                    Assert.True(Ui.Get<CheckBox>(form, "checkBoxCleaner18").Checked);
+                    Assert.False(Ui.Get<CheckBox>(form, "checkBoxCleaner1").Checked);
+                }
+            }
+            finally
+            {
+                File.Delete("Win10Tweaker.ini");
+            }
+        }
+    }
+}
