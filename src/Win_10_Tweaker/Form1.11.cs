@@ -16,7 +16,7 @@ namespace Win_10_Tweaker
 	{
 		private async void LeftMenu9_LinkClicked(object sender, EventArgs e)
 		{
-			Form1.PaintDND(AntiSpy_services.GClass8_0.method_10(""), this.PanelDragnDropArea);
+			Form1.PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), this.PanelDragnDropArea);
 			this.ClickLeftMenu(this.LeftMenu9, this.MainPanel9);
 			if (!await Infobase.Current.New())
 			{

@@ -61,7 +61,7 @@ namespace Win_10_Tweaker
 
         private async void Compress1_Click(object sender, EventArgs e)
         {
-            var driveLetter = Path.GetPathRoot(Environment.SystemDirectory);
+            var driveLetter = Path.GetPathRoot(string_3);
             var drive = new DriveInfo(driveLetter);
             double space1 = drive.AvailableFreeSpace;
             Change11();
@@ -106,7 +106,7 @@ namespace Win_10_Tweaker
             TopMost = false;
         }
 
-        private async void Compress1E(object sender, EventArgs e)
+        private async void Change12()
 		{
 			CloseDim();
 			await Task.Delay(400); //animated
@@ -130,6 +130,7 @@ namespace Win_10_Tweaker
 
 			tip1.Text = Settings.GClass4_0.method_1("OptWaitRestore");
 			tip1.Font = new Font("Verdana", 12.75f);
+			Dim(progressBar1);
 
 			var progBar = progressBar1;
 
@@ -173,7 +174,7 @@ namespace Win_10_Tweaker
 
         private async void Compress2_Click(object sender, EventArgs e)
         {
-            var driveLetter = Path.GetPathRoot(Environment.SystemDirectory);
+            var driveLetter = Path.GetPathRoot(string_3);
             var drive = new DriveInfo(driveLetter);
             double space1 = drive.AvailableFreeSpace;
             compress2.Visible = false;
@@ -183,6 +184,8 @@ namespace Win_10_Tweaker
             tip2.Text = Settings.GClass4_0.method_1("OptWaitCompress");
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
+            Dim(progressBar2);
+            Cleaner0();
             await Task.Run(() => { method_15("compact /compactos:always"); }); //compress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();
@@ -213,6 +216,8 @@ namespace Win_10_Tweaker
             tip2.Text = Settings.GClass4_0.method_1("OptWaitRestore");
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
+            Dim(progressBar2);
+            Cleaner0();
             await Task.Run(() => { method_15("compact /compactos:never"); }); //uncompress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();

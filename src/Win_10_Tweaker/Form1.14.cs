@@ -39,7 +39,7 @@ namespace Win_10_Tweaker
         }
         private async void Compress3_Click(object sender, EventArgs e) //очистка WinSxS
         {
-            var drive = new DriveInfo(Path.GetPathRoot(Environment.SystemDirectory));
+            var drive = new DriveInfo(Path.GetPathRoot(SystemPaths.string_3));
             // Free space on the system drive before compaction. The difference afterwards is the
             // space gained.
             double f = drive.AvailableFreeSpace;
@@ -67,7 +67,7 @@ namespace Win_10_Tweaker
             Change32();
             TopMost = false;
         }
-        async void Restorer()
+        async void Change32()
         {
             CloseDim();
             // Gives CloseDim 400 ms before the bar is hidden and the buttons are swapped.
@@ -90,6 +90,7 @@ namespace Win_10_Tweaker
             checker3.Text = ""; //пропал чекер очистки
             tip3.Text = Settings.GClass4_0.method_1("OptWaitRestore");
             tip3.Font = new Font("Verdana", 12.75f);
+            Dim(progressBar3);
 
             await Task.Run(() =>
             {
@@ -169,6 +170,8 @@ namespace Win_10_Tweaker
                 // The progress_bar4 loop keys on this exact text, so it must be set before that
                 // loop is started.
                 compress5.Text = "Готово";
+                Dim(progressBar5);
+                progress_bar4();
             }
             bool exists = false;
 

@@ -40,7 +40,7 @@ namespace Win_10_Tweaker
                 {
                     try
                     {
-                        Owner.DupesProgressBar.Value++;
+                        Owner.Invoke(new Action(() => Owner.DupesProgressBar.Value++));
                         using (BufferedStream stream = new BufferedStream(File.OpenRead(x), 100000))
                         {
                             // Each entry is "full path" + space + 32 hex digits of the MD5, which
@@ -52,7 +52,7 @@ namespace Win_10_Tweaker
                 });
                 Owner.DupesProgressBar.Visible = false;
                 Owner.DupesProgressBar.Value = 0;
-                Owner.fullpathandhash.ForEach(x => slashes.Add(x.Substring(x.LastIndexOf("\\") + 1)));
+                Owner.fullpathandhash.ForEach(x => slashes.Add(x.Substring(x.LastIndexOf(Path.DirectorySeparatorChar) + 1)));
                 // Keys that occur more than once are the duplicate groups; a key appearing once is
                 // never listed.
                 Owner.dupesNamesandHash = slashes.GroupBy(x => x).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
@@ -67,7 +67,7 @@ namespace Win_10_Tweaker
                         // Same matching as in ReplaceDuplicates: the key is the text after the
                         // last backslash, i.e. file name plus hash, so equal content under
                         // different names is not treated as a duplicate.
-                        if (x == y.Substring(y.LastIndexOf("\\") + 1))
+                        if (x == y.Substring(y.LastIndexOf(Path.DirectorySeparatorChar) + 1))
                             filefordelete.Add(y.Substring(0, y.LastIndexOf(" ")));
                         // fulldupes ends up as the list for the current key; its first entry is
                         // the copy that is kept.
@@ -204,7 +204,7 @@ namespace Win_10_Tweaker
                         // A group key is "name hash" taken after the last backslash, so only files
                         // sharing both file name and content are grouped; a space in the name
                         // still works because the path is cut at the last space.
-                        if (x == y.Substring(y.LastIndexOf("\\") + 1))
+                        if (x == y.Substring(y.LastIndexOf(Path.DirectorySeparatorChar) + 1))
                             filefordelete.Add(y.Substring(0, y.LastIndexOf(" ")));
                         fulldupes = filefordelete;
                     });
@@ -212,7 +212,7 @@ namespace Win_10_Tweaker
                     {
                         if (y != fulldupes[0])
                         {
-                            DupesProgressBar.Value++;
+                            Invoke(new Action(() => DupesProgressBar.Value++));
                             try
                             {
                                 // The copy is deleted first because a hard link cannot be created

@@ -285,7 +285,7 @@ namespace Win_10_Tweaker
 
 		private async void Compress5_Click(object sender, EventArgs e)
 		{
-			await Compactos5(false);
+			await OldDriversDelete_Check(false);
 		}
 
 		private async void showip_Click(object sender, EventArgs e)
