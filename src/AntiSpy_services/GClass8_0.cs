@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Net.Http;
+using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Threading.Tasks;
+using Microsoft.Win32;
 
 namespace AntiSpy_services
 {
@@ -59,7 +62,35 @@ namespace AntiSpy_services
 
         public static void smethod_33(string path) { throw new NotImplementedException(); }
 
-        public static void method_17(Microsoft.Win32.RegistryKey key, bool flag) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Gives the HKLM key to the Administrators with full control; with true it no longer
+        /// inherits its parent's rules, so nothing else may change it. No key: nothing. Mono keeps
+        /// no access rules.
+        /// </summary>
+        public static void method_17(RegistryKey key, bool flag)
+        {
+            if (key == null)
+            {
+                return;
+            }
+            SecurityIdentifier admins = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
+            try
+            {
+                using (RegistryKey owned = Registry.LocalMachine.OpenSubKey(key.Name.Substring(key.Name.IndexOf('\\') + 1), RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.TakeOwnership | RegistryRights.ChangePermissions))
+                {
+                    RegistrySecurity security = new RegistrySecurity();
+                    security.SetOwner(admins);
+                    owned.SetAccessControl(security);
+                    security = owned.GetAccessControl();
+                    security.SetAccessRuleProtection(flag, false);
+                    security.AddAccessRule(new RegistryAccessRule(admins, RegistryRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                    owned.SetAccessControl(security);
+                }
+            }
+            catch (PlatformNotSupportedException)
+            {
+            }
+        }
 
         public static void method_5() { throw new NotImplementedException(); }
 

@@ -35,7 +35,7 @@ namespace Settings
         // The program's own configuration file beside the exe.
         public static readonly string String_11 = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
 
-        public static readonly string string_12 = Win_10_Tweaker.SystemPaths.string_3;
+        public static readonly string string_12 = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Image File Execution Options";
 
         public static readonly string String_13 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\Startup";
 

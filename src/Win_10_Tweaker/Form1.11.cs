@@ -199,7 +199,7 @@ namespace Win_10_Tweaker
 			internal void AddServiceDisplayName(string x)
 			{
 				this.templist.Add((from y in ServiceController.GetServices()
-				where x == y.ServiceName
+				where string.Equals(x, y.ServiceName, StringComparison.OrdinalIgnoreCase)
 				select y.DisplayName).FirstOrDefault<string>());
 			}
 		}

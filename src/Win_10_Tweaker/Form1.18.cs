@@ -49,7 +49,7 @@ namespace Win_10_Tweaker
                 await Task.Delay(1000);
             // Imports silently and then deletes the file in the same shell. The & makes del run
             // whether or not the import succeeded.
-            CommandRunner.smethod_0($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" /q /f", false);
+            AntiSpy_services.GClass8_0.method_14($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" /q /f");
             // Fixed 3 s pause after launching the import, because the checks below read Start
             // values that the import may rewrite.
             await Task.Delay(3000);
@@ -84,18 +84,18 @@ namespace Win_10_Tweaker
                         null,
                         RegistryValueKind.DWord);
 
-                    CommandRunner.smethod_0(
-                        $"powershell.exe /command schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan Static Task' /enable; schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan' /enable", false);
+                    AntiSpy_services.GClass8_0.method_14(
+                        $"powershell.exe /command schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan Static Task' /enable; schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan' /enable");
 
-                    CommandRunner.smethod_0(
-                        $"cmd.exe /c schtasks /change /tn \"\\Microsoft\\Windows\\WaaSMedic\\PerformRemediation\" /enable", false);
+                    AntiSpy_services.GClass8_0.method_14(
+                        $"cmd.exe /c schtasks /change /tn \"\\Microsoft\\Windows\\WaaSMedic\\PerformRemediation\" /enable");
 
                     AntiSpy_services.GClass8_0.method_14($@"schtasks /change /tn ""\Microsoft\Windows\WindowsUpdate\Scheduled Start"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdatesAsUser"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\SmartRetry"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndContinueUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndScanForUpdates"" /enable");
                     AntiSpy_services.GClass8_0.method_14($@"netsh advfirewall firewall delete rule name=""Win 10 Tweaker – No Windows Updates""");
                     text = Path.Combine(SystemPaths.string_6,
                         @"SoftwareDistribution\Download");
                     if (File.Exists(text)) File.Delete(text);
-                    CommandRunner.smethod_0(@"cmd.exe /c ren C:\Windows\system32\upfc.bak upfc.exe", false);
+                    AntiSpy_services.GClass8_0.method_14(@"cmd.exe /c ren C:\Windows\system32\upfc.bak upfc.exe");
                 }
             }
 

@@ -19,6 +19,7 @@ namespace Win_10_Tweaker
                 this.Serv17, this.Serv18, this.Serv19, this.Serv20, this.Serv21, this.Serv22, this.Serv23, this.Serv24,
                 this.Serv25, this.Serv26, this.Serv27, this.Serv28, this.Serv29, this.Serv30, this.Serv31, this.Serv32
             };
+            this.servLabels.ForEach(x => x.Click += this.ServLabel_Click);
             this.Load += this.Form1_Load;
             this.autorunpanel.VisibleChanged += this.HandleAutorunsVisibleChanged;
         }

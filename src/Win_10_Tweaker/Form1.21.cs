@@ -1,13 +1,129 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Threading.Tasks;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
+using Services;
+using static AntiSpy_services.GClass8_0;
 
 namespace Win_10_Tweaker
 {
     public partial class Form1 : BaseForm
     {
-        private static string JoinLines(List<string> lines) { throw new NotImplementedException(); }
+        private static string JoinLines(List<string> lines) => string.Join(Environment.NewLine, lines);
+
+        /// <summary>
+        /// Selects the group of the label (AliceBlue, its colour kept in Tag): the choice buttons
+        /// under it and its description with the names of its services. Closing the description
+        /// (an answer, ServMenu, another page) ends the choice.
+        /// </summary>
+        private void ServLabel_Click(object sender, EventArgs e)
+        {
+            ServClose();
+            Label label = (Label)sender;
+            label.Tag = label.ForeColor;
+            label.ForeColor = Color.AliceBlue;
+            Point point = PointToClient(label.PointToScreen(new Point(0, label.Height)));
+            ServPanelChoice.Location = new Point(Math.Min(point.X, ClientSize.Width - ServPanelChoice.Width - 15), point.Y);
+            ServPanelChoice.Visible = true;
+            ServiceNameLookup lookup = new ServiceNameLookup { templist = new List<string>() };
+            ServiceCatalog.Dictionary_0[label.Name].ForEach(lookup.AddServiceDisplayName);
+            ServDescription description = new ServDescription(Settings.GClass4_0.method_1(label.Name + "Desc") + "\n\n" + string.Join("\n", lookup.templist.Where(x => x != null)), PointToScreen(new Point(ServPanelChoice.Left, ServPanelChoice.Bottom)));
+            description.FormClosed += delegate
+            {
+                ServPanelChoice.Visible = false;
+                servLabels.Where(x => x.ForeColor == Color.AliceBlue).ToList().ForEach(x => x.ForeColor = (Color)x.Tag);
+            };
+            description.Show(this);
+            // The keys stay with the main window (blind mode answers with Y/N/R/M).
+            ServYes.Focus();
+        }
+
+        private void ServMenu_Click(object sender, EventArgs e) => ServClose();
+
+        /// <summary>The changes beside the chosen services that the restore from the backup undoes.</summary>
+        private static void DisableServiceExtras(List<string> servs)
+        {
+            if (servs.Contains("wuauserv"))
+            {
+                new List<string> { "MusNotifyIcon.exe", "MusNotification.exe" }.ForEach(x =>
+                {
+                    using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Path.Combine(Settings.GClass4_0.string_12, x)))
+                        key.SetValue("Debugger", "systray.exe");
+                });
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"))
+                    key.SetValue("AutoDownload", 2);
+                method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"), true);
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_0}\DeliveryOptimization\Config"))
+                    key.SetValue("DODownloadMode", 0);
+                RegistryPolicy.smethod_2($@"HKLM\{Confidencial.ConfidentialityTweaks.string_0}\DeliveryOptimization!DODownloadMode", 0, RegistryValueKind.DWord);
+                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
+                method_14(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
+                method_14(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
+                // A file in place of the download folder keeps updates from downloading.
+                string download = Path.Combine(SystemPaths.string_6, @"SoftwareDistribution\Download");
+                if (Directory.Exists(download))
+                {
+                    Directory.Delete(download, true);
+                    File.Create(download).Dispose();
+                }
+                method_14(@"ren C:\Windows\system32\upfc.exe upfc.bak");
+            }
+            if (servs.Contains("XblGameSave"))
+            {
+                method_14(@"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /disable");
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.GClass4_0.String_0}\GameDVR"))
+                    key.SetValue("AppCaptureEnabled", 0);
+            }
+            // ProgrammaticAccessOnly hides the Print verb of these file types.
+            if (servs.Contains("Spooler"))
+                @"SystemFileAssociations\image batfile cmdfile docxfile fonfile htmlfile inffile inifile JSEFile pfmfile regfile rtffile ttcfile ttffile txtfile VBEFile VBSFile WSFFile".Split(' ').ToList().ForEach(x =>
+                {
+                    using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(x + @"\shell\print", true))
+                        key?.SetValue("ProgrammaticAccessOnly", "");
+                });
+            // Without the Microsoft account, sign-in need not be by Windows Hello.
+            if (servs.Contains("wlidsvc"))
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device"))
+                    key.SetValue("DevicePasswordLessBuildVersion", 0);
+            // Explorer searches without the index.
+            if (servs.Contains("WSearch"))
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.GClass4_0.String_0}\Explorer\Search\Preferences"))
+                    key.SetValue("WholeFileSystem", 1);
+            if (servs.Contains("WMPNetworkSvc"))
+            {
+                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!DisableAutoUpdate", 1, RegistryValueKind.DWord);
+                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance", 1, RegistryValueKind.DWord);
+            }
+            if (servs.Contains("TermService"))
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Remote Assistance"))
+                    key.SetValue("fAllowToGetHelp", 0);
+            if (servs.Contains("WdiServiceHost"))
+                RegistryPolicy.smethod_2(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled", 0, RegistryValueKind.DWord);
+            if (servs.Contains("Wecsvc"))
+            {
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting"))
+                    key.SetValue("Disabled", 1);
+                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", 0, RegistryValueKind.DWord);
+                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\Windows Error Reporting!Disabled", 1, RegistryValueKind.DWord);
+                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER", 1, RegistryValueKind.DWord);
+                method_14(@"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /disable");
+                // Autologger sessions that start at boot (1) no longer start (0).
+                "AppModel|Circular Kernel Context Logger|DefenderApiLogger|DefenderAuditLogger|DiagLog|Diagtrack-Listener|LwtNetLog|NtfsLog|ReadyBoot|SQMLogger|UBPM|WdiContextLog|WFP-IPsec Trace|WiFiDriverIHVSession|WiFiDriverIHVSessionRepro|WiFiSession|WinPhoneCritical".Split('|').ToList().ForEach(x =>
+                {
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey($@"SYSTEM\CurrentControlSet\Control\WMI\Autologger\{x}", true))
+                        if (key?.GetValue("Start")?.ToString() == "1")
+                            key.SetValue("Start", 0);
+                });
+            }
+            if (servs.Contains("PerfHost"))
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Settings.GClass4_0.String_2))
+                {
+                    PerfCounterDisabler disabler = new PerfCounterDisabler { key = key };
+                    key.GetSubKeyNames().ToList().ForEach(disabler.DisablePerfCounters);
+                }
+        }
     }
 }

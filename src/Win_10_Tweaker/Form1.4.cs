@@ -818,6 +818,7 @@ namespace Win_10_Tweaker
 			ServMenu.TabStop = false;
 			ServMenu.Text = "≡";
 			ServMenu.UseVisualStyleBackColor = true;
+			ServMenu.Click += new System.EventHandler(ServMenu_Click);
 			ServCancel.FlatAppearance.BorderColor = System.Drawing.Color.Black;
 			ServCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			ServCancel.ForeColor = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -865,7 +866,7 @@ namespace Win_10_Tweaker
 			MainPanel5Serv2.Controls.Add(Serv19);
 			MainPanel5Serv2.Controls.Add(Serv18);
 			MainPanel5Serv2.Controls.Add(Serv17);
-			MainPanel5Serv2.Location = new System.Drawing.Point(642, 45);
+			MainPanel5Serv2.Location = new System.Drawing.Point(470, 45);
 			MainPanel5Serv2.Name = "MainPanel5Serv2";
 			MainPanel5Serv2.Size = new System.Drawing.Size(470, 374);
 			MainPanel5Serv2.TabIndex = 29;

@@ -120,7 +120,7 @@ namespace Win_10_Tweaker
             this.ButtonBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ButtonBack.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.ButtonBack.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(144)))), ((int)(((byte)(177)))), ((int)(((byte)(219)))));
-            this.ButtonBack.Location = new System.Drawing.Point(51, 397);
+            this.ButtonBack.Location = new System.Drawing.Point(51, 420);
             this.ButtonBack.Name = "ButtonBack";
             this.ButtonBack.Size = new System.Drawing.Size(110, 22);
             this.ButtonBack.TabIndex = 189;

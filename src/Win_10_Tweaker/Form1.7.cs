@@ -10,6 +10,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Win32;
+using Services;
 using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
 
 namespace Win_10_Tweaker
@@ -178,9 +180,14 @@ namespace Win_10_Tweaker
 			return label.ForeColor == this.Blue;
 		}
 
+		/// <summary>Gives each service of the batch the start type n (4: disabled), off the UI thread.</summary>
 		internal static async Task RunServiceTasksAsync(List<string> servs, int n)
 		{
-			throw new NotImplementedException();
+			await Task.Run(() => servs.ForEach(x =>
+			{
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"{Settings.GClass4_0.String_2}\\{x}", true))
+					key.SetValue("Start", n);
+			}));
 		}
 
 		private void RunCleanerTask()
@@ -205,9 +212,28 @@ namespace Win_10_Tweaker
 			return Form1.ConvertCallSiteCache.aec.Target(Form1.ConvertCallSiteCache.aec, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName).Object_0).String_0;
 		}
 
+		/// <summary>
+		/// Disables the installed services of the Blue groups and makes the changes beside them that
+		/// the restore from the backup undoes.
+		/// </summary>
 		private async void Services()
 		{
-			throw new NotImplementedException();
+			LabelMatchContext match = new LabelMatchContext { list = new List<string>() };
+			this.servLabels.Where(this.IsLabelColorBlue).ToList().ForEach(match.AddMatchingLabels);
+			if (match.list.Count == 0)
+			{
+				Form1.ShowNoServiceChoiceMessage();
+				return;
+			}
+			this.Apply.Visible = false;
+			this.StartBackgroundSync();
+			// Mono's registry gives the installed names in lower case.
+			await Form1.RunServiceTasksAsync(ServiceCatalog.list_0.Where(x => match.list.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList(), 4);
+			await Task.Run(() => Form1.DisableServiceExtras(match.list));
+			this.ServChecker();
+			this.ServCommon();
+			this.Apply.Visible = true;
+			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
 		}
 
 		private async void StartBackgroundSync()

@@ -345,8 +345,8 @@ namespace Win_10_Tweaker
 
             if (selectedLabel.Name == "Serv5")
             {
-                // Только для входа через учётную запись Microsoft
-                if (WindowsIdentity.GetCurrent().Groups.Select(s => new SecurityIdentifier(s.Value).Translate(typeof(NTAccount)).Value).Any(g => g.StartsWith("MicrosoftAccount\\")))
+                // Только для входа через учётную запись Microsoft (её нет вне Windows, где Mono не знает групп)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT && WindowsIdentity.GetCurrent().Groups.Select(s => new SecurityIdentifier(s.Value).Translate(typeof(NTAccount)).Value).Any(g => g.StartsWith("MicrosoftAccount\\")))
                     ServChangeNo(Serv6);
             }
             else if (selectedLabel.Name == "Serv6")
