@@ -28,8 +28,8 @@ namespace WinTX.Tests
         /// <summary>Service keys that exist for the test only (HKLM is shared), with their Start values.</summary>
         private static void WithServices(Action test, params (string name, int start)[] services)
         {
-            // The restore needs PerfHost and writes wuauserv, as every Windows has them.
-            List<string> made = services.Select(x => x.name).Concat(new[] { "wuauserv", "PerfHost" }.Where(x => Registry.LocalMachine.OpenSubKey(Key + x) == null)).ToList();
+            // The restore needs PerfHost and writes wuauserv and Remote Assistance, as every Windows has them.
+            List<string> made = services.Select(x => Key + x.name).Concat(new[] { Key + "wuauserv", Key + "PerfHost", @"SYSTEM\CurrentControlSet\Control\Remote Assistance" }.Where(x => Registry.LocalMachine.OpenSubKey(x) == null)).ToList();
             Registry.LocalMachine.CreateSubKey(Key + "PerfHost").Dispose();
             services.ToList().ForEach(x =>
             {
@@ -42,7 +42,7 @@ namespace WinTX.Tests
             }
             finally
             {
-                made.ForEach(x => Registry.LocalMachine.DeleteSubKeyTree(Key + x, false));
+                made.ForEach(x => Registry.LocalMachine.DeleteSubKeyTree(x, false));
             }
         }
 
