@@ -63,27 +63,28 @@ namespace AntiSpy_services
         public static void smethod_33(string path) { throw new NotImplementedException(); }
 
         /// <summary>
-        /// Makes the current user owner of the HKLM key and grants that user full control of it
-        /// and of the subkeys that inherit; a missing key or a refusal is left alone. What the
-        /// flag chose is not known: it is not used.
+        /// Gives the HKLM key to the Administrators with full control; with true it no longer
+        /// inherits its parent's rules, so nothing else may change it. No key or a refusal:
+        /// nothing (Mono keeps no access rules).
         /// </summary>
         public static void method_17(RegistryKey key, bool flag)
         {
+            if (key == null)
+            {
+                return;
+            }
+            SecurityIdentifier admins = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
             try
             {
-                string name = key.Name.Substring(key.Name.IndexOf('\\') + 1);
-                SecurityIdentifier sid = WindowsIdentity.GetCurrent().User;
-                using (RegistryKey owned = Registry.LocalMachine.OpenSubKey(name, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.TakeOwnership))
+                using (RegistryKey owned = Registry.LocalMachine.OpenSubKey(key.Name.Substring(key.Name.IndexOf('\\') + 1), RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.TakeOwnership | RegistryRights.ChangePermissions))
                 {
-                    RegistrySecurity security = owned.GetAccessControl();
-                    security.SetOwner(sid);
+                    RegistrySecurity security = new RegistrySecurity();
+                    security.SetOwner(admins);
                     owned.SetAccessControl(security);
-                }
-                using (RegistryKey granted = Registry.LocalMachine.OpenSubKey(name, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.ChangePermissions))
-                {
-                    RegistrySecurity security = granted.GetAccessControl();
-                    security.SetAccessRule(new RegistryAccessRule(sid, RegistryRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
-                    granted.SetAccessControl(security);
+                    security = owned.GetAccessControl();
+                    security.SetAccessRuleProtection(flag, false);
+                    security.AddAccessRule(new RegistryAccessRule(admins, RegistryRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                    owned.SetAccessControl(security);
                 }
             }
             catch
