@@ -47,7 +47,7 @@ namespace Win_10_Tweaker
             }
         }
 
-        private async void ApplyLocalization(object sender, EventArgs e)
+        internal async void ApplyLocalization(object sender, EventArgs e)
         {
             Label ApplyButton = this.ApplyButton;
             ApplyButton.Text = await Infobase.Current.New() ? Form1.Suspect_Translate(LANGUAGE.Instance.Translations["ApplyButton1"]) : Form1.Suspect_Translate(LANGUAGE.Instance.Translations["ApplyButton"]);

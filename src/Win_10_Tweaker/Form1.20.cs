@@ -83,7 +83,7 @@ namespace Win_10_Tweaker
         private void LinkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
         private void Anim() { }
         private void Uncheck() { }
-        private void ImportTweaksMethod(string[] lines, bool silent) { throw new NotImplementedException(); }
+        internal void ImportTweaksMethod(string[] lines, bool silent) { throw new NotImplementedException(); }
         private void DisableCheckboxex() { }
     }
 }

@@ -225,7 +225,7 @@ namespace Win_10_Tweaker
 
                 Table.BackgroundColor = Settings.GClass4_0.color_7;
                 Table.RowTemplate.DefaultCellStyle.BackColor = Settings.GClass4_0.color_7;
-                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("");
+                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("06323A");
             }
         }
 

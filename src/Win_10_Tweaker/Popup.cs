@@ -11,9 +11,7 @@ namespace Win_10_Tweaker
     {
         private readonly Label label = new Label
         {
-            Location = new Point(12, 12),
-            MaximumSize = new Size(300, 0),
-            AutoSize = true
+            Dock = DockStyle.Fill
         };
 
         public Popup(Form1 owner)
@@ -25,6 +23,7 @@ namespace Win_10_Tweaker
             this.BackColor = GClass4_0.Color_0;
             this.ForeColor = Color.White;
             this.Font = new Font("Tahoma", 9f);
+            this.Padding = new Padding(12);
             this.Controls.Add(this.label);
         }
 
@@ -34,7 +33,7 @@ namespace Win_10_Tweaker
             set
             {
                 this.label.Text = value;
-                this.Size = new Size(324, this.label.PreferredHeight + 24);
+                this.Size = new Size(324, this.label.GetPreferredSize(new Size(300, 0)).Height + 24);
                 Rectangle area = Screen.PrimaryScreen.WorkingArea;
                 this.Location = new Point(area.Right - this.Width - 10, area.Bottom - this.Height - 10);
             }

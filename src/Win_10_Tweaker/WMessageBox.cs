@@ -53,11 +53,11 @@ namespace Win_10_Tweaker
             {
                 Text = (caption == "" ? "" : caption + "\n\n") + text,
                 Location = new Point(15, 15),
-                MaximumSize = new Size(390, 0),
-                AutoSize = true
+                Size = new Size(390, 0)
             };
             this.Controls.Add(label);
-            int y = label.PreferredHeight + 30;
+            label.Height = label.GetPreferredSize(label.Size).Height;
+            int y = label.Height + 30;
             this.dontAskBox.Text = GClass4_0.method_1("DontAskAgain");
             this.dontAskBox.AutoSize = true;
             this.dontAskBox.Location = new Point(15, y);
@@ -75,7 +75,7 @@ namespace Win_10_Tweaker
                     Text = GClass4_0.method_1("MessageBox" + results[i]),
                     DialogResult = results[i],
                     FlatStyle = FlatStyle.Flat,
-                    BackColor = Color.FromArgb(14, 23, 35),
+                    BackColor = RecommendationsHandler.HeaderColor,
                     Size = new Size(100, 26),
                     Location = new Point(this.Width - 115 * (results.Length - i), y)
                 };

@@ -21,12 +21,41 @@ namespace WinTX.Tests
         public static Form1 StartedForm()
         {
             Directory.SetCurrentDirectory(Path.GetTempPath());
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ThreadContext());
             Settings.GClass4_0.RegistryKey_0.SetValue("First Run Agreement", "true");
             Form1 form = new Form1();
+            // Each localisation takes the program lock on this thread: give it back for a later
+            // test on another thread.
+            form.Disposed += (sender, e) =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Ui.Get<Mutex>(typeof(CleanupHelper), "mutex").ReleaseMutex();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            };
             form.Show();
             Ui.PumpUntil(() => !Ui.Get<System.Windows.Forms.Timer>(form, "mainTimer").Enabled && form.Opacity >= 0.97);
             return form;
+        }
+
+        /// <summary>
+        /// Runs what is posted on the thread that made it. Mono's WindowsFormsSynchronizationContext
+        /// posts to the first thread that used it, and xunit may run a later test on another.
+        /// </summary>
+        private sealed class ThreadContext : SynchronizationContext
+        {
+            private readonly Control control = new Control();
+
+            public ThreadContext() => this.control.CreateControl();
+
+            public override void Post(SendOrPostCallback d, object state) => this.control.BeginInvoke(d, state);
         }
 
         public static object Call(object target, string method, params object[] args)
