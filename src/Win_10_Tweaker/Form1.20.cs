@@ -107,7 +107,7 @@ namespace Win_10_Tweaker
         }
 
         /// <summary>Applies the tweaks named by the lines; other lines (cleaner marks, texts) are skipped.</summary>
-        private void ImportTweaksMethod(string[] lines, bool silent)
+        internal void ImportTweaksMethod(string[] lines, bool silent)
         {
             bool reboot = INTERFACE.Form0_0.method_1(lines.Select(x => x.Trim()), true);
             if (!silent)

@@ -29,6 +29,21 @@ namespace WinTX.Tests
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Any).SetValue(null, marshal);
             Settings.GClass4_0.RegistryKey_0.SetValue("First Run Agreement", "true");
             Form1 form = new Form1();
+            // Each localisation takes the program lock on this thread: give it back for a later
+            // test on another thread.
+            form.Disposed += (sender, e) =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Ui.Get<Mutex>(typeof(CleanupHelper), "mutex").ReleaseMutex();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            };
             form.Show();
             Ui.PumpUntil(() => !Ui.Get<System.Windows.Forms.Timer>(form, "mainTimer").Enabled && form.Opacity >= 0.97);
             // The start took the program lock on this thread; a later test may run on another one.
