@@ -329,7 +329,7 @@ public partial class Form1 : BaseForm
 			}
 		}
 		// Ctrl+E runs the two cleanup calls and then starts Explorer after a 500 ms pause.
-		if (e.Control && e.KeyValue == 69)
+		if (e.Control && e.KeyCode == Keys.E)
 		{
 			new bluefolder().method_0();
 			Cleaner.smethod_8();

@@ -21,6 +21,18 @@ namespace Win_10_Tweaker
             };
             this.Load += this.Form1_Load;
             this.autorunpanel.VisibleChanged += this.HandleAutorunsVisibleChanged;
+            this.linkmenu1.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu1, this.panelmenu1);
+            this.linkmenu2.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu2, this.panelmenu2);
+            this.linkmenu3.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu3, this.panelmenu3);
+            this.linkmenu4.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu4, this.panelmenu4);
+            this.linkmenu5.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu5, this.panelmenu5);
+            this.linkmenu6.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu6, this.panelmenu6);
+            this.linkmenu7.LinkClicked += (s, e) => this.ToggleMenuSection(this.linkmenu7, this.panelmenu7);
+            // The designer's 13-pixel height shows no text where the font is taller (Mono's stand-in for Tahoma).
+            foreach (LinkLabel link in new[] { this.linkmenu1, this.linkmenu2, this.linkmenu3, this.linkmenu4, this.linkmenu5, this.linkmenu6, this.linkmenu7 })
+            {
+                link.AutoSize = true;
+            }
             this.OpenPage(this.LeftMenu1, this.MainPanel1, "TipDefault", true);
             this.dot1.Visible = this.dot2.Visible = this.dot3.Visible = false;
         }

@@ -29,6 +29,18 @@ namespace Win_10_Tweaker
             }
         }
 
+        private const string C = @"HKCU\Software\Classes\", D = C + @"DesktopBackground\Shell\", X = @"HKCU\Software\Microsoft\Windows\CurrentVersion\Explorer";
+        private const string B = @"HKCU\Software\Microsoft\Windows\CurrentVersion\Shell Extensions\Blocked|", F = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\FolderDescriptions\";
+        private const string Icons = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Icons|", Own = @"cmd.exe /c takeown /f ""%1"" && icacls ""%1"" /grant *S-1-5-32-544:F", Cmd = @"cmd.exe /s /k pushd ""%V""";
+
+        // The blank icon of shell32 that takes the place of the overlay arrows.
+        private static readonly string Blank = SystemPaths.string_3 + @"\shell32.dll,-50";
+
+        // A context-menu entry, named by a text of the language.
+        private static string[] Verb(string key, string text, string command) => new[] { key + @"\command||" + command, key + "|MUIVerb|" + Settings.GClass4_0.method_1(text) };
+
+        private static string[] Checks(int first, int last) => Enumerable.Range(first, last - first + 1).Select(x => "Check" + x).ToArray();
+
         internal static readonly Dictionary<string, Tweak> Tweaks = new Dictionary<string, Tweak>
         {
             ["Confidentiality1"] = new Tweak(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\DataCollection|AllowTelemetry|0", @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\DataCollection|AllowTelemetry|0") { Win10 = true },
@@ -70,19 +82,112 @@ namespace Win_10_Tweaker
             ["System15"] = new Tweak(@"HKLM\SOFTWARE\Policies\Microsoft\WindowsStore|AutoDownload|2") { Win10 = true },
             ["System16"] = new Tweak(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\DeliveryOptimization|DODownloadMode|0") { Win10 = true },
             ["System17"] = new Tweak(@"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System|VerboseStatus|1"),
+            ["ContextMenu1"] = new Tweak(Verb(C + @"*\shell\runas", "MenuOwn", Own).Concat(Verb(C + @"Directory\shell\runas", "MenuOwn", Own)).ToArray()) { Parts = new[] { "Shift1" } },
+            ["Shift1"] = new Tweak(C + @"*\shell\runas|Extended|", C + @"Directory\shell\runas|Extended|"),
+            ["ContextMenu2"] = new Tweak { Parts = Checks(1, 9) },
+            ["Check1"] = new Tweak(B + "{3dad6c5d-2167-4cae-9914-f99e41c12cfa}|"),
+            ["Check2"] = new Tweak(B + "{e2bf9676-5f8f-435c-97eb-11607a5bedf7}|") { Win10 = true },
+            ["Check3"] = new Tweak(B + "{f81e9010-6ea4-11ce-a7ff-00aa003ca9f6}|"),
+            ["Check4"] = new Tweak(B + "{596AB062-B4D2-4215-9F74-E9109B0A8153}|"),
+            ["Check5"] = new Tweak(B + "{7AD84985-87B4-4a16-BE58-8B72A5B390F7}|"),
+            ["Check6"] = new Tweak(B + "{470C0EBD-5D73-4d58-9CED-E91E22E23282}|"),
+            ["Check7"] = new Tweak(B + "{1d27f844-3a1f-4410-85ac-14651078412d}|"),
+            ["Check8"] = new Tweak(B + "{09A47860-11B0-4DA5-AFA5-26D86198A780}|"),
+            ["Check9"] = new Tweak(B + "{7BA4C740-9E81-11CF-99D3-00AA004AE837}|"),
+            ["ContextMenu3"] = new Tweak(X + @"\Advanced|EncryptionContextMenu|1"),
+            ["ContextMenu4"] = new Tweak { Parts = Checks(21, 23) },
+            ["Check21"] = new Tweak(C + @".bat\ShellNew|NullFile|"),
+            ["Check22"] = new Tweak(C + @".reg\ShellNew|NullFile|"),
+            ["Check23"] = new Tweak(C + @".ps1\ShellNew|NullFile|"),
+            ["ContextMenu5"] = new Tweak(Verb(C + @"Directory\shell\cmdhere", "MenuCmd", Cmd).Concat(Verb(C + @"Directory\Background\shell\cmdhere", "MenuCmd", Cmd)).ToArray()) { Parts = new[] { "Shift2" } },
+            ["Shift2"] = new Tweak(C + @"Directory\shell\cmdhere|Extended|", C + @"Directory\Background\shell\cmdhere|Extended|"),
+            ["ContextMenu6"] = new Tweak(Verb(C + @"*\shell\notepad", "MenuNotepad", @"notepad.exe ""%1""")) { Parts = new[] { "Shift3" } },
+            ["Shift3"] = new Tweak(C + @"*\shell\notepad|Extended|"),
+            ["ContextMenu7"] = new Tweak(Verb(C + @"*\shell\hash", "MenuHash", "powershell.exe -NoExit -Command Get-FileHash -LiteralPath '%1'")) { Parts = new[] { "Shift4" } },
+            ["Shift4"] = new Tweak(C + @"*\shell\hash|Extended|"),
+            ["ContextMenu8"] = new Tweak(Verb(C + @"*\shell\virustotal", "MenuVirusTotal", "\"" + System.Windows.Forms.Application.ExecutablePath + "\" \"%1\"")) { Parts = new[] { "Shift5" } },
+            ["Shift5"] = new Tweak(C + @"*\shell\virustotal|Extended|"),
+            ["ContextMenu9"] = new Tweak(Verb(D + "emptybin", "MenuEmptyBin", "powershell.exe -WindowStyle Hidden -Command Clear-RecycleBin -Force")) { Parts = new[] { "Shift6" } },
+            ["Shift6"] = new Tweak(D + "emptybin|Extended|"),
+            ["ContextMenu10"] = new Tweak(Verb(D + "explorer", "MenuExplorer", "cmd.exe /c taskkill /f /im explorer.exe & start explorer.exe")) { Parts = new[] { "Shift7" } },
+            ["Shift7"] = new Tweak(D + "explorer|Extended|"),
+            ["ContextMenu11"] = new Tweak(Verb(D + "frozen", "MenuFrozen", @"taskkill.exe /f /fi ""status eq not responding""")) { Parts = new[] { "Shift8" } },
+            ["Shift8"] = new Tweak(D + "frozen|Extended|"),
+            ["ContextMenu12"] = new Tweak(C + @"CLSID\{86ca1aa0-34aa-4e8b-a509-50c905bae2a2}\InprocServer32||"),
+            ["ContextMenu13"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer|NoDrivesInSendToMenu|1"),
+            ["ContextMenu14"] = new Tweak(@"HKCU\Software\Policies\Microsoft\Windows\Explorer|NoUseStoreOpenWith|1"),
+            // A cascade on the desktop: its items lie under its "shell" key.
+            ["ContextMenu15"] = new Tweak(D + "tools|MUIVerb|" + Settings.GClass4_0.method_1("MenuTools"), D + "tools|SubCommands|") { Parts = Checks(31, 38) },
+            ["Check31"] = new Tweak(Verb(D + @"tools\shell\control", "Check31", "control.exe")),
+            ["Check32"] = new Tweak(Verb(D + @"tools\shell\devmgmt", "Check32", "mmc.exe devmgmt.msc")),
+            ["Check33"] = new Tweak(Verb(D + @"tools\shell\diskmgmt", "Check33", "mmc.exe diskmgmt.msc")),
+            ["Check34"] = new Tweak(Verb(D + @"tools\shell\services", "Check34", "mmc.exe services.msc")),
+            ["Check35"] = new Tweak(Verb(D + @"tools\shell\eventvwr", "Check35", "mmc.exe eventvwr.msc")),
+            ["Check36"] = new Tweak(Verb(D + @"tools\shell\taskmgr", "Check36", "taskmgr.exe")),
+            ["Check37"] = new Tweak(Verb(D + @"tools\shell\regedit", "Check37", "regedit.exe")),
+            ["Check38"] = new Tweak(Verb(D + @"tools\shell\appwiz", "Check38", "control.exe appwiz.cpl")),
+            ["ContextMenu16"] = new Tweak { Parts = Checks(41, 45) },
+            ["Check41"] = new Tweak(C + @"AllFilesystemObjects\shellex\ContextMenuHandlers\{C2FBB630-2971-11D1-A18C-00C04FD75D13}||"),
+            ["Check42"] = new Tweak(C + @"AllFilesystemObjects\shellex\ContextMenuHandlers\{C2FBB631-2971-11D1-A18C-00C04FD75D13}||"),
+            ["Check43"] = new Tweak(Verb(C + @"AllFilesystemObjects\shell\copypath", "Check43", "powershell.exe -WindowStyle Hidden -Command Set-Clipboard -Value '%1'")),
+            ["Check44"] = new Tweak(Verb(C + @"AllFilesystemObjects\shell\hide", "Check44", @"attrib.exe +h ""%1""")),
+            ["Check45"] = new Tweak(Verb(C + @"AllFilesystemObjects\shell\unhide", "Check45", @"attrib.exe -h ""%1""")),
+            ["ContextMenu17"] = new Tweak(D + "power|MUIVerb|" + Settings.GClass4_0.method_1("MenuPower"), D + "power|SubCommands|") { Parts = Checks(51, 57) },
+            ["Check51"] = new Tweak(Verb(D + @"power\shell\lock", "Check51", "rundll32.exe user32.dll,LockWorkStation")),
+            ["Check52"] = new Tweak(Verb(D + @"power\shell\logoff", "Check52", "shutdown.exe -l")),
+            ["Check53"] = new Tweak(Verb(D + @"power\shell\sleep", "Check53", "rundll32.exe powrprof.dll,SetSuspendState 0,1,0")),
+            ["Check54"] = new Tweak(Verb(D + @"power\shell\hibernate", "Check54", "shutdown.exe -h")),
+            ["Check55"] = new Tweak(Verb(D + @"power\shell\restart", "Check55", "shutdown.exe -r -t 0")),
+            ["Check56"] = new Tweak(Verb(D + @"power\shell\shutdown", "Check56", "shutdown.exe -s -t 0")),
+            ["Check57"] = new Tweak(Verb(D + @"power\shell\options", "Check57", "shutdown.exe -r -o -f -t 0")),
+            ["Interface1"] = new Tweak(X + @"\Advanced|LaunchTo|1") { Win10 = true },
+            ["Interface2"] = new Tweak(@"HKCU\Control Panel\Desktop\WindowMetrics|PaddedBorderWidth|'0|'-60") { Reboot = true },
+            ["Interface3"] = new Tweak(X + @"\Advanced|HideFileExt|0|1"),
+            ["Interface4"] = new Tweak(Icons + "29|" + Blank) { Parts = new[] { "InterfaceFolder" }, Reboot = true },
+            ["InterfaceFolder"] = new Tweak(Icons + "179|" + Blank) { Reboot = true },
+            ["Interface5"] = new Tweak { Parts = Checks(61, 66), Win10 = true },
+            ["Check61"] = new Tweak(F + @"{31C0DD25-9439-4F12-BF41-7FF4EDA38722}\PropertyBag|ThisPCPolicy|Hide|Show") { Win10 = true },
+            ["Check62"] = new Tweak(F + @"{B4BFCC3A-DB2C-424C-B029-7FE99A87C641}\PropertyBag|ThisPCPolicy|Hide|Show") { Win10 = true },
+            ["Check63"] = new Tweak(F + @"{f42ee2d3-909f-4907-8871-4c22fc0bf756}\PropertyBag|ThisPCPolicy|Hide|Show") { Win10 = true },
+            ["Check64"] = new Tweak(F + @"{0ddd015d-b06c-45d5-8c4c-f59713854639}\PropertyBag|ThisPCPolicy|Hide|Show") { Win10 = true },
+            ["Check65"] = new Tweak(F + @"{35286a68-3c57-41a1-bbb1-0eae73d76c95}\PropertyBag|ThisPCPolicy|Hide|Show") { Win10 = true },
+            ["Check66"] = new Tweak(F + @"{a0c69a99-21c8-4671-8703-7934162fcf1d}\PropertyBag|ThisPCPolicy|Hide|Show") { Win10 = true },
+            ["Interface6"] = new Tweak(X + @"\Advanced|Hidden|1|2"),
+            ["Interface7"] = new Tweak(X + @"|ShowRecent|0|1") { Win10 = true },
+            ["Interface8"] = new Tweak(X + @"|ShowFrequent|0|1") { Win10 = true },
+            ["Interface9"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Themes\Personalize|AppsUseLightTheme|0|1") { Win10 = true },
+            ["Interface10"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Themes\Personalize|EnableTransparency|0|1") { Win10 = true },
+            ["Interface11"] = new Tweak(X + @"\HideDesktopIcons\NewStartPanel|{20D04FE0-3AEA-1069-A2D8-08002B30309D}|0"),
+            ["Interface12"] = new Tweak { Parts = Checks(71, 80) },
+            ["Check71"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Search|SearchboxTaskbarMode|0|2") { Win10 = true },
+            ["Check72"] = new Tweak(X + @"\Advanced|ShowTaskViewButton|0|1") { Win10 = true },
+            ["Check73"] = new Tweak(X + @"\Advanced\People|PeopleBand|0|1") { Win10 = true },
+            ["Check74"] = new Tweak(X + @"\Advanced|ShowCortanaButton|0|1") { Win10 = true },
+            ["Check75"] = new Tweak(X + @"\Advanced|TaskbarSmallIcons|1|0"),
+            ["Check76"] = new Tweak(X + @"|EnableAutoTray|0|1"),
+            ["Check77"] = new Tweak(X + @"\Advanced|ShowSecondsInSystemClock|1|0") { Win10 = true },
+            ["Check78"] = new Tweak(X + @"\Advanced|TaskbarBadges|0|1") { Win10 = true },
+            ["Check79"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer|HideSCAMeetNow|1") { Win10 = true },
+            ["Check80"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Feeds|ShellFeedsTaskbarViewMode|2|0") { Win10 = true },
+            ["Interface13"] = new Tweak(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\Personalization|NoLockScreen|1"),
+            ["Interface14"] = new Tweak(@"HKCU\Control Panel\Desktop\WindowMetrics|MinAnimate|'0|'1") { Reboot = true },
+            ["Interface15"] = new Tweak(@"HKCU\Control Panel\Desktop|MenuShowDelay|'0|'400") { Reboot = true },
+            ["Interface16"] = new Tweak(X + @"\Advanced|DisallowShaking|1"),
+            ["Interface17"] = new Tweak(X + @"\CabinetState|FullPath|1|0"),
         };
 
         /// <summary>Whether every value of the tweak is set as applying it sets it.</summary>
         public bool method_0(string name)
         {
-            return Tweaks.TryGetValue(name, out Tweak tweak) && tweak.Values.All(x =>
+            // An entry made only of parts (a sub-menu) is applied when one of them is.
+            return Tweaks.TryGetValue(name, out Tweak tweak) && (tweak.Values.Length == 0 ? tweak.Parts.Any(method_0) : tweak.Values.All(x =>
             {
                 string[] v = x.Split('|');
                 using (RegistryKey key = Hive(v[0]).OpenSubKey(v[0].Substring(5)))
                 {
                     return key?.GetValue(v[1])?.ToString() == Value(v[2])?.ToString();
                 }
-            });
+            }));
         }
 
         /// <summary>
@@ -141,10 +246,16 @@ namespace Win_10_Tweaker
                 key?.DeleteValue(v[1], false);
                 empty = key?.ValueCount == 0 && key.SubKeyCount == 0;
             }
-            // A key left empty goes too, so that a restore leaves nothing of the tweak behind.
-            if (empty)
+            // A key left empty goes too, and each parent that it leaves empty, so that a restore
+            // leaves nothing of the tweak behind.
+            while (empty)
             {
                 hive.DeleteSubKey(path, false);
+                int end = path.LastIndexOf('\\');
+                using (RegistryKey key = end > 0 ? hive.OpenSubKey(path = path.Remove(end)) : null)
+                {
+                    empty = key?.ValueCount == 0 && key.SubKeyCount == 0;
+                }
             }
         }
 

@@ -1,7 +1,16 @@
 namespace Win_10_Tweaker
 {
+    /// <summary>The folder-icon side of the interface page: the blue arrows of compressed files and folders.</summary>
     public class bluefolder
     {
-        public void method_0() { throw new System.NotImplementedException(); }
+        /// <summary>
+        /// Hides the blue arrows (InterfaceFolder) and ends Explorer, so that its icon cache can be
+        /// cleaned before it starts again.
+        /// </summary>
+        public void method_0()
+        {
+            INTERFACE.Form0_0.method_1(new[] { "InterfaceFolder" }, true);
+            AntiSpy_services.GClass8_0.method_15("taskkill /f /im explorer.exe");
+        }
     }
 }
