@@ -65,8 +65,6 @@ namespace AntiSpy_services
 
         public static string GetOsDescription() { throw new NotImplementedException(); }
 
-        public static void method_7() { throw new NotImplementedException(); }
-
         /// <summary>The body of the answer to a GET request.</summary>
         public static async Task<string> method_8(string url)
         {

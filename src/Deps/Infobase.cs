@@ -25,8 +25,6 @@ namespace System.Deps
             }
         }
 
-        public static void View() { throw new NotImplementedException(); }
-
         /// <summary>
         /// True when the licence server lists this PC's id; no answer means not licensed.
         /// </summary>

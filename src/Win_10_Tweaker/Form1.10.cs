@@ -271,7 +271,6 @@ namespace Win_10_Tweaker
                 {
                     if (await System.Deps.Infobase.Current.New())
                     {
-                        AntiSpy_services.GClass8_0.method_7();
                         ForceClose();
                     }
                     else

@@ -76,10 +76,6 @@ namespace Win_10_Tweaker
 			this.ButtonBack.Visible = true;
 			this.copics[7].Visible = false;
 			this.ServDownPanel.Visible = false;
-			if (await Infobase.Current.New())
-			{
-				Infobase.View();
-			}
 			this.GetUptime();
 			this.tooltip.SetToolTip(this._pctime1, string.Format("{0} {1}", Settings.GClass4_0.method_1("SysLastShutdown"), DateTime.FromFileTime(BitConverter.ToInt64((byte[])Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Control\\Windows").GetValue("ShutdownTime"), 0))));
 			if (this.FlowPanel.Controls.Count == 0)

@@ -26,10 +26,6 @@ namespace Win_10_Tweaker
         {
             LineValidator validator = new LineValidator();
             validator.line = line;
-            if (!PrerequisiteChecks.smethod_0())
-            {
-                return;
-            }
             Infobase.Own();
             bool flag = await validator.ValidateLineAsync();
             if (flag)

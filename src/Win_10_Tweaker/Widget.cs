@@ -1,16 +1,70 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using Settings;
 
 namespace Win_10_Tweaker
 {
+    /// <summary>
+    /// The desktop widget: a small window at the bottom right of the screen whose menu opens the
+    /// program, sends the widget to the tray or ends the program. In tray mode (bool_0) a click
+    /// on the tray icon opens the program, otherwise the widget.
+    /// </summary>
     public class Widget : Form
     {
         public bool bool_0;
 
+        private readonly NotifyIcon notifyIcon = new NotifyIcon();
+
         public Widget(Form1 owner)
         {
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.ShowInTaskbar = false;
+            this.TopMost = true;
+            this.StartPosition = FormStartPosition.Manual;
+            this.BackColor = GClass4_0.Color_0;
+            this.ForeColor = Color.White;
+            this.Font = new Font("Tahoma", 9f);
+            this.Size = new Size(160, 36);
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            this.Location = new Point(area.Right - this.Width - 10, area.Bottom - this.Height - 10);
+            EventHandler open = (sender, e) =>
+            {
+                owner.ShowInTaskbar = true;
+                owner.WindowState = FormWindowState.Normal;
+                owner.Opacity = 0.97;
+                owner.Activate();
+            };
+            ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Items.Add(GClass4_0.method_1("WidgetOpen"), null, open);
+            menu.Items.Add(GClass4_0.method_1("WidgetTray"), null, this.toolStripMenuItem_1_Click);
+            menu.Items.Add(GClass4_0.method_1("WidgetExit"), null, (sender, e) => owner.ForceClose());
+            Label label = new Label { Text = GClass4_0.String_6, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
+            label.Click += (sender, e) => menu.Show(Cursor.Position);
+            this.Controls.Add(label);
+            this.notifyIcon.Icon = owner.Icon;
+            this.notifyIcon.Text = GClass4_0.String_6;
+            this.notifyIcon.ContextMenuStrip = menu;
+            this.notifyIcon.Click += (sender, e) =>
+            {
+                if (this.bool_0)
+                {
+                    open(sender, e);
+                }
+                else
+                {
+                    this.notifyIcon.Visible = false;
+                    this.Show();
+                }
+            };
+            this.FormClosed += (sender, e) => this.notifyIcon.Dispose();
         }
 
-        public void toolStripMenuItem_1_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        /// <summary>Sends the widget to the tray.</summary>
+        public void toolStripMenuItem_1_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            this.notifyIcon.Visible = true;
+        }
     }
 }
