@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Management.Automation;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace AntiSpy_services
@@ -53,11 +56,39 @@ namespace AntiSpy_services
             return $"{bytes:0.##} {units[unit]}";
         }
 
-        public static void method_16(string script) { throw new NotImplementedException(); }
+        /// <summary>Runs the PowerShell script and waits until it ends.</summary>
+        public static void method_16(string script)
+        {
+            using (PowerShell powerShell = PowerShell.Create())
+            {
+                powerShell.AddScript(script).Invoke();
+            }
+        }
 
-        public static string smethod_27(string name) { throw new NotImplementedException(); }
+        /// <summary>The text resource of that name shipped in the program.</summary>
+        public static string smethod_27(string name)
+        {
+            using (StreamReader reader = new StreamReader(typeof(GClass8_0).Assembly.GetManifestResourceStream(name)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
 
-        public static void smethod_33(string path) { throw new NotImplementedException(); }
+        /// <summary>Deletes the folders and files a PowerShell path names, e.g. $env:LOCALAPPDATA\Packages\*x*.</summary>
+        public static void smethod_33(string path)
+        {
+            path = Environment.ExpandEnvironmentVariables(Regex.Replace(path, @"\$env:(\w+)", "%$1%")).Replace('\\', Path.DirectorySeparatorChar);
+            string folder = Path.GetDirectoryName(path);
+            if (!Directory.Exists(folder))
+            {
+                return;
+            }
+            foreach (string x in Directory.GetFileSystemEntries(folder, Path.GetFileName(path)))
+            {
+                // Files in use are left, as PowerShell's Remove-Item leaves them.
+                try { if (Directory.Exists(x)) Directory.Delete(x, true); else File.Delete(x); } catch { }
+            }
+        }
 
         public static void method_17(Microsoft.Win32.RegistryKey key, bool flag) { throw new NotImplementedException(); }
 

@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Win_10_Tweaker
@@ -9,7 +6,20 @@ namespace Win_10_Tweaker
     public partial class Form1 : BaseForm
     {
         private bool permanent = true;
-        private void RemApps_GridRules() { throw new NotImplementedException(); }
-        private void RemAppsDenyRules() { throw new NotImplementedException(); }
+
+        // The tiles' click handlers are added by the first LoadMetroAppButtons only.
+        private bool appsWired;
+
+        /// <summary>Redraws the tiles after "remove all", from the packages left.</summary>
+        private void RemApps_GridRules()
+        {
+            this.Invoke(new Action(this.LoadMetroAppButtons));
+        }
+
+        /// <summary>Redraws the tiles after "restore all".</summary>
+        private void RemAppsDenyRules()
+        {
+            this.RemApps_GridRules();
+        }
     }
 }

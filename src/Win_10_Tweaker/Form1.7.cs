@@ -279,7 +279,7 @@ namespace Win_10_Tweaker
 								// Dropping "del" from a name like "X_del" gives "X_", so the
 								// matching tile's name must keep the trailing underscore for the
 								// remove handler to be attached.
-								if (button.Name.Replace("del", "") == app.Name)
+								if (button.Name.Replace("del", "") == app.Name && !this.appsWired)
 								{
 									button.Click += delegate(object sender, EventArgs e)
 									{
@@ -381,7 +381,7 @@ namespace Win_10_Tweaker
 							this.tooltip.SetToolTip(button, this.TooltipDeleted(button.Name));
 						}));
 					}
-					button.Click += delegate(object sender, EventArgs e)
+					if (!this.appsWired) button.Click += delegate(object sender, EventArgs e)
 					{
 						this.RestoreMetroApp((sender as Button).Name.Replace("_", ""));
 						// The installed list is queried again after the restore, so the tile only
@@ -406,6 +406,7 @@ namespace Win_10_Tweaker
 					};
 				}
 			}
+			this.appsWired = true;
 		}
 
 		internal static int GetWindowsAppsSize()
