@@ -10,7 +10,7 @@ namespace WinTX.Tests
     public class CleanupTests
     {
         [Fact]
-        public async Task ScanKeepsTheLogFoldersThatShareAName()
+        public void ScanKeepsTheLogFoldersThatShareAName()
         {
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             foreach (string folder in new[] { "x/temp", "y/temp", "z/cache", "w/other" })
@@ -19,7 +19,8 @@ namespace WinTX.Tests
                 File.WriteAllText(Path.Combine(root, folder, "a.log"), "log");
             }
             Directory.CreateDirectory(Path.Combine(root, "v/temp"));
-            List<string> found = await new CleanupScanner().ScanAsync(new List<string> { root });
+            // Waited for here: an async test would move the later UI tests to another thread.
+            List<string> found = Task.Run(() => new CleanupScanner().ScanAsync(new List<string> { root })).Result;
             Directory.Delete(root, true);
             Assert.Equal(new[] { Path.Combine(root, "x/temp"), Path.Combine(root, "y/temp") }, found.ToArray().OrderBy(x => x));
         }

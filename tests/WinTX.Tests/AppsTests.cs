@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Win_10_Tweaker;
+using Xunit;
+
+namespace WinTX.Tests
+{
+    public class AppsTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly string maps = Path.Combine(SystemPaths.string_9, "WindowsApps", "Microsoft.WindowsMaps_1");
+        private readonly string log = Environment.GetEnvironmentVariable("WINTX_STUB_LOG");
+        private readonly int start;
+        private readonly object version = Settings.GClass4_0.String_3;
+
+        // Windows 10, Photos and Weather installed, the Maps package still on disk.
+        public AppsTests()
+        {
+            typeof(Settings.GClass4_0).GetField("String_3").SetValue(null, "Windows 10 Pro");
+            Directory.CreateDirectory(this.data);
+            Directory.CreateDirectory(this.maps);
+            File.WriteAllLines(Path.Combine(this.data, "appx.txt"), new[] { "Microsoft.Windows.Photos", "Microsoft.BingWeather" });
+            Environment.SetEnvironmentVariable("WINTX_STUB_DATA", this.data);
+            this.start = File.Exists(this.log) ? File.ReadAllText(this.log).Length : 0;
+        }
+
+        public void Dispose()
+        {
+            typeof(Settings.GClass4_0).GetField("String_3").SetValue(null, this.version);
+            Environment.SetEnvironmentVariable("WINTX_STUB_DATA", null);
+            Directory.Delete(this.data, true);
+            Directory.Delete(this.maps);
+        }
+
+        // Shared for writing: the stand-in appends while Remove all runs.
+        private string Log()
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(this.log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd().Substring(this.start);
+            }
+        }
+
+        [Fact]
+        public void TilesShowWhatIsInstalledRemovedOrGone()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "LeftMenu7_LinkClicked", null, null);
+                Assert.True(Ui.Get<Button>(form, "Photos_del").Visible);
+                Assert.False(Ui.Get<Button>(form, "WindowsMaps_del").Visible);
+                Assert.Null(Ui.Get<Button>(form, "WindowsMaps_").Region);
+                Assert.NotNull(Ui.Get<Button>(form, "Xbox_").Region);
+            }
+        }
+
+        [Fact]
+        public void RemoveAsksForHowAndRestoreRegisters()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "LeftMenu7_LinkClicked", null, null);
+                DialogResult answer = DialogResult.No;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) => Application.OpenForms.OfType<WMessageBox>().ToList().ForEach(x => x.DialogResult = answer);
+                timer.Start();
+                Ui.Get<Button>(form, "Photos_del").PerformClick();
+                answer = DialogResult.Yes;
+                Ui.Get<Button>(form, "BingWeather_del").PerformClick();
+                timer.Dispose();
+                Ui.Get<Button>(form, "WindowsMaps_").PerformClick();
+                Assert.Contains("PowerShell Get-AppxPackage *Photos* | Remove-AppxPackage\n", this.Log());
+                Assert.Contains("PowerShell Get-AppxPackage *BingWeather* | Remove-AppxPackage; Get-AppxProvisionedPackage –online | where-object {$_.packagename -like “*BingWeather*”} | Remove-AppxProvisionedPackage -online\n", this.Log());
+                Assert.Contains(@"PowerShell Add-AppxPackage -register 'C:\Program Files\WindowsApps\*WindowsMaps*\AppxManifest.xml' -DisableDevelopmentMode", this.Log());
+                Assert.False(Ui.Get<Button>(form, "Photos_del").Visible);
+            }
+        }
+
+        [Fact]
+        public void RemoveAllDeletesTheDataAndRemovesEveryListedPackage()
+        {
+            string skype = Path.Combine(SystemPaths.string_11, "Packages", "Microsoft.SkypeApp_1");
+            Directory.CreateDirectory(skype);
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "RemAllButton_Click", null, null);
+                Ui.PumpUntil(() => this.Log().Contains("\nPowerShell Get-AppxPackage\n"));
+                Assert.False(Directory.Exists(skype));
+                Assert.Equal(23, this.Log().Split(new[] { "| Remove-AppxPackage\n" }, StringSplitOptions.None).Length - 1);
+                Assert.DoesNotContain("*WindowsStore*", this.Log());
+            }
+        }
+    }
+}
