@@ -8,9 +8,6 @@ public static class CleanupHelper
 
     private static bool acquired;
 
-    // Shows the console window on minimise.
-    internal static bool bool_2;
-
     public static bool TryAcquire()
     {
         try

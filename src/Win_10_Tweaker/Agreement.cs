@@ -12,11 +12,8 @@ namespace Win_10_Tweaker
     {
         public Agreement(Form1 owner)
         {
-            this.FormBorderStyle = FormBorderStyle.None;
+            RecommendationsHandler.Skin(this);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.BackColor = GClass4_0.Color_0;
-            this.ForeColor = Color.White;
-            this.Font = new Font("Tahoma", 9f);
             this.Size = new Size(440, 200);
             this.Controls.Add(new Label
             {

@@ -18,12 +18,8 @@ namespace Win_10_Tweaker
 
         private static readonly string Local = SystemPaths.string_11;
 
-        // Without the UI (the "kill" mode) nothing is reported.
-        internal static void smethod_4(bool silent)
-        {
-            if (silent) smethod_1(SystemPaths.string_1, "*");
-            else smethod_0(1, SystemPaths.string_1);
-        }
+        // In the "kill" mode (silent) nothing listens, so nothing is reported.
+        internal static void smethod_4(bool silent) => smethod_0(1, SystemPaths.string_1);
 
         internal static void smethod_5() => smethod_0(2, SystemPaths.string_6 + "\\Temp");
 
@@ -58,7 +54,7 @@ namespace Win_10_Tweaker
             {
                 return;
             }
-            found.ForEach(x => delegate0_0?.Invoke(new List<string> { $"{Settings.GClass4_0.method_1("checkBoxCleaner12")}: {x}>{smethod_1(x, "*.log") + smethod_1(x, "*.tmp")}" }));
+            found.ForEach(x => Report(12, x, smethod_1(x, "*.log") + smethod_1(x, "*.tmp")));
         }
 
         internal static void smethod_16() => smethod_0(13, Local + "\\Google\\Chrome\\User Data\\Default\\Cache", Local + "\\Microsoft\\Edge\\User Data\\Default\\Cache", Local + "\\Yandex\\YandexBrowser\\User Data\\Default\\Cache");
@@ -77,8 +73,14 @@ namespace Win_10_Tweaker
         {
             foreach (string place in places.Where(x => Directory.Exists(x) || File.Exists(x)))
             {
-                delegate0_0?.Invoke(new List<string> { $"{Settings.GClass4_0.method_1("checkBoxCleaner" + box)}: {place}>{smethod_1(place, "*")}" });
+                Report(box, place, smethod_1(place, "*"));
             }
+        }
+
+        // The bytes are counted before the call, so a place is cleaned whether or not anyone listens.
+        private static void Report(int box, string place, long bytes)
+        {
+            delegate0_0?.Invoke(new List<string> { $"{Settings.GClass4_0.method_1("checkBoxCleaner" + box)}: {place}>{bytes}" });
         }
 
         // Deletes the place, or the files of the pattern in it and, for "*", its subfolders;

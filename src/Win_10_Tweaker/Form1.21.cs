@@ -49,16 +49,11 @@ namespace Win_10_Tweaker
             if (servs.Contains("wuauserv"))
             {
                 new List<string> { "MusNotifyIcon.exe", "MusNotification.exe" }.ForEach(x =>
-                {
-                    using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Path.Combine(Settings.GClass4_0.string_12, x)))
-                        key.SetValue("Debugger", "systray.exe");
-                });
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"))
-                    key.SetValue("AutoDownload", 2);
+                    RegistryPolicy.smethod_2($@"HKLM\{Path.Combine(Settings.GClass4_0.string_12, x)}!Debugger", "systray.exe", RegistryValueKind.String));
+                RegistryPolicy.smethod_2($@"HKLM\{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
                 method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"), true);
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_0}\DeliveryOptimization\Config"))
-                    key.SetValue("DODownloadMode", 0);
-                RegistryPolicy.smethod_2($@"HKLM\{Confidencial.ConfidentialityTweaks.string_0}\DeliveryOptimization!DODownloadMode", 0, RegistryValueKind.DWord);
+                RegistryPolicy.smethod_2($@"HKLM\{Settings.GClass4_0.String_0}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
+                INTERFACE.Form0_0.method_1(new[] { "System16" }, true);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
                 method_14(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
                 method_14(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
@@ -86,8 +81,7 @@ namespace Win_10_Tweaker
                 });
             // Without the Microsoft account, sign-in need not be by Windows Hello.
             if (servs.Contains("wlidsvc"))
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device"))
-                    key.SetValue("DevicePasswordLessBuildVersion", 0);
+                RegistryPolicy.smethod_2(@"HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device!DevicePasswordLessBuildVersion", 0, RegistryValueKind.DWord);
             // Explorer searches without the index.
             if (servs.Contains("WSearch"))
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.GClass4_0.String_0}\Explorer\Search\Preferences"))
@@ -98,16 +92,13 @@ namespace Win_10_Tweaker
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance", 1, RegistryValueKind.DWord);
             }
             if (servs.Contains("TermService"))
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Remote Assistance"))
-                    key.SetValue("fAllowToGetHelp", 0);
+                INTERFACE.Form0_0.method_1(new[] { "System7" }, true);
             if (servs.Contains("WdiServiceHost"))
                 RegistryPolicy.smethod_2(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled", 0, RegistryValueKind.DWord);
             if (servs.Contains("Wecsvc"))
             {
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\Windows Error Reporting"))
-                    key.SetValue("Disabled", 1);
+                INTERFACE.Form0_0.method_1(new[] { "Confidentiality14" }, true);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", 0, RegistryValueKind.DWord);
-                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\Windows Error Reporting!Disabled", 1, RegistryValueKind.DWord);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER", 1, RegistryValueKind.DWord);
                 method_14(@"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /disable");
                 // Autologger sessions that start at boot (1) no longer start (0).

@@ -241,7 +241,7 @@ namespace Win_10_Tweaker
 			this.ServChecker();
 			this.ServCommon();
 			this.Apply.Visible = true;
-			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
+			this.RestartPopup(true);
 		}
 
 		private async void StartBackgroundSync()

@@ -44,8 +44,6 @@ namespace Win_10_Tweaker
         
         private async void MinimizeIcon_Click(object sender, EventArgs e)
         {
-            if (CleanupHelper.bool_2)
-                M.ShowWindow(M.GetConsoleWindow(), 1);
             base.WindowState = FormWindowState.Minimized;
             if (MainPanel4DoTweaks.Visible || MainPanel5Serv1.Visible || CleanerMainPanel.Visible)
             {

@@ -14,8 +14,8 @@ namespace Win_10_Tweaker
 
         internal sealed class Tweak
         {
-            // Registry values "HKLM|HKCU|HKCR\key|name|applied|restored". A number is a DWORD, any
-            // other text (or one after ') a string, "-" or a missing "restored" means no value.
+            // Registry values "HKLM|HKCU\key|name|applied|restored". A number is a DWORD, any other
+            // text (or one after ') a string, a missing "restored" means no value.
             public string[] Values;
             // Commands run through cmd on apply and on restore, where the registry can't do it.
             public string On, Off;
@@ -223,15 +223,15 @@ namespace Win_10_Tweaker
         /// <summary>The check boxes applied (when ticked) and restored with the tweak.</summary>
         public string[] method_2(string name) => Tweaks.TryGetValue(name, out Tweak tweak) ? tweak.Parts : new string[0];
 
-        private static RegistryKey Hive(string path) => path.StartsWith("HKLM") ? Registry.LocalMachine : path.StartsWith("HKCR") ? Registry.ClassesRoot : Registry.CurrentUser;
+        private static RegistryKey Hive(string path) => path.StartsWith("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
 
-        private static object Value(string text) => text == "-" ? null : int.TryParse(text, out int number) ? (object)number : text.TrimStart('\'');
+        private static object Value(string text) => int.TryParse(text, out int number) ? (object)number : text.TrimStart('\'');
 
         private static void Set(string[] v, int i)
         {
             RegistryKey hive = Hive(v[0]);
             string path = v[0].Substring(5);
-            object value = Value(v.Length > i ? v[i] : "-");
+            object value = v.Length > i ? Value(v[i]) : null;
             if (value != null)
             {
                 using (RegistryKey key = hive.CreateSubKey(path))

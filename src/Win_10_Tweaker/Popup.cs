@@ -16,13 +16,10 @@ namespace Win_10_Tweaker
 
         public Popup(Form1 owner)
         {
-            this.FormBorderStyle = FormBorderStyle.None;
+            RecommendationsHandler.Skin(this);
             this.ShowInTaskbar = false;
             this.TopMost = true;
             this.StartPosition = FormStartPosition.Manual;
-            this.BackColor = GClass4_0.Color_0;
-            this.ForeColor = Color.White;
-            this.Font = new Font("Tahoma", 9f);
             this.Padding = new Padding(12);
             this.Controls.Add(this.label);
         }

@@ -45,14 +45,20 @@ namespace Win_10_Tweaker
             }
         }
 
-        /// <summary>Dresses a window in the current skin, with a close button at the bottom right.</summary>
-        internal static void Dress(Form form, Size size)
+        /// <summary>A borderless window in the current skin.</summary>
+        internal static void Skin(Form form)
         {
             form.FormBorderStyle = FormBorderStyle.None;
-            form.StartPosition = FormStartPosition.CenterScreen;
             form.BackColor = GClass4_0.Color_0;
             form.ForeColor = Color.White;
             form.Font = new Font("Tahoma", 9f);
+        }
+
+        /// <summary>Dresses a window in the current skin, with a close button at the bottom right.</summary>
+        internal static void Dress(Form form, Size size)
+        {
+            RecommendationsHandler.Skin(form);
+            form.StartPosition = FormStartPosition.CenterScreen;
             form.Size = size;
             Button close = new Button
             {

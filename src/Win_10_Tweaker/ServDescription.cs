@@ -13,13 +13,10 @@ namespace Win_10_Tweaker
         public ServDescription(string text, Point location)
         {
             this.Name = "ServDescription";
-            this.FormBorderStyle = FormBorderStyle.None;
+            RecommendationsHandler.Skin(this);
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
             this.Location = location;
-            this.BackColor = GClass4_0.Color_0;
-            this.ForeColor = Color.White;
-            this.Font = new Font("Tahoma", 9f);
             Label label = new Label
             {
                 Text = text,

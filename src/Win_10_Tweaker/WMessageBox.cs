@@ -42,12 +42,9 @@ namespace Win_10_Tweaker
 
         private WMessageBox(string text, string caption, MessageButtons buttons, bool dontAsk)
         {
-            this.FormBorderStyle = FormBorderStyle.None;
+            RecommendationsHandler.Skin(this);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.TopMost = true;
-            this.BackColor = GClass4_0.Color_0;
-            this.ForeColor = Color.White;
-            this.Font = new Font("Tahoma", 9f);
             this.Width = 420;
             Label label = new Label
             {

@@ -18,13 +18,10 @@ namespace Win_10_Tweaker
 
         public Widget(Form1 owner)
         {
-            this.FormBorderStyle = FormBorderStyle.None;
+            RecommendationsHandler.Skin(this);
             this.ShowInTaskbar = false;
             this.TopMost = true;
             this.StartPosition = FormStartPosition.Manual;
-            this.BackColor = GClass4_0.Color_0;
-            this.ForeColor = Color.White;
-            this.Font = new Font("Tahoma", 9f);
             this.Size = new Size(160, 36);
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             this.Location = new Point(area.Right - this.Width - 10, area.Bottom - this.Height - 10);

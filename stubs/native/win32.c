@@ -1,4 +1,4 @@
-/* Stands in for the Win32 calls the program makes (Gdi32 CreateRoundRectRgn, kernel32 CreateHardLink and GetConsoleWindow, user32 ShowWindow); mapped by <dllmap> in src/App.config. */
+/* Stands in for the Win32 calls the program makes (Gdi32 CreateRoundRectRgn, kernel32 CreateHardLink); mapped by <dllmap> in src/App.config. */
 #include <stdint.h>
 #include <unistd.h>
 
@@ -46,7 +46,3 @@ int CreateHardLink(const uint16_t *newName, const uint16_t *existing, void *secu
 	utf8(existing, from, sizeof from);
 	return link(from, to) == 0;
 }
-
-void *GetConsoleWindow(void) { return 0; }
-
-int ShowWindow(void *window, int command) { return 0; }

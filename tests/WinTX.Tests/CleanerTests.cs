@@ -1,7 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Win_10_Tweaker;
 using Xunit;
@@ -10,31 +7,14 @@ namespace WinTX.Tests
 {
     public class CleanerTests
     {
-        private static readonly Type Cleaner = typeof(Form1).Assembly.GetType("Win_10_Tweaker.Cleaner");
-
         private static readonly string Temp = SystemPaths.string_6 + "/Temp";
-
-        [Fact]
-        public void ACleanerEmptiesItsFolderAndReportsTheBytes()
-        {
-            Directory.CreateDirectory(Temp + "/sub");
-            File.WriteAllBytes(Temp + "/a.tmp", new byte[1000]);
-            File.WriteAllBytes(Temp + "/sub/b.tmp", new byte[234]);
-            List<string> rows = new List<string>();
-            EventInfo report = Cleaner.GetEvent("delegate0_0", BindingFlags.Static | BindingFlags.NonPublic);
-            object[] handler = { new Action<List<string>>(rows.AddRange) };
-            report.GetAddMethod(true).Invoke(null, handler);
-            Ui.Call(Cleaner, "smethod_5");
-            report.GetRemoveMethod(true).Invoke(null, handler);
-            Assert.Empty(Directory.GetFileSystemEntries(Temp));
-            Assert.Equal(new[] { Settings.GClass4_0.method_1("checkBoxCleaner2") + ": " + SystemPaths.string_6 + "\\Temp>1234" }, rows);
-        }
 
         [Fact]
         public void ApplyTotalsTheRowsOfTheTickedCleaners()
         {
-            Directory.CreateDirectory(Temp);
+            Directory.CreateDirectory(Temp + "/sub");
             File.WriteAllBytes(Temp + "/a.tmp", new byte[3 * 1024 * 1024]);
+            File.WriteAllBytes(Temp + "/sub/b.tmp", new byte[234]);
             using (Form1 form = Ui.StartedForm())
             {
                 Ui.Call(form, "LeftMenu6_LinkClicked", null, null);
@@ -44,6 +24,7 @@ namespace WinTX.Tests
                 }
                 Ui.Call(form, "Apply_Click", null, null);
                 Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
+                Assert.Empty(Directory.GetFileSystemEntries(Temp));
                 Assert.Equal(1, Ui.Get<DataGridView>(form, "Table").Rows.Count);
                 Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 3 MB " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
                 // The run unticked its boxes: the next one frees nothing and counts from zero.

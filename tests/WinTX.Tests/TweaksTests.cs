@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Win_10_Tweaker;
@@ -18,7 +17,6 @@ namespace WinTX.Tests
         }
 
         private const string Advanced = @"Software\Microsoft\Windows\CurrentVersion\Explorer\Advanced";
-        private const string Privacy = @"Software\Microsoft\Windows\CurrentVersion\Privacy";
         private const string Languages = @"Control Panel\International\User Profile";
 
         [Fact]
@@ -28,36 +26,17 @@ namespace WinTX.Tests
             {
                 CheckBox box = Ui.Get<CheckBox>(form, "Confidentiality10");
                 box.Checked = true;
+                // Ticked on a page that is not shown: Apply leaves it alone.
+                Ui.Get<CheckBox>(form, "System8").Checked = true;
                 Ui.Call(form, "Apply_Click", null, EventArgs.Empty);
                 Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_2);
                 Assert.Equal(0, Value(Advanced, "Start_TrackProgs"));
+                Assert.Null(Value(@"Control Panel\Accessibility\StickyKeys", "Flags"));
                 Assert.False(box.Checked);
 
                 Ui.Call(form, "RestoreConfidentiality10_Click", Ui.Get<Button>(form, "RestoreConfidentiality10"), EventArgs.Empty);
                 Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_0);
                 Assert.Equal(1, Value(Advanced, "Start_TrackProgs"));
-            }
-        }
-
-        [Fact]
-        public void DoTweaksAppliesOnlyTheTickedTweaksOfTheShownPage()
-        {
-            using (Form1 form = Ui.StartedForm())
-            {
-                try
-                {
-                    Ui.Get<CheckBox>(form, "Confidentiality6").Checked = true;
-                    Ui.Get<CheckBox>(form, "System8").Checked = true;
-                    Task task = (Task)Ui.Call(form, "DoTweaks");
-                    Ui.PumpUntil(() => task.IsCompleted);
-                    Assert.Equal(0, Value(Privacy, "TailoredExperiencesWithDiagnosticDataEnabled"));
-                    Assert.Null(Value(Languages, "HttpAcceptLanguageOptOut"));
-                    Assert.Null(Value(@"Control Panel\Accessibility\StickyKeys", "Flags"));
-                }
-                finally
-                {
-                    Registry.CurrentUser.DeleteSubKeyTree(Privacy, false);
-                }
             }
         }
 

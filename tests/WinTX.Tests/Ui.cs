@@ -46,8 +46,6 @@ namespace WinTX.Tests
             };
             form.Show();
             Ui.PumpUntil(() => !Ui.Get<System.Windows.Forms.Timer>(form, "mainTimer").Enabled && form.Opacity >= 0.97);
-            // The start took the program lock on this thread; a later test may run on another one.
-            CleanupHelper.Release();
             return form;
         }
 
