@@ -168,9 +168,6 @@ namespace Win_10_Tweaker
             ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("VTScreenshotSaved") + "\n" + file, 8000);
         }
 
-        private void PanelVT_DragEnter(object sender, DragEventArgs e)
-        {
-            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
-        }
+        private void PanelVT_DragEnter(object sender, DragEventArgs e) => this.Autorunpanel_DragEnter(sender, e);
     }
 }

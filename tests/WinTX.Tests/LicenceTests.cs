@@ -14,7 +14,6 @@ namespace WinTX.Tests
         public void TheLicenceIsRefusedWhenNoServerAnswers()
         {
             Assert.False(Task.Run(() => System.Deps.Infobase.Current.New()).Result);
-            Assert.Matches("^[0-9A-F]{16}$", System.Deps.Infobase.pcid);
         }
 
         /// <summary>

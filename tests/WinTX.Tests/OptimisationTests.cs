@@ -47,23 +47,14 @@ namespace WinTX.Tests
         }
 
         [Fact]
-        public void CopiesOfOneFileAreOneGroup()
-        {
-            using (Form1 form = Ui.StartedForm())
-            {
-                string root = DropFolder(form);
-                Directory.Delete(root, true);
-                Assert.Equal(2, Ui.Get<List<string>>(form, "dupes").Count(x => x.EndsWith("f.txt")));
-                Assert.Equal(2, Ui.Get<List<string>>(form, "dupes").Count);
-            }
-        }
-
-        [Fact]
         public void ReplacedCopiesAreHardLinksToTheKeptFile()
         {
             using (Form1 form = Ui.StartedForm())
             {
                 string root = DropFolder(form);
+                // The three copies of f.txt are one group: two of them can be replaced.
+                Assert.Equal(2, Ui.Get<List<string>>(form, "dupes").Count(x => x.EndsWith("f.txt")));
+                Assert.Equal(2, Ui.Get<List<string>>(form, "dupes").Count);
                 Ui.Call(form, "ButtonYes_Click", null, EventArgs.Empty);
                 Ui.PumpUntil(() => Ui.Get<Label>(form, "dupetittle").Text.StartsWith(Text("OptReplaced")));
                 File.AppendAllText(Path.Combine(root, "a/f.txt"), "+");
