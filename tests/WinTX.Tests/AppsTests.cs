@@ -79,17 +79,20 @@ namespace WinTX.Tests
         }
 
         [Fact]
-        public void RemoveAllDeletesTheDataAndRemovesEveryListedPackage()
+        public void RemoveAllAsksThenRemovesEveryAppForEveryUser()
         {
-            string skype = Path.Combine(SystemPaths.string_11, "Packages", "Microsoft.SkypeApp_1");
-            Directory.CreateDirectory(skype);
             using (Form1 form = Ui.StartedForm())
             {
-                Ui.Call(form, "RemAllButton_Click", null, null);
-                Ui.PumpUntil(() => this.Log().Contains("\nPowerShell Get-AppxPackage\n"));
-                Assert.False(Directory.Exists(skype));
-                Assert.Equal(23, this.Log().Split(new[] { "| Remove-AppxPackage\n" }, StringSplitOptions.None).Length - 1);
-                Assert.DoesNotContain("*WindowsStore*", this.Log());
+                Ui.Call(form, "LeftMenu7_LinkClicked", null, null);
+                string question = null;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) => Application.OpenForms.OfType<WMessageBox>().ToList().ForEach(x => { question = x.Controls[0].Text; x.DialogResult = DialogResult.Yes; });
+                timer.Start();
+                Ui.Get<Button>(form, "RemAllButton").PerformClick();
+                Ui.PumpUntil(() => !Ui.Get<Button>(form, "Photos_del").Visible);
+                timer.Dispose();
+                Assert.StartsWith("Remove all apps\n\nYes:", question);
+                Assert.Contains("Get-AppxPackage -AllUsers | where-object {$_.name –notlike “*Calculator*”} | Remove-AppxPackage;", this.Log());
             }
         }
     }
