@@ -163,14 +163,14 @@ namespace Win_10_Tweaker
 
                         try
                         {
-                            CleanerTask();
+                            await Task.Run(() => ThreadCleaner(0.3, 0.7));
                         }
                         catch
                         {
                         }
 
                         // The form stays invisible at Opacity 0. The popup shows the cleaner log,
-                        // and the app closes after 4 seconds even if CleanerTask threw.
+                        // and the app closes after 4 seconds even if the cleaning threw.
                         ShowPopup($"Win 10 Tweaker Pro\n{CleanerLog.Text}", 3000);
 
                         await Task.Delay(4000);

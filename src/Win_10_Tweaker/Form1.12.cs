@@ -353,26 +353,32 @@ namespace Win_10_Tweaker
             }
 
             /// <summary>
-            /// Hides every row button and then shows only this row's button. The button is found by
+            /// Hides every other row's button and then shows this row's button. The button is found by
             /// the label's text, so a label and its button must share that text.
             /// </summary>
             internal async void AnimateHoverAsync(object sender, EventArgs e)
             {
-                owner.autorunpanel.Controls.OfType<Button>().ToList().ForEach(x => x.Visible = false);
+                owner.autorunpanel.Controls.OfType<Button>().Where(x => x.Name != label.Text).ToList().ForEach(x => x.Visible = false);
                 label.BackColor = color;
                 button = owner.autorunpanel.Controls.Find(label.Text, true).FirstOrDefault();
-                // The handlers are created once and kept, but they are attached on every hover.
-                // Each entry adds another subscription.
+                // The handlers are created and attached once, on the first hover.
                 if (mouseEnterHandler == null)
+                {
                     mouseEnterHandler = (enterSender, enterArgs) => label.BackColor = color;
-                button.MouseEnter += mouseEnterHandler;
+                    button.MouseEnter += mouseEnterHandler;
+                }
                 if (mouseLeaveHandler == null)
+                {
                     mouseLeaveHandler = (leaveSender, leaveArgs) =>
                     {
+                        // A button shown under a resting pointer can be told it was left: only a
+                        // pointer that is off the button ends the hover.
+                        if (button.ClientRectangle.Contains(button.PointToClient(Control.MousePosition))) return;
                         label.BackColor = Color.Transparent;
                         button.Visible = false;
                     };
-                button.MouseLeave += mouseLeaveHandler;
+                    button.MouseLeave += mouseLeaveHandler;
+                }
 
                 // Keeps the button pinned to the label's right edge while the row stays
                 // highlighted. The loop ends when the leave handler or ResetLabelBackColor clears

@@ -95,6 +95,7 @@ namespace Win_10_Tweaker
         public void ForceClose()
         {
             CleanupHelper.Release();
+            Settings.GClass4_0.RegistryKey_0.Flush();
 
             AntiSpy_services.GClass8_0.method_14($"taskkill /f /pid \"{Process.GetCurrentProcess().Id}\"");
         }
