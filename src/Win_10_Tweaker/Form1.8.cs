@@ -471,10 +471,10 @@ namespace Win_10_Tweaker
 
 		private void CleanReservedStorage()
 		{
-			// Measures free space on C before and after turning reserved storage off. The
+			// Measures free space on the Windows drive before and after turning reserved storage off. The
 			// difference is reported as the space cleaned, so any other disk activity in between
 			// changes the figure.
-			DriveInfo driveInfo = new DriveInfo("C");
+			DriveInfo driveInfo = new DriveInfo(Path.GetPathRoot(SystemPaths.string_6));
 			long availableFreeSpace = driveInfo.AvailableFreeSpace;
 			AntiSpy_services.GClass8_0.method_15("dism /online /set-reservedstoragestate /state:disabled");
 			long availableFreeSpace2 = driveInfo.AvailableFreeSpace;
