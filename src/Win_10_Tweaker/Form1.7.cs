@@ -136,7 +136,8 @@ namespace Win_10_Tweaker
 		private async Task DoTweaks()
 		{
 			Panel page = this.MainPanel4DoTweaks;
-			List<CheckBox> ticked = page.Controls.OfType<CheckBox>().Where(x => x.Checked && x.Enabled).ToList();
+			// A Shift box is a part of its entry: taken alone only where its entry is already applied.
+			List<CheckBox> ticked = page.Controls.OfType<CheckBox>().Where(x => x.Checked && x.Enabled && (!x.Name.StartsWith("Shift") || INTERFACE.Tweaks.Any(y => y.Value.Parts.Contains(x.Name) && INTERFACE.Form0_0.method_0(y.Key)))).ToList();
 			// An entry brings along the ticked boxes of its parts (its sub-menu).
 			List<string> names = ticked.Select(x => x.Name).Concat(ticked.SelectMany(x => INTERFACE.Form0_0.method_2(x.Name)).Where(x => page.Controls.Find(x, true).Any(y => ((CheckBox)y).Checked && y.Enabled))).Distinct().ToList();
 			this.Apply.Visible = false;

@@ -176,7 +176,10 @@ namespace Win_10_Tweaker
             ["Interface17"] = new Tweak(X + @"\CabinetState|FullPath|1|0"),
         };
 
-        /// <summary>Whether every value of the tweak is set as applying it sets it.</summary>
+        /// <summary>
+        /// Whether every value of the tweak is set as applying it sets it, but an entry's MUIVerb:
+        /// its text is in the language in use, and the command identifies the entry.
+        /// </summary>
         public bool method_0(string name)
         {
             // An entry made only of parts (a sub-menu) is applied when one of them is.
@@ -185,7 +188,7 @@ namespace Win_10_Tweaker
                 string[] v = x.Split('|');
                 using (RegistryKey key = Hive(v[0]).OpenSubKey(v[0].Substring(5)))
                 {
-                    return key?.GetValue(v[1])?.ToString() == Value(v[2])?.ToString();
+                    return v[1] == "MUIVerb" || key?.GetValue(v[1])?.ToString() == Value(v[2])?.ToString();
                 }
             }));
         }

@@ -66,6 +66,45 @@ namespace WinTX.Tests
         }
 
         [Fact]
+        public void AShiftBoxTickedAloneIsAppliedOnlyWhereItsEntryIs()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                try
+                {
+                    Ui.Call(form, "LeftMenu2_LinkClicked", null, null);
+                    foreach (bool applied in new[] { false, true })
+                    {
+                        Ui.Get<CheckBox>(form, "Shift3").Checked = true;
+                        Task task = (Task)Ui.Call(form, "DoTweaks");
+                        Ui.PumpUntil(() => task.IsCompleted);
+                        Assert.Equal(applied, Has(@"Software\Classes\*\shell\notepad", "Extended"));
+                        INTERFACE.Form0_0.method_1(new[] { "ContextMenu6" }, true);
+                    }
+                }
+                finally
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(@"Software\Classes\*", false);
+                }
+            }
+        }
+
+        [Fact]
+        public void AnEntryReadsAppliedWhateverTheLanguageOfItsName()
+        {
+            try
+            {
+                INTERFACE.Form0_0.method_1(new[] { "ContextMenu6" }, true);
+                Registry.CurrentUser.CreateSubKey(@"Software\Classes\*\shell\notepad").SetValue("MUIVerb", "Открыть в Блокноте");
+                Assert.True(INTERFACE.Form0_0.method_0("ContextMenu6"));
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Classes\*", false);
+            }
+        }
+
+        [Fact]
         public void OpeningASubMenuClosesTheOpenOne()
         {
             using (Form1 form = Ui.StartedForm())
