@@ -310,7 +310,7 @@ namespace Win_10_Tweaker
 
             internal void UploadFile()
             {
-                Client.UploadFile("https://www.virustotal.com/vtapi/v2/file/scan", "post", Screenshot.file);
+                Client.UploadFile("https://www.virustotal.com/vtapi/v2/file/scan", "POST", Screenshot.file);
             }
 
             internal async void OnStartClick(object sender, EventArgs e)
@@ -353,7 +353,7 @@ namespace Win_10_Tweaker
 
                         try
                         {
-                            Client.UploadString($"https://www.virustotal.com/ui/files/{md5}/analyse", "post", tmpfile);
+                            Client.UploadString($"https://www.virustotal.com/ui/files/{md5}/analyse", "POST", tmpfile);
                             break;
                         }
                         catch { }
@@ -373,7 +373,7 @@ namespace Win_10_Tweaker
                 {
                     try
                     {
-                        Client.UploadString("https://www.virustotal.com/vtapi/v2/file/rescan", "post", md5);
+                        Client.UploadString("https://www.virustotal.com/vtapi/v2/file/rescan", "POST", md5);
                         break;
                     }
                     catch { }
