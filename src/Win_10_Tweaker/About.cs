@@ -9,8 +9,8 @@ namespace Win_10_Tweaker
     /// <summary>The program's name and version, and the update check.</summary>
     public class About : Form
     {
-        // No address of the update server is known: the request fails as it would offline.
-        private const string UpdateServer = "";
+        // The address of the update server is a setting, "Update Server"; with none set the request fails.
+        private static string UpdateServer => GClass4_0.RegistryKey_0.GetValue("Update Server")?.ToString() ?? "";
 
         private readonly Form1 owner;
 
