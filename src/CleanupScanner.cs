@@ -9,15 +9,14 @@ public class CleanupScanner
 	public async Task<List<string>> ScanAsync(List<string> roots)
 	{
 		List<string> found = new List<string>();
+		CleanupScanner.score = 0f;
 		// The directory walk and file checks run on a pool thread, so the awaiting caller stays
 		// responsive.
 		await Task.Run(delegate
 		{
 			roots.ForEach(delegate(string root)
 			{
-				// SearchOption.AllDirectories throws if any subfolder cannot be read, which ends
-				// the whole scan.
-				found.AddRange(from directory in Directory.GetDirectories(root, "*", SearchOption.AllDirectories)
+				found.AddRange(from directory in CleanupScanner.GetAllDirectories(root)
 				where !directory.Contains("Application Data") && !directory.Contains("KeyDominator") && !directory.Contains("Bloody7")
 				select directory);
 			});
@@ -74,8 +73,8 @@ public class CleanupScanner
 		else
 		{
 			num = CleanupScanner.score + 0.3f;
-			// Score is static and never reset, so it keeps growing across scans and instances;
-			// from 0, three calls with over two matches give 0.9.
+			// Score is static and set back to 0 at the start of each scan; from 0, three calls
+			// with over two matches give 0.9.
 			CleanupScanner.score = num;
 		}
 		return new ValueTuple<float, List<string>>(num, paths);
@@ -154,6 +153,23 @@ public class CleanupScanner
 		});
 		// Distinct removes the duplicates added when more than one folder matches the same path.
 		return matches.Distinct<string>().ToList<string>();
+	}
+
+	/// <summary>
+	/// Every folder below the path; a folder that cannot be listed is returned but not walked.
+	/// </summary>
+	private static IEnumerable<string> GetAllDirectories(string path)
+	{
+		string[] directories;
+		try
+		{
+			directories = Directory.GetDirectories(path);
+		}
+		catch
+		{
+			return Enumerable.Empty<string>();
+		}
+		return directories.Concat(directories.SelectMany(CleanupScanner.GetAllDirectories));
 	}
 
 	/// <summary>

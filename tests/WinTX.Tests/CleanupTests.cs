@@ -21,8 +21,13 @@ namespace WinTX.Tests
             Directory.CreateDirectory(Path.Combine(root, "v/temp"));
             // Waited for here: an async test would move the later UI tests to another thread.
             List<string> found = Task.Run(() => new CleanupScanner().ScanAsync(new List<string> { root })).Result;
+            // Each scan scores its own folders: two alike are too few, whatever the scan before.
+            Directory.Delete(Path.Combine(root, "z"), true);
+            Directory.Delete(Path.Combine(root, "w"), true);
+            List<string> again = Task.Run(() => new CleanupScanner().ScanAsync(new List<string> { root })).Result;
             Directory.Delete(root, true);
             Assert.Equal(new[] { Path.Combine(root, "x/temp"), Path.Combine(root, "y/temp") }, found.ToArray().OrderBy(x => x));
+            Assert.Empty(again);
         }
 
         [Fact]
