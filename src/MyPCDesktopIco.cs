@@ -32,7 +32,7 @@ internal class MyPCDesktopIco
 				IShellTarget link = (IShellTarget)folderItem?.Object_0;
 				if (link == null)
 				{
-					return;
+					continue;
 				}
 				string target = link.String_0;
 				// Empty targets and targets containing a double backslash are never treated as
