@@ -1,4 +1,4 @@
-/* Stands in for the Win32 calls the program makes (Gdi32 CreateRoundRectRgn, kernel32 CreateHardLink); mapped by <dllmap> in src/App.config. */
+/* Stands in for the Win32 calls the program makes (Gdi32 CreateRoundRectRgn and DeleteObject, kernel32 CreateHardLink); mapped by <dllmap> in src/App.config. */
 #include <stdint.h>
 #include <unistd.h>
 
@@ -7,6 +7,7 @@ int GdipAddPathArcI(void *path, int x, int y, int width, int height, float start
 int GdipClosePathFigure(void *path);
 int GdipCreateRegionPath(void *path, void **region);
 int GdipDeletePath(void *path);
+int GdipDeleteRegion(void *region);
 
 /* A libgdiplus region (GpRegion*), which Mono's Region.FromHrgn takes as the handle. */
 void *CreateRoundRectRgn(int left, int top, int right, int bottom, int w, int h)
@@ -21,6 +22,12 @@ void *CreateRoundRectRgn(int left, int top, int right, int bottom, int w, int h)
 	GdipCreateRegionPath(path, &region);
 	GdipDeletePath(path);
 	return region;
+}
+
+/* The regions above are the only objects made here, so the handle is a libgdiplus region. */
+int DeleteObject(void *region)
+{
+	return GdipDeleteRegion(region) == 0;
 }
 
 /* UTF-16 to UTF-8, for paths. */

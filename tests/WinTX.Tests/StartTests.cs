@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -24,6 +25,12 @@ namespace WinTX.Tests
                     Assert.Equal("DarkSkin", Settings.GClass4_0.RegistryKey_0.GetValue("Skin"));
                     Assert.Contains("wintxtestservice", ServiceCatalog.list_0.ConvertAll(x => x.ToLower()));
                     Assert.True(Ui.Get<Panel>(form, "MainPanel1").Visible);
+                    // A repaint of a menu button frees the rounded region that it replaces.
+                    Control apply = Ui.Get<Control>(form, "Apply");
+                    Region region = apply.Region;
+                    apply.Refresh();
+                    Assert.NotSame(region, apply.Region);
+                    Assert.Throws<ArgumentException>(() => region.GetBounds(apply.CreateGraphics()));
                 }
             }
             finally
