@@ -213,17 +213,29 @@ namespace Win_10_Tweaker
                         if (y != fulldupes[0])
                         {
                             Invoke(new Action(() => DupesProgressBar.Value++));
+                            long size = 0;
+                            bool linked = false;
                             try
                             {
-                                // The copy is deleted first because a hard link cannot be created
-                                // over an existing file name; if deletion throws, the link step is
-                                // skipped for that file.
+                                size = new FileInfo(y).Length;
+                                // A hard link cannot be created over an existing file name, so the
+                                // link is made under a new name beside the copy and then takes the
+                                // copy's place. A failed link (another volume, the kept file gone)
+                                // or a failed deletion (locked, read-only) leaves the copy as it was.
+                                linked = CreateHardLink(y + ".wintx", fulldupes[0], IntPtr.Zero);
+                                if (!linked)
+                                    throw new IOException();
                                 File.Delete(y);
-                                // The result is not checked, so a failed link leaves the path
-                                // deleted with no replacement.
-                                CreateHardLink(y, fulldupes[0], IntPtr.Zero);
+                                File.Move(y + ".wintx", y);
                             }
-                            catch { }
+                            catch
+                            {
+                                // A copy not replaced counts neither as replaced nor as freed.
+                                if (linked && File.Exists(y))
+                                    File.Delete(y + ".wintx");
+                                OPtqt--;
+                                OPtvolume -= size;
+                            }
                         }
                     });
                 });

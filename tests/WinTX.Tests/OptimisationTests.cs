@@ -47,7 +47,7 @@ namespace WinTX.Tests
         }
 
         [Fact]
-        public void ReplacedCopiesAreHardLinksToTheKeptFile()
+        public void ReplacedCopiesAreHardLinksToTheKeptFileAndUnlinkedOnesStay()
         {
             using (Form1 form = Ui.StartedForm())
             {
@@ -61,6 +61,19 @@ namespace WinTX.Tests
                 string[] texts = new[] { "a/f.txt", "b/f.txt", "b/c/f.txt", "g.txt" }.Select(x => File.ReadAllText(Path.Combine(root, x))).ToArray();
                 Directory.Delete(root, true);
                 Assert.Equal(new[] { "same+", "same+", "same+", "same" }, texts);
+            }
+            // The kept file is gone before Yes: no link can be made, so the copies stay and none is counted.
+            using (Form1 form = Ui.StartedForm())
+            {
+                string root = DropFolder(form);
+                List<string> copies = Ui.Get<List<string>>(form, "dupes").ToList();
+                File.Delete(new[] { "a/f.txt", "b/f.txt", "b/c/f.txt" }.Select(x => Path.Combine(root, x)).Single(x => !copies.Contains(x)));
+                Ui.Call(form, "ButtonYes_Click", null, EventArgs.Empty);
+                Ui.PumpUntil(() => Ui.Get<Label>(form, "dupetittle").Text.StartsWith(Text("OptReplaced")));
+                string[] texts = copies.Select(x => File.Exists(x) ? File.ReadAllText(x) : null).ToArray();
+                Directory.Delete(root, true);
+                Assert.Equal(new[] { "same", "same" }, texts);
+                Assert.StartsWith(Text("OptReplaced") + " 0\n" + Text("OptFreeUp1") + " 0 B", Ui.Get<Label>(form, "dupetittle").Text);
             }
         }
 
