@@ -37,9 +37,9 @@ namespace Win_10_Tweaker
                 await Task.Delay(500);
             }
             System.Deps.Infobase.Own();
-            // The multi-string backup must exist. If it is absent, the cast yields null and ToList
-            // throws before anything is restored.
-            List<string> saved = ((string[])Settings.GClass4_0.RegistryKey_0.GetValue("Services Backup")).ToList();
+            // With no backup saved (the page's first visit has not stored it yet) there are no start
+            // types to import; the rest of the restore still runs.
+            List<string> saved = ((string[])Settings.GClass4_0.RegistryKey_0.GetValue("Services Backup") ?? new string[0]).ToList();
             text = JoinLines(saved);
             File.AppendAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
             int count1 = System.IO.File.ReadAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg")).Length;

@@ -96,14 +96,18 @@ namespace WinTX.Tests
         [Fact]
         public void TheRestoreBringsBackTheStartTypesOfTheBackup()
         {
-            // The backup as the first visit of the page writes it.
-            Settings.GClass4_0.RegistryKey_0.SetValue("Services Backup", new[] { "Windows Registry Editor Version 5.00" + Environment.NewLine, $"[HKEY_LOCAL_MACHINE\\{Key}WinTXi7Three]{Environment.NewLine}\"Start\"=dword:00000002{Environment.NewLine}" }, RegistryValueKind.MultiString);
             try
             {
                 WithServices(() =>
                 {
                     using (Form1 form = Ui.StartedForm())
                     {
+                        // No backup saved yet: the restore runs to its end all the same.
+                        Ui.Call(Ui.Get<Control>(form, "ButtonBack"), "OnClick", EventArgs.Empty);
+                        Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
+                        Assert.Equal(4, Start("WinTXi7Three"));
+                        // The backup as the first visit of the page writes it.
+                        Settings.GClass4_0.RegistryKey_0.SetValue("Services Backup", new[] { "Windows Registry Editor Version 5.00" + Environment.NewLine, $"[HKEY_LOCAL_MACHINE\\{Key}WinTXi7Three]{Environment.NewLine}\"Start\"=dword:00000002{Environment.NewLine}" }, RegistryValueKind.MultiString);
                         Ui.Call(Ui.Get<Control>(form, "ButtonBack"), "OnClick", EventArgs.Empty);
                         Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
                         Assert.Equal(2, Start("WinTXi7Three"));
