@@ -71,14 +71,14 @@ namespace Win_10_Tweaker
                 }
                 catch
                 {
-                    // This catch runs inside Task.Run, so the message box is sent to the UI thread
-                    // through Invoke.
+                    // This catch runs inside Task.Run, so the message box and the switch to the
+                    // System page are sent to the UI thread through Invoke.
                     Invoke(new Action(() =>
                     {
                         WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServNetFramework") ?? "", ".NET Framework", WMessageBox.MessageButtons.OK, false, "", null);
                     }));
                     System.Diagnostics.Process.Start("https://dotnet.microsoft.com/download/dotnet-framework");
-                    LeftMenu4_LinkClicked(sender, null);
+                    Invoke(new Action(() => LeftMenu4_LinkClicked(sender, null)));
 
                     Catch = true;
                 }
