@@ -250,16 +250,15 @@ public partial class Form1 : BaseForm
 		public string line;
 	}
 	/// <summary>
-	/// async void: the caller cannot await this refresh, and an exception thrown in it is not
-	/// returned to the caller.
+	/// Repaints the tweak labels from their checks (registry reads).
 	/// </summary>
-	private async void CheckBoxesChecker()
+	private void CheckBoxesChecker()
 	{
 		CheckerHandlerHolder holder = new CheckerHandlerHolder();
 		holder.MainForm = this;
 		holder.checker = INTERFACE.Form0_0;
-		// The checks run on a thread-pool thread so that the form is not blocked while they run.
-		await Task.Run(holder.RefreshConfidentialityColors);
+		// The refresh sets the labels' colours, so it runs on the form's thread.
+		Invoke(new Action(holder.RefreshConfidentialityColors));
 	}
 	private async void Form1_KeyDown(object sender, KeyEventArgs e)
 	{
@@ -267,14 +266,17 @@ public partial class Form1 : BaseForm
 		if (e.KeyValue == 192)
 		{
 			LeftMenu6_LinkClicked(sender, null);
-			// The three steps run in this fixed order on a background thread, so the UI stays
-			// responsive during cleaning. IsBackground keeps this thread from holding the process
-			// open after the form closes.
+			// The three steps run in this order from a background thread. The two clicks run the
+			// buttons' handlers, which change controls, so they are sent to the form's thread.
+			// IsBackground keeps this thread from holding the process open after the form closes.
 			new Thread((ThreadStart)delegate
 			{
 				CleanerTask();
-				Apply.PerformClick();
-				CloseIcon.PerformClick();
+				Invoke(new Action(() =>
+				{
+					Apply.PerformClick();
+					CloseIcon.PerformClick();
+				}));
 			})
 			{
 				IsBackground = true

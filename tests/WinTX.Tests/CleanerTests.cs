@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Win_10_Tweaker;
 using Xunit;
@@ -31,6 +33,29 @@ namespace WinTX.Tests
                 Ui.Call(form, "Apply_Click", null, null);
                 Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
                 Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 0 B " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
+            }
+        }
+
+        [Fact]
+        public void TildeClicksApplyAndCloseOnTheWindowsThread()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Thread applied = null, closed = null;
+                // Nothing to clean: only the clicks are watched.
+                for (int i = 1; i <= 18; i++)
+                {
+                    Ui.Get<CheckBox>(form, "checkBoxCleaner" + i).Checked = false;
+                }
+                Ui.Get<Control>(form, "Apply").Click += (sender, e) => applied = Thread.CurrentThread;
+                // The close is only recorded: it would end the test's process.
+                Button close = Ui.Get<Button>(form, "CloseIcon");
+                close.Click -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "CloseIcon_Click");
+                close.Click += (sender, e) => closed = Thread.CurrentThread;
+                Ui.Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Oemtilde));
+                Ui.PumpUntil(() => closed != null && Ui.Get<Control>(form, "Apply").Visible);
+                Assert.Same(Thread.CurrentThread, applied);
+                Assert.Same(Thread.CurrentThread, closed);
             }
         }
 

@@ -24,19 +24,30 @@ namespace WinTX.Tests
         {
             using (Form1 form = Ui.StartedForm())
             {
-                CheckBox box = Ui.Get<CheckBox>(form, "Confidentiality10");
-                box.Checked = true;
-                // Ticked on a page that is not shown: Apply leaves it alone.
-                Ui.Get<CheckBox>(form, "System8").Checked = true;
-                Ui.Call(form, "Apply_Click", null, EventArgs.Empty);
-                Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_2);
-                Assert.Equal(0, Value(Advanced, "Start_TrackProgs"));
-                Assert.Null(Value(@"Control Panel\Accessibility\StickyKeys", "Flags"));
-                Assert.False(box.Checked);
+                // The labels are repainted on the window's thread: a control touched from another throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    CheckBox box = Ui.Get<CheckBox>(form, "Confidentiality10"), next = Ui.Get<CheckBox>(form, "Confidentiality11");
+                    box.Checked = next.Checked = true;
+                    // Ticked on a page that is not shown: Apply leaves it alone.
+                    Ui.Get<CheckBox>(form, "System8").Checked = true;
+                    Ui.Call(form, "Apply_Click", null, EventArgs.Empty);
+                    // The later label too: the repaint runs to its end.
+                    Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_2 && next.ForeColor == Settings.GClass4_0.color_2);
+                    Assert.Equal(0, Value(Advanced, "Start_TrackProgs"));
+                    Assert.Null(Value(@"Control Panel\Accessibility\StickyKeys", "Flags"));
+                    Assert.False(box.Checked);
 
-                Ui.Call(form, "RestoreConfidentiality10_Click", Ui.Get<Button>(form, "RestoreConfidentiality10"), EventArgs.Empty);
-                Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_0);
-                Assert.Equal(1, Value(Advanced, "Start_TrackProgs"));
+                    Ui.Call(form, "RestoreConfidentiality10_Click", Ui.Get<Button>(form, "RestoreConfidentiality10"), EventArgs.Empty);
+                    Ui.Call(form, "RestoreConfidentiality11_Click", Ui.Get<Button>(form, "RestoreConfidentiality11"), EventArgs.Empty);
+                    Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_0 && next.ForeColor == Settings.GClass4_0.color_0);
+                    Assert.Equal(1, Value(Advanced, "Start_TrackProgs"));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
             }
         }
 
