@@ -20,16 +20,16 @@ namespace Win_10_Tweaker
 			for (var i = 0; i < files.Length; i++)
 			{
 				var file = files[i];
-				if (!file.EndsWith(".lnk") && !file.EndsWith(".exe") && !file.EndsWith(".cmd") && !file.EndsWith(".bat") && !file.EndsWith(".vbs"))
+				if (!file.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".cmd", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".bat", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".vbs", StringComparison.OrdinalIgnoreCase))
 				{
 					WMessageBox.smethod_0(Settings.GClass4_0.method_1("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
 					continue;
 				}
 
 				var target = new FileTarget { file = file };
-				var filePath = file.EndsWith(".lnk") ? ResolveShortcutDestination(ref target) : file;
+				var filePath = file.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase) ? ResolveShortcutDestination(ref target) : file;
 				var fileName = Path.GetFileNameWithoutExtension(file);
-				if (file.EndsWith(".vbs"))
+				if (file.EndsWith(".vbs", StringComparison.OrdinalIgnoreCase))
 				{
 					method_15("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"wscript.exe '" + filePath + "'\" /rl highest /f");
 				}
@@ -40,9 +40,15 @@ namespace Win_10_Tweaker
 
 				var taskPath = string_3 + "\\Tasks\\" + fileName + " task";
 
-				while (!File.Exists(taskPath))
+				// schtasks has ended (method_15 waits for it): a task file still missing after 10 s
+				// means the create failed (no rights, a bad path), and the file is skipped.
+				for (int wait = 0; !File.Exists(taskPath) && wait < 20; wait++)
 				{
 					await Task.Delay(500);
+				}
+				if (!File.Exists(taskPath))
+				{
+					continue;
 				}
 
 				var xmlTask = File.ReadAllText(taskPath)

@@ -196,14 +196,16 @@ namespace Win_10_Tweaker
 
             await Task.Run(delegate
             {
-                List<String> listtt = Process.Start(new ProcessStartInfo
+                List<String> listtt;
+                using (Process dism = Process.Start(new ProcessStartInfo
                 {
                     FileName = "dism",
                     Arguments = "/english /online /get-drivers",
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
                     CreateNoWindow = true
-                }).StandardOutput.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                }))
+                    listtt = dism.StandardOutput.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
                     .SkipWhile(new Func<String, bool>(Callbacks.Instance.IsNotPublishedNameLine))
                     .Where(new Func<String, bool>(Callbacks.Instance.IsDriverLine))
                     .Select(new Func<String, String>(Callbacks.Instance.StripDriverLabels))

@@ -160,13 +160,20 @@ namespace Win_10_Tweaker
                 labels[i].MouseEnter += (sender, e) =>
                 {
                     Label label = (Label)sender;
+                    Font font = label.Font;
                     label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Underline);
+                    // The label's own previous font is freed; the panel's, shown at first, is not.
+                    if (font != label.Parent.Font)
+                        font.Dispose();
                     label.Cursor = Cursors.Hand;
                 };
                 labels[i].MouseLeave += (sender, e) =>
                 {
                     Label label = (Label)sender;
+                    Font font = label.Font;
                     label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Regular);
+                    if (font != label.Parent.Font)
+                        font.Dispose();
                     label.Cursor = Cursors.Default;
                 };
                 icons[i].Image = UWP_APP.TrashIcon;
@@ -260,10 +267,9 @@ namespace Win_10_Tweaker
              APIVideo();
             else
             { 
-                panelVT.Paint += new PaintEventHandler(delegate (object senderflp, PaintEventArgs epflp)
-                {
-                    epflp.Graphics.Clear(Settings.GClass4_0.Color_0);
-                });
+                // Attached once: each drop would add another.
+                panelVT.Paint -= ClearPanelVT;
+                panelVT.Paint += ClearPanelVT;
                 panelVT.Invalidate();
 
                 string[] files = (string[]) e.Data.GetData(DataFormats.FileDrop);
@@ -278,6 +284,8 @@ namespace Win_10_Tweaker
                     WMessageBox.smethod_0(Settings.GClass4_0.method_1("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
             }
         }
+
+        private void ClearPanelVT(object sender, PaintEventArgs e) => e.Graphics.Clear(Settings.GClass4_0.Color_0);
 
         private async void PanelVT_Click(object sender, EventArgs e)
         {
@@ -296,6 +304,7 @@ namespace Win_10_Tweaker
                     CheckOnVT(dialog.FileName, 0);
                 else
                     PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), panelVT);
+                dialog.Dispose();
             }
             else
                 APIVideo();

@@ -213,6 +213,7 @@ public partial class Form1 : BaseForm
 				ColorBlend interpolationColors = colorBlend;
 				brush.InterpolationColors = interpolationColors;
 				e.Graphics.FillRectangle(brush, Owner.ClientRectangle);
+				brush.Dispose();
 			}
 		}
 	}
@@ -239,7 +240,8 @@ public partial class Form1 : BaseForm
 				new Point(Owner.PersonalPanelPlate.Width, Owner.PersonalPanelPlate.Height)
 			};
 			graphics.SmoothingMode = SmoothingMode.AntiAlias;
-			graphics.FillPolygon(new SolidBrush(color), points);
+			using (SolidBrush brush = new SolidBrush(color))
+				graphics.FillPolygon(brush, points);
 			// The handler removes itself after the first paint, so the shape is drawn only once.
 			// Any later repaint of the plate does not redraw it.
 			Owner.PersonalPanelPlate.Paint -= PaintPlateOutline;

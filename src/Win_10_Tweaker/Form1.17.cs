@@ -340,8 +340,9 @@ namespace Win_10_Tweaker
                     processStartInfo.UseShellExecute = false;
                     processStartInfo.RedirectStandardOutput = true;
                     processStartInfo.CreateNoWindow = true;
-                    Process process = Process.Start(processStartInfo);
-                    string @string = process.StandardOutput.ReadToEnd();
+                    string @string;
+                    using (Process process = Process.Start(processStartInfo))
+                        @string = process.StandardOutput.ReadToEnd();
                     bool flag = @string.Contains("is in");
                     if (flag)
                     {

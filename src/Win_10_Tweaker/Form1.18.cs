@@ -68,13 +68,16 @@ namespace Win_10_Tweaker
                     {
                         // The existence check is needed because this DeleteSubKeyTree overload
                         // throws when the key is missing.
-                        if (Registry.LocalMachine.OpenSubKey(x) != null)
-                            Registry.LocalMachine.DeleteSubKeyTree(x);
+                        using (RegistryKey key = Registry.LocalMachine.OpenSubKey(x))
+                            if (key != null)
+                                Registry.LocalMachine.DeleteSubKeyTree(x);
                     });
 
                     // Start 3 sets Windows Update to manual (demand) start.
-                    Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_2}\wuauserv").SetValue("Start", 3);
-                    AntiSpy_services.GClass8_0.method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"), false);
+                    using (RegistryKey wau = Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_2}\wuauserv"))
+                        wau.SetValue("Start", 3);
+                    using (RegistryKey store = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"))
+                        AntiSpy_services.GClass8_0.method_17(store, false);
                     // Passing false makes the delete a no-op when the key is absent.
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate", false);
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\DeliveryOptimization\Config", false);
@@ -180,8 +183,8 @@ namespace Win_10_Tweaker
                         null, RegistryValueKind.DWord);
                 }
             }
-			Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Remote Assistance")
-					.SetValue("fAllowToGetHelp", 1);
+			using (RegistryKey help = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Remote Assistance"))
+				help.SetValue("fAllowToGetHelp", 1);
 			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WdiServiceHost"))
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
@@ -254,23 +257,26 @@ namespace Win_10_Tweaker
             {
                 // Unlike the checks above, there is no null-conditional here: the Services key and
                 // its PerfHost subkey must exist, or this line throws.
-                if(serv.OpenSubKey("PerfHost")
-                    .GetValue("Start")?.ToString() != "4")
+                string perfHost;
+                using (RegistryKey key = serv.OpenSubKey("PerfHost"))
+                    perfHost = key.GetValue("Start")?.ToString();
+                if(perfHost != "4")
                 {
                     serv.GetSubKeyNames()
                         .ToList().ForEach(x =>
                         {
                             // Only a direct child named "Performance" of each service key is
-                            // touched.
-                            serv.OpenSubKey(x, RegistryKeyPermissionCheck.ReadSubTree).GetSubKeyNames()
-                                .Where(y => y == "Performance").ToList().ForEach(y =>
-                                {
-                                    RegistryKey param_rk = serv.OpenSubKey(x).OpenSubKey(y, true);
-                                    if(param_rk.GetValue("Disable Performance Counters") != null)
+                            // touched. Each key opened here is closed again.
+                            using (RegistryKey service = serv.OpenSubKey(x, RegistryKeyPermissionCheck.ReadSubTree))
+                                service.GetSubKeyNames()
+                                    .Where(y => y == "Performance").ToList().ForEach(y =>
                                     {
-                                        param_rk.DeleteValue("Disable Performance Counters");
-                                    }
-                                });
+                                        using (RegistryKey param_rk = serv.OpenSubKey(x + "\\" + y, true))
+                                            if(param_rk.GetValue("Disable Performance Counters") != null)
+                                            {
+                                                param_rk.DeleteValue("Disable Performance Counters");
+                                            }
+                                    });
                         });
                 }
             }
@@ -294,13 +300,14 @@ namespace Win_10_Tweaker
 			{
 				await Task.Run(delegate
 				{
-					// The whole body, including the download, runs on the UI thread through
-					// Invoke. A download exception comes back through Invoke and Task.Run to the
+					// The download runs on this pool thread, the label's change on the UI thread
+					// through Invoke. A download exception comes back through Task.Run to the
 					// catch below.
+					string ip = new WebClient().DownloadString("https://myexternalip.com/raw");
 					Invoke(new Action(delegate
 					{
 						_ip1.Visible = false;
-						_ip1.Text = new WebClient().DownloadString("https://myexternalip.com/raw");
+						_ip1.Text = ip;
 						_ip1.Click += delegate
 						{
 							try
