@@ -160,13 +160,20 @@ namespace Win_10_Tweaker
                 labels[i].MouseEnter += (sender, e) =>
                 {
                     Label label = (Label)sender;
+                    Font font = label.Font;
                     label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Underline);
+                    // The label's own previous font is freed; the panel's, shown at first, is not.
+                    if (font != label.Parent.Font)
+                        font.Dispose();
                     label.Cursor = Cursors.Hand;
                 };
                 labels[i].MouseLeave += (sender, e) =>
                 {
                     Label label = (Label)sender;
+                    Font font = label.Font;
                     label.Font = new Font(label.Font.Name, label.Font.SizeInPoints, FontStyle.Regular);
+                    if (font != label.Parent.Font)
+                        font.Dispose();
                     label.Cursor = Cursors.Default;
                 };
                 icons[i].Image = UWP_APP.TrashIcon;
@@ -213,17 +220,29 @@ namespace Win_10_Tweaker
                         if (y != fulldupes[0])
                         {
                             Invoke(new Action(() => DupesProgressBar.Value++));
+                            long size = 0;
+                            bool linked = false;
                             try
                             {
-                                // The copy is deleted first because a hard link cannot be created
-                                // over an existing file name; if deletion throws, the link step is
-                                // skipped for that file.
+                                size = new FileInfo(y).Length;
+                                // A hard link cannot be created over an existing file name, so the
+                                // link is made under a new name beside the copy and then takes the
+                                // copy's place. A failed link (another volume, the kept file gone)
+                                // or a failed deletion (locked, read-only) leaves the copy as it was.
+                                linked = CreateHardLink(y + ".wintx", fulldupes[0], IntPtr.Zero);
+                                if (!linked)
+                                    throw new IOException();
                                 File.Delete(y);
-                                // The result is not checked, so a failed link leaves the path
-                                // deleted with no replacement.
-                                CreateHardLink(y, fulldupes[0], IntPtr.Zero);
+                                File.Move(y + ".wintx", y);
                             }
-                            catch { }
+                            catch
+                            {
+                                // A copy not replaced counts neither as replaced nor as freed.
+                                if (linked && File.Exists(y))
+                                    File.Delete(y + ".wintx");
+                                OPtqt--;
+                                OPtvolume -= size;
+                            }
                         }
                     });
                 });
@@ -248,10 +267,9 @@ namespace Win_10_Tweaker
              APIVideo();
             else
             { 
-                panelVT.Paint += new PaintEventHandler(delegate (object senderflp, PaintEventArgs epflp)
-                {
-                    epflp.Graphics.Clear(Settings.GClass4_0.Color_0);
-                });
+                // Attached once: each drop would add another.
+                panelVT.Paint -= ClearPanelVT;
+                panelVT.Paint += ClearPanelVT;
                 panelVT.Invalidate();
 
                 string[] files = (string[]) e.Data.GetData(DataFormats.FileDrop);
@@ -266,6 +284,8 @@ namespace Win_10_Tweaker
                     WMessageBox.smethod_0(Settings.GClass4_0.method_1("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
             }
         }
+
+        private void ClearPanelVT(object sender, PaintEventArgs e) => e.Graphics.Clear(Settings.GClass4_0.Color_0);
 
         private async void PanelVT_Click(object sender, EventArgs e)
         {
@@ -284,6 +304,7 @@ namespace Win_10_Tweaker
                     CheckOnVT(dialog.FileName, 0);
                 else
                     PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), panelVT);
+                dialog.Dispose();
             }
             else
                 APIVideo();

@@ -213,6 +213,7 @@ public partial class Form1 : BaseForm
 				ColorBlend interpolationColors = colorBlend;
 				brush.InterpolationColors = interpolationColors;
 				e.Graphics.FillRectangle(brush, Owner.ClientRectangle);
+				brush.Dispose();
 			}
 		}
 	}
@@ -239,7 +240,8 @@ public partial class Form1 : BaseForm
 				new Point(Owner.PersonalPanelPlate.Width, Owner.PersonalPanelPlate.Height)
 			};
 			graphics.SmoothingMode = SmoothingMode.AntiAlias;
-			graphics.FillPolygon(new SolidBrush(color), points);
+			using (SolidBrush brush = new SolidBrush(color))
+				graphics.FillPolygon(brush, points);
 			// The handler removes itself after the first paint, so the shape is drawn only once.
 			// Any later repaint of the plate does not redraw it.
 			Owner.PersonalPanelPlate.Paint -= PaintPlateOutline;
@@ -250,16 +252,15 @@ public partial class Form1 : BaseForm
 		public string line;
 	}
 	/// <summary>
-	/// async void: the caller cannot await this refresh, and an exception thrown in it is not
-	/// returned to the caller.
+	/// Repaints the tweak labels from their checks (registry reads).
 	/// </summary>
-	private async void CheckBoxesChecker()
+	private void CheckBoxesChecker()
 	{
 		CheckerHandlerHolder holder = new CheckerHandlerHolder();
 		holder.MainForm = this;
 		holder.checker = INTERFACE.Form0_0;
-		// The checks run on a thread-pool thread so that the form is not blocked while they run.
-		await Task.Run(holder.RefreshConfidentialityColors);
+		// The refresh sets the labels' colours, so it runs on the form's thread.
+		Invoke(new Action(holder.RefreshConfidentialityColors));
 	}
 	private async void Form1_KeyDown(object sender, KeyEventArgs e)
 	{
@@ -267,14 +268,17 @@ public partial class Form1 : BaseForm
 		if (e.KeyValue == 192)
 		{
 			LeftMenu6_LinkClicked(sender, null);
-			// The three steps run in this fixed order on a background thread, so the UI stays
-			// responsive during cleaning. IsBackground keeps this thread from holding the process
-			// open after the form closes.
+			// The three steps run in this order from a background thread. The two clicks run the
+			// buttons' handlers, which change controls, so they are sent to the form's thread.
+			// IsBackground keeps this thread from holding the process open after the form closes.
 			new Thread((ThreadStart)delegate
 			{
 				CleanerTask();
-				Apply.PerformClick();
-				CloseIcon.PerformClick();
+				Invoke(new Action(() =>
+				{
+					Apply.PerformClick();
+					CloseIcon.PerformClick();
+				}));
 			})
 			{
 				IsBackground = true
