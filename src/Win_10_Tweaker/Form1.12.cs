@@ -181,7 +181,7 @@ namespace Win_10_Tweaker
             {
                 // The size is taken before removal so the amount freed can be shown as before
                 // minus after.
-                int i = GetWindowsAppsSize();
+                long i = GetWindowsAppsSize();
                 this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsPleaseWait"), 8000);
                 await Task.Run(() =>
                 {

@@ -444,16 +444,14 @@ namespace Win_10_Tweaker
 			this.appsWired = true;
 		}
 
-		internal static int GetWindowsAppsSize()
+		internal static long GetWindowsAppsSize()
 		{
 			string path = SystemPaths.string_9 + "\\WindowsApps";
-			int size = 0;
+			long size = 0;
 			Enumerable.ToList<string>(Directory.GetFiles(path, "*", SearchOption.AllDirectories)).ForEach(delegate(string x)
 			{
-				// Sizes are added as int, so if the folder holds more than about 2 GB the sum
-				// overflows and comes back negative or wrapped; Directory.GetFiles also throws if
-				// the folder is missing.
-				size += (int)new FileInfo(x).Length;
+				// Directory.GetFiles throws if the folder is missing.
+				size += new FileInfo(x).Length;
 			});
 			return size;
 		}

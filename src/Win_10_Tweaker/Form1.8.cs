@@ -493,19 +493,18 @@ namespace Win_10_Tweaker
 			AntiSpy_services.GClass8_0.method_15("dism /online /set-reservedstoragestate /state:enabled");
 		}
 
-		internal static int GetDirectorySize(string paths)
+		internal static long GetDirectorySize(string paths)
 		{
 			bool flag = Directory.Exists(paths);
-			int result;
+			long result;
 			if (flag)
 			{
-				// All files under the folder are included. The total is an int, so each length is
-				// cast to int and the sum wraps past about 2 GiB.
+				// All files under the folder are included.
 				List<string> filesAndDirs = Directory.GetFiles(paths, "*", SearchOption.AllDirectories).ToList<string>();
-				int size = 0;
+				long size = 0;
 				filesAndDirs.ForEach(delegate(string x)
 				{
-					size += (int)new FileInfo(x).Length;
+					size += new FileInfo(x).Length;
 				});
 				result = size;
 			}

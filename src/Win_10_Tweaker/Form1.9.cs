@@ -65,10 +65,10 @@ namespace Win_10_Tweaker
         {
             using (var key = Registry.CurrentUser.OpenSubKey("Control Panel\\International", true))
             {
-                // The backup is rewritten on every call, even when the prefix is already there, so
-                // RestoreShortDate afterwards restores the prefixed format rather than the
-                // pre-prefix one.
-                key.SetValue("sShortDate_bak", key.GetValue("sShortDate"));
+                // The backup is written only when none is kept, so a second call leaves the
+                // pre-prefix format for RestoreShortDate.
+                if (key.GetValue("sShortDate_bak") == null)
+                    key.SetValue("sShortDate_bak", key.GetValue("sShortDate"));
                 // The prefix check keeps repeated calls from stacking it, e.g. "dd.MM.yyyy"
                 // becomes "ddd, dd.MM.yyyy" once and then stays so.
                 if (!key.GetValue("sShortDate").ToString().StartsWith("ddd, "))

@@ -31,7 +31,7 @@ namespace WinTX.Tests
             typeof(Settings.GClass4_0).GetField("String_3").SetValue(null, this.version);
             Environment.SetEnvironmentVariable("WINTX_STUB_DATA", null);
             Directory.Delete(this.data, true);
-            Directory.Delete(this.maps);
+            Directory.Delete(this.maps, true);
         }
 
         // Shared for writing: the stand-in appends while Remove all runs.
@@ -94,6 +94,18 @@ namespace WinTX.Tests
                 Assert.StartsWith("Remove all apps\n\nYes:", question);
                 Assert.Contains("Get-AppxPackage -AllUsers | where-object {$_.name –notlike “*Calculator*”} | Remove-AppxPackage;", this.Log());
             }
+        }
+
+        [Fact]
+        public void SizesAddUpPastTwoGigabytes()
+        {
+            // Sparse: 3 GiB long, nothing written.
+            using (FileStream file = File.Create(Path.Combine(this.maps, "big")))
+            {
+                file.SetLength(3L << 30);
+            }
+            Assert.Equal(3L << 30, Convert.ToInt64(Ui.Call(typeof(Form1), "GetWindowsAppsSize")));
+            Assert.Equal(3L << 30, Convert.ToInt64(Ui.Call(typeof(Form1), "GetDirectorySize", this.maps)));
         }
     }
 }

@@ -36,6 +36,18 @@ namespace WinTX.Tests
         }
 
         [Fact]
+        public void TheDayOfWeekAddedTwiceIsRestoredToTheFormerDate()
+        {
+            const string key = @"HKEY_CURRENT_USER\Control Panel\International";
+            Registry.SetValue(key, "sShortDate", "dd.MM.yyyy");
+            Ui.Call(typeof(Form1), "AddDayOfWeekToShortDate");
+            Ui.Call(typeof(Form1), "AddDayOfWeekToShortDate");
+            Assert.Equal("ddd, dd.MM.yyyy", Registry.GetValue(key, "sShortDate", null));
+            Ui.Call(typeof(Form1), "RestoreShortDate");
+            Assert.Equal("dd.MM.yyyy", Registry.GetValue(key, "sShortDate", null));
+        }
+
+        [Fact]
         public void CopyAllCopiesTheFilledFactsALineEach()
         {
             using (Form1 form = new Form1())
