@@ -362,11 +362,18 @@ namespace Win_10_Tweaker
 											if (!this.permanent)
 											{
 												this.RemoveMetroApp(app.Name.Replace("_", ""), false);
-												app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(app.Name) as Bitmap, false);
+												// "Remove all" clicks this button off the UI thread.
+												this.Invoke(new Action(delegate()
+												{
+													app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(app.Name) as Bitmap, false);
+												}));
 											}
 										}
-										(sender as Button).Visible = false;
-										this.tooltip.SetToolTip(app, this.TooltipDeleted(app.Name));
+										this.Invoke(new Action(delegate()
+										{
+											(sender as Button).Visible = false;
+											this.tooltip.SetToolTip(app, this.TooltipDeleted(app.Name));
+										}));
 									};
 								}
 							}
@@ -424,19 +431,23 @@ namespace Win_10_Tweaker
 						// actually took effect.
 						if ((Settings.GClass4_0.String_3.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").ToLower() : " ").Contains((sender as Button).Name.Replace("_", "").ToLower()))
 						{
-							(sender as Button).BackgroundImage = (UWP_APP.ResourceManager_0.GetObject((sender as Button).Name) as Bitmap);
-							this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
-							using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+							// A click of every tile at once comes off the UI thread.
+							this.Invoke(new Action(delegate()
 							{
-								while (enumerator3.MoveNext())
+								(sender as Button).BackgroundImage = (UWP_APP.ResourceManager_0.GetObject((sender as Button).Name) as Bitmap);
+								this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
+								using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 								{
-									Button button3 = enumerator3.Current;
-									if (button3.Name.Replace("del", "") == (sender as Button).Name)
+									while (enumerator3.MoveNext())
 									{
-										button3.Visible = true;
+										Button button3 = enumerator3.Current;
+										if (button3.Name.Replace("del", "") == (sender as Button).Name)
+										{
+											button3.Visible = true;
+										}
 									}
 								}
-							}
+							}));
 						}
 					};
 				}

@@ -538,7 +538,8 @@ namespace Win_10_Tweaker
         {
             DataGridViewCell cell = null;
 
-            await Task.Run(() =>
+            // The grid is a control: it is read and written on the UI thread.
+            await Task.Run(() => this.Invoke(new Action(delegate()
             {
                 foreach (DataGridViewRow row in Table.Rows)
                 {
@@ -547,13 +548,11 @@ namespace Win_10_Tweaker
                         if (item.ColumnIndex == 2)
                         {
                             cell = item;
+                            cell.Value = true;
                         }
                     }
                 }
-
-                if (cell != null)
-                    cell.Value = true;
-            });
+            })));
         }
 
         // Оставляет в имени пакета только допустимые символы
@@ -598,19 +597,25 @@ namespace Win_10_Tweaker
             RemAllButton.Enabled = false;
             var appsToRemove = AntiSpy_services.GClass8_0.smethod_27("smartForm.rtb_Patch28.Text").Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
-            await Task.Run(() =>
+            try
             {
-                foreach (var item in appsToRemove)
+                await Task.Run(() =>
                 {
-                    AntiSpy_services.GClass8_0.smethod_33($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
-                    AntiSpy_services.GClass8_0.method_16($"Get-AppxPackage *{SafePackageName(item)}* | Remove-AppxPackage");
-                    AntiSpy_services.GClass8_0.method_16($"Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{SafePackageName(item)}*”}} | Remove-AppxProvisionedPackage -online");
-                }
+                    foreach (var item in appsToRemove)
+                    {
+                        AntiSpy_services.GClass8_0.smethod_33($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
+                        AntiSpy_services.GClass8_0.method_16($"Get-AppxPackage *{SafePackageName(item)}* | Remove-AppxPackage");
+                        AntiSpy_services.GClass8_0.method_16($"Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{SafePackageName(item)}*”}} | Remove-AppxProvisionedPackage -online");
+                    }
 
+                    RemApps_GridRules();
+                });
+            }
+            finally
+            {
+                // Back on the UI thread, also when the removal threw.
                 RemAllButton.Enabled = true;
-
-                RemApps_GridRules();
-            });
+            }
         }
 
         // Включение всех удалённых приложений
@@ -620,18 +625,24 @@ namespace Win_10_Tweaker
 
             var appsToRestore = AntiSpy_services.GClass8_0.smethod_27("smartForm.rtb_Patch29.Text").Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
-            await Task.Run(() =>
+            try
             {
-                foreach (var item in appsToRestore)
+                await Task.Run(() =>
                 {
-                    AntiSpy_services.GClass8_0.smethod_33($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
-                    AntiSpy_services.GClass8_0.method_16($@"Add-AppxPackage -register 'C:\Program Files\WindowsApps\*{SafePackageName(item)}*\AppxManifest.xml' -DisableDevelopmentMode");
-                }
+                    foreach (var item in appsToRestore)
+                    {
+                        AntiSpy_services.GClass8_0.smethod_33($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
+                        AntiSpy_services.GClass8_0.method_16($@"Add-AppxPackage -register 'C:\Program Files\WindowsApps\*{SafePackageName(item)}*\AppxManifest.xml' -DisableDevelopmentMode");
+                    }
 
+                    RemAppsDenyRules();
+                });
+            }
+            finally
+            {
+                // Back on the UI thread, also when the restore threw.
                 ResAllButton.Enabled = true;
-
-                RemAppsDenyRules();
-            });
+            }
         }
     }
 }

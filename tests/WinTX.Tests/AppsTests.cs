@@ -97,6 +97,41 @@ namespace WinTX.Tests
         }
 
         [Fact]
+        public void TheAllButtonsChangeControlsOnTheUiThreadOnly()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "LeftMenu7_LinkClicked", null, null);
+                Button photosDel = Ui.Get<Button>(form, "Photos_del"), remAll = Ui.Get<Button>(form, "RemAllButton"), resAll = Ui.Get<Button>(form, "ResAllButton");
+                bool remOn = false, resOn = false;
+                remAll.EnabledChanged += (s, e) => remOn = remAll.Enabled && !remAll.InvokeRequired;
+                resAll.EnabledChanged += (s, e) => resOn = resAll.Enabled && !resAll.InvokeRequired;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    // No: each cross is clicked in turn.
+                    Timer timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<WMessageBox>().ToList().ForEach(x => x.DialogResult = DialogResult.No);
+                    timer.Start();
+                    remAll.PerformClick();
+                    timer.Dispose();
+                    Ui.PumpUntil(() => Ui.Get<bool>(form, "permanent"));
+                    Assert.False(photosDel.Visible);
+                    // Every tile clicked: Photos is still installed, so its cross is back.
+                    Ui.Call(form, "button100_Click", null, null);
+                    Ui.PumpUntil(() => photosDel.Visible);
+                    Ui.Call(form, "RemAllButton_Click", null, null);
+                    Ui.Call(form, "ResAllButton_Click", null, null);
+                    Ui.PumpUntil(() => remOn && resOn);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+            }
+        }
+
+        [Fact]
         public void SizesAddUpPastTwoGigabytes()
         {
             // Sparse: 3 GiB long, nothing written.

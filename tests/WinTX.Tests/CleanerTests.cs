@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Win_10_Tweaker;
 using Xunit;
@@ -31,6 +32,29 @@ namespace WinTX.Tests
                 Ui.Call(form, "Apply_Click", null, null);
                 Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
                 Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 0 B " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
+            }
+        }
+
+        [Fact]
+        public void GridRulesMarkEveryRowOnTheUiThread()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "LeftMenu6_LinkClicked", null, null);
+                Ui.Get<Panel>(form, "CleanerMainPanel").Visible = true;
+                DataGridView table = Ui.Get<DataGridView>(form, "Table");
+                table.Rows.Add(1, "a", 1);
+                table.Rows.Add(1, "b", 2);
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Ui.Call(form, "AppsGridRules");
+                    Ui.PumpUntil(() => table.Rows.Cast<DataGridViewRow>().All(x => Equals(x.Cells[2].Value, true)));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
             }
         }
 
