@@ -248,9 +248,7 @@ namespace Win_10_Tweaker
                     {
                         if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("ExportExtsAsk"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                         {
-                            // The import reads args[1], not the argument that matched the ".exts"
-                            // suffix.
-                            new RecommendationsHandler(this).method_3(args[1], true);
+                            new RecommendationsHandler(this).method_3(a, true);
                             runImportExtsCommand = true;
                         }
                         else

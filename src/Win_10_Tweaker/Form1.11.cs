@@ -77,7 +77,10 @@ namespace Win_10_Tweaker
 			this.copics[7].Visible = false;
 			this.ServDownPanel.Visible = false;
 			this.GetUptime();
-			this.tooltip.SetToolTip(this._pctime1, string.Format("{0} {1}", Settings.GClass4_0.method_1("SysLastShutdown"), DateTime.FromFileTime(BitConverter.ToInt64((byte[])Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Control\\Windows").GetValue("ShutdownTime"), 0))));
+			using (RegistryKey windows = Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Control\\Windows"))
+			{
+				this.tooltip.SetToolTip(this._pctime1, string.Format("{0} {1}", Settings.GClass4_0.method_1("SysLastShutdown"), DateTime.FromFileTime(BitConverter.ToInt64((byte[])windows.GetValue("ShutdownTime"), 0))));
+			}
 			if (this.FlowPanel.Controls.Count == 0)
 			{
 				this.PersonalMethod();
@@ -206,12 +209,18 @@ namespace Win_10_Tweaker
 
 			internal void DisablePerfCounters(string x)
 			{
-				(from y in this.key.OpenSubKey(x, RegistryKeyPermissionCheck.ReadSubTree).GetSubKeyNames()
-				where y == "Performance"
-				select y).ToList<string>().ForEach(delegate(string y)
+				using (RegistryKey service = this.key.OpenSubKey(x))
 				{
-					this.key.OpenSubKey(x).OpenSubKey(y, true).SetValue("Disable Performance Counters", 1);
-				});
+					(from y in service.GetSubKeyNames()
+					where y == "Performance"
+					select y).ToList<string>().ForEach(delegate(string y)
+					{
+						using (RegistryKey performance = service.OpenSubKey(y, true))
+						{
+							performance.SetValue("Disable Performance Counters", 1);
+						}
+					});
+				}
 			}
 		}
 

@@ -183,6 +183,7 @@ namespace Win_10_Tweaker
                 // minus after.
                 long i = GetWindowsAppsSize();
                 this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsPleaseWait"), 8000);
+                Exception error = null;
                 await Task.Run(() =>
                 {
                     try
@@ -194,12 +195,16 @@ namespace Win_10_Tweaker
                         string input = "Get-AppxPackage *Microsoft.549981C3F5F10* | Remove-AppxPackage; " +
                                        "Get-AppxPackage -AllUsers | where-object {$_.name –notlike “*Calculator*”} | Remove-AppxPackage; " + 
                                        command + "; " + command + "; " + command;
-                        // Any failure of the script is swallowed, and the UI below is still
-                        // updated as if removal finished.
+                        // A failure of the script is shown in place of the result below.
                         AntiSpy_services.GClass8_0.method_16(input);
                     }
-                    catch { }
+                    catch (Exception ex) { error = ex; }
                 });
+                if (error != null)
+                {
+                    this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + error.Message, 8000);
+                    return;
+                }
 
                 // After a full removal the per-app delete buttons are hidden and the app buttons
                 // are drawn greyed. This is a display change only.
@@ -216,13 +221,18 @@ namespace Win_10_Tweaker
                     button.Paint += (paintSender, paintArgs) => {
                         // Store buttons get the greyed image and clip shape but no overlay text.
                         if (button.Name.Contains("Store")) return;
-                        Font font = new Font(new FontFamily("Times New Roman"), 14, FontStyle.Bold, GraphicsUnit.Point);
-                        paintArgs.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias; // Anti-aliasing settings
-                        // The text is drawn twice, one pixel apart, in grey and then near-black,
-                        // to give a shadow.
-                        paintArgs.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF(button.Width / 8 + 1, button.Width - button.Width / 3 + 1));
-                        paintArgs.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20,20,20)), new PointF(button.Width / 8, button.Width - button.Width / 3));
-                        paintArgs.Graphics.DrawPath(new Pen(Color.Gray, 2), graphicsPath);
+                        using (FontFamily family = new FontFamily("Times New Roman"))
+                        using (Font font = new Font(family, 14, FontStyle.Bold, GraphicsUnit.Point))
+                        using (SolidBrush gray = new SolidBrush(Color.Gray), dark = new SolidBrush(Color.FromArgb(20,20,20)))
+                        using (Pen pen = new Pen(Color.Gray, 2))
+                        {
+                            paintArgs.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias; // Anti-aliasing settings
+                            // The text is drawn twice, one pixel apart, in grey and then near-black,
+                            // to give a shadow.
+                            paintArgs.Graphics.DrawString("R.I.P.", font, gray, new PointF(button.Width / 8 + 1, button.Width - button.Width / 3 + 1));
+                            paintArgs.Graphics.DrawString("R.I.P.", font, dark, new PointF(button.Width / 8, button.Width - button.Width / 3));
+                            paintArgs.Graphics.DrawPath(pen, graphicsPath);
+                        }
                     };
                     button.Invalidate();
                 });
@@ -263,12 +273,13 @@ namespace Win_10_Tweaker
             {
                 // Only a child literally named Performance is opened for writing. The value is
                 // deleted only when present, because DeleteValue throws on a missing name.
-                key.OpenSubKey(x, RegistryKeyPermissionCheck.ReadSubTree).GetSubKeyNames().Where(y => y == "Performance").ToList().ForEach(y =>
-                {
-                    RegistryKey performanceKey = key.OpenSubKey(x).OpenSubKey(y, true);
-                    if (performanceKey.GetValue("Disable Performance Counters") != null)
-                        performanceKey.DeleteValue("Disable Performance Counters");
-                });
+                using (RegistryKey service = key.OpenSubKey(x))
+                    service.GetSubKeyNames().Where(y => y == "Performance").ToList().ForEach(y =>
+                    {
+                        using (RegistryKey performanceKey = service.OpenSubKey(y, true))
+                            if (performanceKey.GetValue("Disable Performance Counters") != null)
+                                performanceKey.DeleteValue("Disable Performance Counters");
+                    });
             }
         }
 

@@ -339,13 +339,18 @@ namespace Win_10_Tweaker
 													app.Region = new Region(graphicsPath);
 													app.Paint += delegate(object h, PaintEventArgs i)
 													{
-														Font font = new Font(new FontFamily("Times New Roman"), 14f, FontStyle.Bold, GraphicsUnit.Point);
-														i.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-														// Drawn one pixel down and right of the dark text to
-														// give it a grey drop shadow.
-														i.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF((float)(app.Width / 8 + 1), (float)(app.Width - app.Width / 3 + 1)));
-														i.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20, 20, 20)), new PointF((float)(app.Width / 8), (float)(app.Width - app.Width / 3)));
-														i.Graphics.DrawPath(new Pen(Color.Gray, 2f), graphicsPath);
+														using (FontFamily family = new FontFamily("Times New Roman"))
+														using (Font font = new Font(family, 14f, FontStyle.Bold, GraphicsUnit.Point))
+														using (SolidBrush gray = new SolidBrush(Color.Gray), dark = new SolidBrush(Color.FromArgb(20, 20, 20)))
+														using (Pen pen = new Pen(Color.Gray, 2f))
+														{
+															i.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+															// Drawn one pixel down and right of the dark text to
+															// give it a grey drop shadow.
+															i.Graphics.DrawString("R.I.P.", font, gray, new PointF((float)(app.Width / 8 + 1), (float)(app.Width - app.Width / 3 + 1)));
+															i.Graphics.DrawString("R.I.P.", font, dark, new PointF((float)(app.Width / 8), (float)(app.Width - app.Width / 3)));
+															i.Graphics.DrawPath(pen, graphicsPath);
+														}
 													};
 													app.Invalidate();
 												}
@@ -402,11 +407,16 @@ namespace Win_10_Tweaker
 							button.Region = new Region(graphicsPath);
 							button.Paint += delegate(object sender, PaintEventArgs e)
 							{
-								Font font = new Font(new FontFamily("Times New Roman"), 14f, FontStyle.Bold, GraphicsUnit.Point);
-								e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-								e.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF((float)(button.Width / 8 + 1), (float)(button.Width - button.Width / 3 + 1)));
-								e.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20, 20, 20)), new PointF((float)(button.Width / 8), (float)(button.Width - button.Width / 3)));
-								e.Graphics.DrawPath(new Pen(Color.Gray, 2f), graphicsPath);
+								using (FontFamily family = new FontFamily("Times New Roman"))
+								using (Font font = new Font(family, 14f, FontStyle.Bold, GraphicsUnit.Point))
+								using (SolidBrush gray = new SolidBrush(Color.Gray), dark = new SolidBrush(Color.FromArgb(20, 20, 20)))
+								using (Pen pen = new Pen(Color.Gray, 2f))
+								{
+									e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+									e.Graphics.DrawString("R.I.P.", font, gray, new PointF((float)(button.Width / 8 + 1), (float)(button.Width - button.Width / 3 + 1)));
+									e.Graphics.DrawString("R.I.P.", font, dark, new PointF((float)(button.Width / 8), (float)(button.Width - button.Width / 3)));
+									e.Graphics.DrawPath(pen, graphicsPath);
+								}
 							};
 							button.Invalidate();
 						}));

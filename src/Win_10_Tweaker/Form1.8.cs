@@ -126,6 +126,8 @@ namespace Win_10_Tweaker
 				{
 					ManagementObject obj = (ManagementObject)managementObjectEnumerator.Current;
 					string videoname = obj.GetPropertyValue("Name").ToString();
+					// Each adapter starts without a size, so none is taken from the one before.
+					ram = "";
 					using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Control\\Class\\{4d36e968-e325-11ce-bfc1-08002be10318}"))
 					{
 						try
@@ -137,7 +139,7 @@ namespace Win_10_Tweaker
 								bool flag9 = text.Contains("000");
 								if (flag9)
 								{
-									RegistryKey registryKey2 = registryKey.OpenSubKey(text);
+									using RegistryKey registryKey2 = registryKey.OpenSubKey(text);
 									// If the driver does not report qwMemorySize, WMI AdapterRAM
 									// is used instead. Because the loop keeps going, the last
 									// matching subkey wins.
@@ -223,10 +225,11 @@ namespace Win_10_Tweaker
 				foreach (ManagementBaseObject monitorObject in new ManagementObjectSearcher("root\\WMI", "SELECT * FROM WmiMonitorID").Get())
 				{
 					// UserFriendlyName is an array of UTF-16 code units, each one turned into a
-					// character. Padding zeros are kept as they are.
+					// character; the zeros that pad it are left out, and monitors are joined by ", ".
+					if (this._monitor1.Text != "") this._monitor1.Text += ", ";
 					foreach (ushort code in (ushort[])((ManagementObject)monitorObject)["UserFriendlyName"])
 					{
-						this._monitor1.Text += ((char)code).ToString();
+						if (code != 0) this._monitor1.Text += ((char)code).ToString();
 					}
 				}
 				this._monitor1.Text += string.Format(" @{0} ({1} x {2})\n", freq, bounds.Width, bounds.Height);
@@ -412,14 +415,17 @@ namespace Win_10_Tweaker
 		/// </summary>
 		internal static string RunPowerShell(string line)
 		{
-			return Process.Start(new ProcessStartInfo
+			using (Process process = Process.Start(new ProcessStartInfo
 			{
 				FileName = "powershell",
 				Arguments = "-command " + line,
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
 				CreateNoWindow = true
-			}).StandardOutput.ReadToEnd();
+			}))
+			{
+				return process.StandardOutput.ReadToEnd();
+			}
 		}
 
 		private void AddPersonalOption(string text, Action applyAction, Action restoreAction, Color color, bool apply, bool restore)

@@ -87,10 +87,11 @@ namespace Win_10_Tweaker
             }
         }
         
-        /// <summary>
-        /// Unlike the other setters, this key handle is never disposed.
-        /// </summary>
-        internal static void DisableAudioDucking() => Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Multimedia\\Audio").SetValue("UserDuckingPreference", 3);
+        internal static void DisableAudioDucking()
+        {
+            using (var key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Multimedia\\Audio"))
+                key.SetValue("UserDuckingPreference", 3);
+        }
         
         internal static void EnableAudioDucking()
         {
