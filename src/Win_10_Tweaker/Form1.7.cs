@@ -339,13 +339,18 @@ namespace Win_10_Tweaker
 													app.Region = new Region(graphicsPath);
 													app.Paint += delegate(object h, PaintEventArgs i)
 													{
-														Font font = new Font(new FontFamily("Times New Roman"), 14f, FontStyle.Bold, GraphicsUnit.Point);
-														i.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-														// Drawn one pixel down and right of the dark text to
-														// give it a grey drop shadow.
-														i.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF((float)(app.Width / 8 + 1), (float)(app.Width - app.Width / 3 + 1)));
-														i.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20, 20, 20)), new PointF((float)(app.Width / 8), (float)(app.Width - app.Width / 3)));
-														i.Graphics.DrawPath(new Pen(Color.Gray, 2f), graphicsPath);
+														using (FontFamily family = new FontFamily("Times New Roman"))
+														using (Font font = new Font(family, 14f, FontStyle.Bold, GraphicsUnit.Point))
+														using (SolidBrush gray = new SolidBrush(Color.Gray), dark = new SolidBrush(Color.FromArgb(20, 20, 20)))
+														using (Pen pen = new Pen(Color.Gray, 2f))
+														{
+															i.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+															// Drawn one pixel down and right of the dark text to
+															// give it a grey drop shadow.
+															i.Graphics.DrawString("R.I.P.", font, gray, new PointF((float)(app.Width / 8 + 1), (float)(app.Width - app.Width / 3 + 1)));
+															i.Graphics.DrawString("R.I.P.", font, dark, new PointF((float)(app.Width / 8), (float)(app.Width - app.Width / 3)));
+															i.Graphics.DrawPath(pen, graphicsPath);
+														}
 													};
 													app.Invalidate();
 												}
@@ -362,11 +367,18 @@ namespace Win_10_Tweaker
 											if (!this.permanent)
 											{
 												this.RemoveMetroApp(app.Name.Replace("_", ""), false);
-												app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(app.Name) as Bitmap, false);
+												// "Remove all" clicks this button off the UI thread.
+												this.Invoke(new Action(delegate()
+												{
+													app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(app.Name) as Bitmap, false);
+												}));
 											}
 										}
-										(sender as Button).Visible = false;
-										this.tooltip.SetToolTip(app, this.TooltipDeleted(app.Name));
+										this.Invoke(new Action(delegate()
+										{
+											(sender as Button).Visible = false;
+											this.tooltip.SetToolTip(app, this.TooltipDeleted(app.Name));
+										}));
 									};
 								}
 							}
@@ -395,11 +407,16 @@ namespace Win_10_Tweaker
 							button.Region = new Region(graphicsPath);
 							button.Paint += delegate(object sender, PaintEventArgs e)
 							{
-								Font font = new Font(new FontFamily("Times New Roman"), 14f, FontStyle.Bold, GraphicsUnit.Point);
-								e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-								e.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.Gray), new PointF((float)(button.Width / 8 + 1), (float)(button.Width - button.Width / 3 + 1)));
-								e.Graphics.DrawString("R.I.P.", font, new SolidBrush(Color.FromArgb(20, 20, 20)), new PointF((float)(button.Width / 8), (float)(button.Width - button.Width / 3)));
-								e.Graphics.DrawPath(new Pen(Color.Gray, 2f), graphicsPath);
+								using (FontFamily family = new FontFamily("Times New Roman"))
+								using (Font font = new Font(family, 14f, FontStyle.Bold, GraphicsUnit.Point))
+								using (SolidBrush gray = new SolidBrush(Color.Gray), dark = new SolidBrush(Color.FromArgb(20, 20, 20)))
+								using (Pen pen = new Pen(Color.Gray, 2f))
+								{
+									e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+									e.Graphics.DrawString("R.I.P.", font, gray, new PointF((float)(button.Width / 8 + 1), (float)(button.Width - button.Width / 3 + 1)));
+									e.Graphics.DrawString("R.I.P.", font, dark, new PointF((float)(button.Width / 8), (float)(button.Width - button.Width / 3)));
+									e.Graphics.DrawPath(pen, graphicsPath);
+								}
 							};
 							button.Invalidate();
 						}));
@@ -424,19 +441,23 @@ namespace Win_10_Tweaker
 						// actually took effect.
 						if ((Settings.GClass4_0.String_3.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").ToLower() : " ").Contains((sender as Button).Name.Replace("_", "").ToLower()))
 						{
-							(sender as Button).BackgroundImage = (UWP_APP.ResourceManager_0.GetObject((sender as Button).Name) as Bitmap);
-							this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
-							using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+							// A click of every tile at once comes off the UI thread.
+							this.Invoke(new Action(delegate()
 							{
-								while (enumerator3.MoveNext())
+								(sender as Button).BackgroundImage = (UWP_APP.ResourceManager_0.GetObject((sender as Button).Name) as Bitmap);
+								this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
+								using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 								{
-									Button button3 = enumerator3.Current;
-									if (button3.Name.Replace("del", "") == (sender as Button).Name)
+									while (enumerator3.MoveNext())
 									{
-										button3.Visible = true;
+										Button button3 = enumerator3.Current;
+										if (button3.Name.Replace("del", "") == (sender as Button).Name)
+										{
+											button3.Visible = true;
+										}
 									}
 								}
-							}
+							}));
 						}
 					};
 				}
@@ -444,16 +465,14 @@ namespace Win_10_Tweaker
 			this.appsWired = true;
 		}
 
-		internal static int GetWindowsAppsSize()
+		internal static long GetWindowsAppsSize()
 		{
 			string path = SystemPaths.string_9 + "\\WindowsApps";
-			int size = 0;
+			long size = 0;
 			Enumerable.ToList<string>(Directory.GetFiles(path, "*", SearchOption.AllDirectories)).ForEach(delegate(string x)
 			{
-				// Sizes are added as int, so if the folder holds more than about 2 GB the sum
-				// overflows and comes back negative or wrapped; Directory.GetFiles also throws if
-				// the folder is missing.
-				size += (int)new FileInfo(x).Length;
+				// Directory.GetFiles throws if the folder is missing.
+				size += new FileInfo(x).Length;
 			});
 			return size;
 		}

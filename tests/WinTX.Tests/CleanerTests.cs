@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Win_10_Tweaker;
@@ -56,6 +57,29 @@ namespace WinTX.Tests
                 Ui.PumpUntil(() => closed != null && Ui.Get<Control>(form, "Apply").Visible);
                 Assert.Same(Thread.CurrentThread, applied);
                 Assert.Same(Thread.CurrentThread, closed);
+            }
+        }
+
+        [Fact]
+        public void GridRulesMarkEveryRowOnTheUiThread()
+        {
+            using (Form1 form = Ui.StartedForm())
+            {
+                Ui.Call(form, "LeftMenu6_LinkClicked", null, null);
+                Ui.Get<Panel>(form, "CleanerMainPanel").Visible = true;
+                DataGridView table = Ui.Get<DataGridView>(form, "Table");
+                table.Rows.Add(1, "a", 1);
+                table.Rows.Add(1, "b", 2);
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Ui.Call(form, "AppsGridRules");
+                    Ui.PumpUntil(() => table.Rows.Cast<DataGridViewRow>().All(x => Equals(x.Cells[2].Value, true)));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
             }
         }
 
