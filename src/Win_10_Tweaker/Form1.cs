@@ -534,25 +534,22 @@ namespace Win_10_Tweaker
 
             return result;
         }
-        private async void AppsGridRules()
+        private void AppsGridRules()
         {
             DataGridViewCell cell = null;
 
-            // The grid is a control: it is read and written on the UI thread.
-            await Task.Run(() => this.Invoke(new Action(delegate()
+            // The grid is a control: it is read and written on the form's thread, which calls this.
+            foreach (DataGridViewRow row in Table.Rows)
             {
-                foreach (DataGridViewRow row in Table.Rows)
+                foreach (DataGridViewCell item in row.Cells)
                 {
-                    foreach (DataGridViewCell item in row.Cells)
+                    if (item.ColumnIndex == 2)
                     {
-                        if (item.ColumnIndex == 2)
-                        {
-                            cell = item;
-                            cell.Value = true;
-                        }
+                        cell = item;
+                        cell.Value = true;
                     }
                 }
-            })));
+            }
         }
 
         // Оставляет в имени пакета только допустимые символы
