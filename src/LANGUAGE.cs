@@ -29,7 +29,7 @@ public partial class LANGUAGE
 
     private LANGUAGE()
     {
-        this.Load(Settings.GClass4_0.string_14);
+        this.Load(Settings.Config.Language);
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ internal class MyPCDesktopIco
 	{
 		// Only the exact string "true" enables the scan; a missing value or any other text exits
 		// before any folder is read.
-		if (Settings.GClass4_0.RegistryKey_0.GetValue("Broken Shortcuts")?.ToString() != "true")
+		if (Settings.Config.SettingsKey.GetValue("Broken Shortcuts")?.ToString() != "true")
 		{
 			return;
 		}
@@ -37,7 +37,7 @@ internal class MyPCDesktopIco
 				string target = link.String_0;
 				// Empty targets and targets containing a double backslash are never treated as
 				// broken; the user is asked before any license check runs.
-				if (!target.Contains("\\\\") && target != "" && !File.Exists(target) && !Directory.Exists(target) && WMessageBox.smethod_0(Settings.GClass4_0.method_1("BrokenShortcutFound1") + "\n" + shortcut + "\n" + Settings.GClass4_0.method_1("BrokenShortcutFound2"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+				if (!target.Contains("\\\\") && target != "" && !File.Exists(target) && !Directory.Exists(target) && WMessageBox.smethod_0(Settings.Config.GetText("BrokenShortcutFound1") + "\n" + shortcut + "\n" + Settings.Config.GetText("BrokenShortcutFound2"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
 				{
 					// If the check fails, the shortcut stays and an offer is shown instead.
 					if (!await Infobase.Current.New())
@@ -58,7 +58,7 @@ internal class MyPCDesktopIco
 		// One popup covers all deletions.
 		if (deleted)
 		{
-			MyPCDesktopIco.mainForm.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("BrokenShortcutDeleted"), 8000);
+			MyPCDesktopIco.mainForm.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("BrokenShortcutDeleted"), 8000);
 		}
 	}
 

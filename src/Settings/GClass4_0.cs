@@ -12,66 +12,66 @@ namespace Settings
     /// The program's settings key, texts of the current language, skin colours and facts about
     /// this Windows.
     /// </summary>
-    public static class GClass4_0
+    public static class Config
     {
-        public static readonly RegistryKey RegistryKey_0 = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\WinTX");
+        public static readonly RegistryKey SettingsKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\WinTX");
 
         private static readonly RegistryKey WindowsKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
 
-        public static readonly string String_0 = @"SOFTWARE\Microsoft\Windows\CurrentVersion";
+        public static readonly string CurrentVersionPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion";
 
-        public static readonly string String_2 = @"SYSTEM\CurrentControlSet\Services";
+        public static readonly string ServicesPath = @"SYSTEM\CurrentControlSet\Services";
 
-        public static readonly string String_3 = WindowsKey?.GetValue("ProductName")?.ToString() ?? "";
+        public static readonly string WindowsVersion = WindowsKey?.GetValue("ProductName")?.ToString() ?? "";
 
-        public static readonly int Int32_0 = int.TryParse(WindowsKey?.GetValue("CurrentBuildNumber")?.ToString(), out int build) ? build : 0;
+        public static readonly int BuildNumber = int.TryParse(WindowsKey?.GetValue("CurrentBuildNumber")?.ToString(), out int build) ? build : 0;
 
-        public static readonly string String_5 = CultureInfo.CurrentUICulture.Name;
+        public static readonly string CultureName = CultureInfo.CurrentUICulture.Name;
 
-        public static readonly string String_6 = "WinTX";
+        public static readonly string AppTitle = "WinTX";
 
-        public static readonly string String_10 = Path.GetFileName(Application.ExecutablePath);
+        public static readonly string ExecutableName = Path.GetFileName(Application.ExecutablePath);
 
         // The program's own configuration file beside the exe.
-        public static readonly string String_11 = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+        public static readonly string ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
 
-        public static readonly string string_12 = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Image File Execution Options";
+        public static readonly string ImageFileExecutionOptionsPath = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Image File Execution Options";
 
-        public static readonly string String_13 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\Startup";
+        public static readonly string UserStartupFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\Startup";
 
-        public static readonly string String_14 = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\StartUp";
+        public static readonly string CommonStartupFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\StartUp";
 
-        public static readonly string String_16;
+        public static readonly string DpiValue;
 
-        public static readonly bool Boolean_0 = Environment.Is64BitOperatingSystem;
+        public static readonly bool Is64Bit = Environment.Is64BitOperatingSystem;
 
-        public static readonly bool Boolean_1 = GClass4_0.HasNoBattery();
+        public static readonly bool IsDesktop = Config.HasNoBattery();
 
-        public static string string_14 = RegistryKey_0.GetValue("Language")?.ToString() ?? (String_5.StartsWith("ru-") ? "Russian" : "English");
+        public static string Language = SettingsKey.GetValue("Language")?.ToString() ?? (CultureName.StartsWith("ru-") ? "Russian" : "English");
 
-        public static string string_3;
+        public static string ApplyButtonText;
 
-        public static int int_1;
+        public static int HiddenPanelPresses;
 
-        public static int int_2;
+        public static int CloseIconTop;
 
-        public static readonly Color color_0 = Color.White;
+        public static readonly Color TextColor = Color.White;
 
-        public static readonly Color color_1 = Color.FromArgb(227, 206, 129);
+        public static readonly Color AlertColor = Color.FromArgb(227, 206, 129);
 
-        public static readonly Color color_2 = Color.FromArgb(131, 184, 228);
+        public static readonly Color AccentColor = Color.FromArgb(131, 184, 228);
 
-        public static readonly Color color_5 = Color.FromArgb(23, 28, 42);
+        public static readonly Color DarkSkinColor = Color.FromArgb(23, 28, 42);
 
-        public static readonly Color color_6 = Color.FromArgb(16, 60, 100);
+        public static readonly Color SkySkinColor = Color.FromArgb(16, 60, 100);
 
-        public static readonly Color color_7 = Color.FromArgb(10, 70, 80);
+        public static readonly Color SeaSkinColor = Color.FromArgb(10, 70, 80);
 
-        static GClass4_0()
+        static Config()
         {
             using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
             {
-                String_16 = graphics.DpiX.ToString();
+                DpiValue = graphics.DpiX.ToString();
             }
         }
 
@@ -86,24 +86,24 @@ namespace Settings
         }
 
         /// <summary>The background of the current skin.</summary>
-        public static Color Color_0
+        public static Color BackgroundColor
         {
             get
             {
-                switch (RegistryKey_0.GetValue("Skin")?.ToString())
+                switch (SettingsKey.GetValue("Skin")?.ToString())
                 {
                     case "SkySkin":
-                        return color_6;
+                        return SkySkinColor;
                     case "SeaSkin":
-                        return color_7;
+                        return SeaSkinColor;
                     default:
-                        return color_5;
+                        return DarkSkinColor;
                 }
             }
         }
 
         /// <summary>The text of the key in the current language, or null.</summary>
-        public static string method_1(string key)
+        public static string GetText(string key)
         {
             return LANGUAGE.Instance.Translations.TryGetValue(key, out string text) ? text : null;
         }

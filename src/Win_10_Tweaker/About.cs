@@ -10,21 +10,21 @@ namespace Win_10_Tweaker
     public class About : Form
     {
         // The address of the update server is a setting, "Update Server"; with none set the request fails.
-        private static string UpdateServer => GClass4_0.RegistryKey_0.GetValue("Update Server")?.ToString() ?? "";
+        private static string UpdateServer => Config.SettingsKey.GetValue("Update Server")?.ToString() ?? "";
 
         private readonly Form1 owner;
 
         private readonly Version version = typeof(About).Assembly.GetName().Version;
 
-        private readonly LinkLabel CheckForUpdates = new LinkLabel { Location = new Point(15, 60), Size = new Size(290, 34), LinkColor = GClass4_0.color_2 };
+        private readonly LinkLabel CheckForUpdates = new LinkLabel { Location = new Point(15, 60), Size = new Size(290, 34), LinkColor = Config.AccentColor };
 
         public About(Form1 owner)
         {
             this.owner = owner;
             this.Name = "About";
             RecommendationsHandler.Dress(this, new Size(320, 150));
-            this.Controls.Add(new Label { Text = GClass4_0.String_6 + "\n" + GClass4_0.method_1("AboutVersion") + " " + this.version, Location = new Point(15, 15), AutoSize = true });
-            this.CheckForUpdates.Text = GClass4_0.method_1("AboutCheckUpdates");
+            this.Controls.Add(new Label { Text = Config.AppTitle + "\n" + Config.GetText("AboutVersion") + " " + this.version, Location = new Point(15, 15), AutoSize = true });
+            this.CheckForUpdates.Text = Config.GetText("AboutCheckUpdates");
             this.CheckForUpdates.LinkClicked += this.CheckForUpdates_LinkClicked;
             this.Controls.Add(this.CheckForUpdates);
         }
@@ -38,16 +38,16 @@ namespace Win_10_Tweaker
             string text;
             try
             {
-                text = GClass4_0.method_1(Version.Parse((await GClass8_0.method_8(About.UpdateServer)).Trim()) > this.version ? "AboutUpdateFound" : "AboutUpToDate");
+                text = Config.GetText(Version.Parse((await GClass8_0.method_8(About.UpdateServer)).Trim()) > this.version ? "AboutUpdateFound" : "AboutUpToDate");
             }
             catch
             {
-                text = GClass4_0.method_1("AboutUpdateFailed");
+                text = Config.GetText("AboutUpdateFailed");
             }
             this.CheckForUpdates.Text = text;
             if (!this.Visible)
             {
-                this.owner.ShowPopup(GClass4_0.String_6 + "\n" + text, 8000);
+                this.owner.ShowPopup(Config.AppTitle + "\n" + text, 8000);
             }
         }
     }

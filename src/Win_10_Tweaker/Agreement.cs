@@ -17,17 +17,17 @@ namespace Win_10_Tweaker
             this.Size = new Size(440, 200);
             this.Controls.Add(new Label
             {
-                Text = GClass4_0.method_1("AgreementText"),
+                Text = Config.GetText("AgreementText"),
                 Location = new Point(15, 15),
                 Size = new Size(410, 130)
             });
-            Button accept = new Button { Text = GClass4_0.method_1("AgreementAccept"), Location = new Point(200, 160), Size = new Size(110, 26), FlatStyle = FlatStyle.Flat };
+            Button accept = new Button { Text = Config.GetText("AgreementAccept"), Location = new Point(200, 160), Size = new Size(110, 26), FlatStyle = FlatStyle.Flat };
             accept.Click += (sender, e) =>
             {
-                GClass4_0.RegistryKey_0.SetValue("First Run Agreement", "true");
+                Config.SettingsKey.SetValue("First Run Agreement", "true");
                 this.Close();
             };
-            Button refuse = new Button { Text = GClass4_0.method_1("AgreementRefuse"), Location = new Point(315, 160), Size = new Size(110, 26), FlatStyle = FlatStyle.Flat };
+            Button refuse = new Button { Text = Config.GetText("AgreementRefuse"), Location = new Point(315, 160), Size = new Size(110, 26), FlatStyle = FlatStyle.Flat };
             refuse.Click += (sender, e) => owner.ForceClose();
             this.Controls.Add(accept);
             this.Controls.Add(refuse);

@@ -80,7 +80,7 @@ namespace Win_10_Tweaker
         // The bytes are counted before the call, so a place is cleaned whether or not anyone listens.
         private static void Report(int box, string place, long bytes)
         {
-            delegate0_0?.Invoke(new List<string> { $"{Settings.GClass4_0.method_1("checkBoxCleaner" + box)}: {place}>{bytes}" });
+            delegate0_0?.Invoke(new List<string> { $"{Settings.Config.GetText("checkBoxCleaner" + box)}: {place}>{bytes}" });
         }
 
         // Deletes the place, or the files of the pattern in it and, for "*", its subfolders;

@@ -17,10 +17,10 @@ namespace Win_10_Tweaker
             this.TopMost = true;
             this.StartPosition = FormStartPosition.Manual;
             this.Location = Cursor.Position + new Size(12, 12);
-            this.BackColor = GClass4_0.Color_0;
-            this.ForeColor = GClass4_0.color_2;
+            this.BackColor = Config.BackgroundColor;
+            this.ForeColor = Config.AccentColor;
             this.Font = new Font("Tahoma", 9f);
-            Label label = new Label { Text = GClass4_0.method_1("Copied"), Location = new Point(8, 6), AutoSize = true };
+            Label label = new Label { Text = Config.GetText("Copied"), Location = new Point(8, 6), AutoSize = true };
             this.Controls.Add(label);
             this.Size = new Size(label.PreferredWidth + 16, label.PreferredHeight + 12);
             this.Shown += async (sender, e) =>

@@ -19,31 +19,31 @@ namespace Win_10_Tweaker
             Tag = "beta";
             // Not awaited, so startup continues while the check runs. A zero-length file forces
             // the app to close.
-            Task.Run(() => {if(new FileInfo(Settings.GClass4_0.String_11).Length == 0) ForceClose(); });
+            Task.Run(() => {if(new FileInfo(Settings.Config.ConfigurationFile).Length == 0) ForceClose(); });
 
             ApplyLocalization(this, EventArgs.Empty);
 
             // A missing Skin value defaults to DarkSkin. A saved non-dark skin is reset to
             // DarkSkin, with a popup, when New() returns false.
-            if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin") == null)
+            if (Settings.Config.SettingsKey.GetValue("Skin") == null)
             {
-                Settings.GClass4_0.RegistryKey_0.SetValue("Skin", "DarkSkin");
+                Settings.Config.SettingsKey.SetValue("Skin", "DarkSkin");
             }
             else
             {
-                if (!await System.Deps.Infobase.Current.New() && Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() != "DarkSkin")
+                if (!await System.Deps.Infobase.Current.New() && Settings.Config.SettingsKey.GetValue("Skin").ToString() != "DarkSkin")
                 {
-                    Settings.GClass4_0.RegistryKey_0.SetValue("Skin", "DarkSkin");
-                    ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("SkinPro"), 8000);
+                    Settings.Config.SettingsKey.SetValue("Skin", "DarkSkin");
+                    ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("SkinPro"), 8000);
                 }
             }
 
-            Color color_ = Settings.GClass4_0.Color_0;
+            Color color_ = Settings.Config.BackgroundColor;
             new RecommendationsHandler(this).method_6();
-            panelVT.BackColor = Settings.GClass4_0.Color_0;
-            panelLog.BackColor = Settings.GClass4_0.Color_0;
+            panelVT.BackColor = Settings.Config.BackgroundColor;
+            panelLog.BackColor = Settings.Config.BackgroundColor;
 
-            if (Settings.GClass4_0.RegistryKey_0.GetValue("First Run Agreement") == null) new Agreement(this).ShowDialog();
+            if (Settings.Config.SettingsKey.GetValue("First Run Agreement") == null) new Agreement(this).ShowDialog();
 
             CloseIcon.Visible = true;
             AboutIcon.Visible = true;
@@ -51,11 +51,11 @@ namespace Win_10_Tweaker
             PlayIcon.Visible = true;
             MinimizeIcon.Visible = true;
             // At 96 or 120 the title icons move up by one icon width. The original Y of CloseIcon
-            // is kept in int_2 first.
-            if (Settings.GClass4_0.String_16 == "96" || Settings.GClass4_0.String_16 == "120")
+            // is kept in CloseIconTop first.
+            if (Settings.Config.DpiValue == "96" || Settings.Config.DpiValue == "120")
             {
                 int size = CloseIcon.Width;
-                Settings.GClass4_0.int_2 = CloseIcon.Location.Y;
+                Settings.Config.CloseIconTop = CloseIcon.Location.Y;
                 CloseIcon.Location = new Point(CloseIcon.Location.X, CloseIcon.Location.Y - size);
                 AboutIcon.Location = new Point(AboutIcon.Location.X, AboutIcon.Location.Y - size);
                 SettingsIcon.Location = new Point(SettingsIcon.Location.X, SettingsIcon.Location.Y - size);
@@ -119,7 +119,7 @@ namespace Win_10_Tweaker
             // Maximum is assigned before Value so that Value never exceeds it.
             ServProgressBar.Maximum = (int)all;
             ServProgressBar.Value = (int)blue;
-            ServStepsLabel.Text = $"{Settings.GClass4_0.method_1("ServStepsLabel1")} {blue} / {all}";
+            ServStepsLabel.Text = $"{Settings.Config.GetText("ServStepsLabel1")} {blue} / {all}";
 
             bool runImportExtsCommand = false;
             string[] args = Environment.GetCommandLineArgs();
@@ -246,7 +246,7 @@ namespace Win_10_Tweaker
 
                     if (await System.Deps.Infobase.Current.New())
                     {
-                        if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("ExportExtsAsk"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                        if (WMessageBox.smethod_0(Settings.Config.GetText("ExportExtsAsk"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                         {
                             new RecommendationsHandler(this).method_3(a, true);
                             runImportExtsCommand = true;
@@ -315,7 +315,7 @@ namespace Win_10_Tweaker
                         AntiSpy_services.GClass8_0.method_15($"pnputil -i -a \"{file}\"");
                     }
                     mainTimer.Stop();
-                    ShowPopup(Settings.GClass4_0.method_1("DriversInstalled"), 8000);
+                    ShowPopup(Settings.Config.GetText("DriversInstalled"), 8000);
                     await Task.Delay(4000);
                     ForceClose();
                     return;
@@ -335,10 +335,10 @@ namespace Win_10_Tweaker
                             // clears panelVT to the skin colour on every repaint.
                             panelVT.Paint += delegate (object paintSender, PaintEventArgs paintArgs)
                             {
-                                paintArgs.Graphics.Clear(Settings.GClass4_0.Color_0);
+                                paintArgs.Graphics.Clear(Settings.Config.BackgroundColor);
                             };
                             panelVT.Invalidate();
-                            TipDefault.Text = Settings.GClass4_0.method_1("TipVirusTotal");
+                            TipDefault.Text = Settings.Config.GetText("TipVirusTotal");
                         }
                         else
                         {
@@ -354,7 +354,7 @@ namespace Win_10_Tweaker
                 CheckBoxesChecker();
 
                 // The update check is skipped while an About window is open.
-                if (Settings.GClass4_0.RegistryKey_0.GetValue("Auto Update")?.ToString() == "true"
+                if (Settings.Config.SettingsKey.GetValue("Auto Update")?.ToString() == "true"
                     && !Application.OpenForms.OfType<About>().Any())
                 {
                     new About(this).CheckForUpdates_LinkClicked(sender, null);
@@ -362,14 +362,14 @@ namespace Win_10_Tweaker
 
                 // At any DPI value other than "96", Interface2 and its restore button are
                 // disabled.
-                if (Settings.GClass4_0.String_16 != "96")
+                if (Settings.Config.DpiValue != "96")
                 {
                     Interface2.Enabled = false;
                     RestoreInterface2.BackgroundImage = UWP_APP.Bitmap_52;
                     RestoreInterface2.Enabled = false;
                 }
 
-                if (Settings.GClass4_0.String_3.Contains("LTSB"))
+                if (Settings.Config.WindowsVersion.Contains("LTSB"))
                 {
                     Check2.Enabled = false;
                     Check2.Checked = false;
@@ -377,13 +377,13 @@ namespace Win_10_Tweaker
                     RestoreSystem15.Enabled = false;
                     System15.Enabled = false;
                 }
-                else if (Settings.GClass4_0.String_3.Contains("7") | Settings.GClass4_0.String_3.Contains("8"))
+                else if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
                 {
                     DisableCheckboxex();
                 }
 
                 // On build numbers below 19041, Check79 is unchecked and disabled.
-                if (Settings.GClass4_0.Int32_0 < 19041)
+                if (Settings.Config.BuildNumber < 19041)
                 {
                     Check79.Checked = false;
                     Check79.Enabled = false;

@@ -26,7 +26,7 @@ namespace Win_10_Tweaker
 					this.MakeOffer(false);
 				};
 			}
-			this.TipDefault.Text = Settings.GClass4_0.method_1("TipOptimization");
+			this.TipDefault.Text = Settings.Config.GetText("TipOptimization");
 			this.Apply.Visible = false;
 			this.ButtonBack.Visible = false;
 			this.RemAllButton.Visible = false;
@@ -45,7 +45,7 @@ namespace Win_10_Tweaker
 			{
 				x.Click += delegate(object s, EventArgs args)
 				{
-					if (!Settings.GClass4_0.Boolean_1 && Settings.GClass4_0.RegistryKey_0.GetValue(warning) == null && WMessageBox.smethod_0(Settings.GClass4_0.method_1("OptLaptopWarning"), "", WMessageBox.MessageButtons.YesNo, true, warning, null) != DialogResult.Yes)
+					if (!Settings.Config.IsDesktop && Settings.Config.SettingsKey.GetValue(warning) == null && WMessageBox.smethod_0(Settings.Config.GetText("OptLaptopWarning"), "", WMessageBox.MessageButtons.YesNo, true, warning, null) != DialogResult.Yes)
 					{
 						this.OptRadioButton1.Checked = true;
 					}
@@ -61,17 +61,17 @@ namespace Win_10_Tweaker
 			}
 			this.LeftMenu11.LinkColor = Color.FromArgb(131, 184, 228);
 			this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
-			this.TipDefault.Text = Settings.GClass4_0.method_1("TipSystemInfo");
+			this.TipDefault.Text = Settings.Config.GetText("TipSystemInfo");
 			foreach (PictureBox pb in this.MainPanel11.Controls.OfType<PictureBox>())
 			{
-				this.tooltip.SetToolTip(pb, Settings.GClass4_0.method_1("CopyToClipboard"));
+				this.tooltip.SetToolTip(pb, Settings.Config.GetText("CopyToClipboard"));
 			}
 			this.RemAllButton.Visible = false;
 			this.ResAllButton.Visible = false;
 			this.dot1.Visible = false;
 			this.dot2.Visible = false;
 			this.dot3.Visible = false;
-			this.Apply.Text = Settings.GClass4_0.method_1("CopyAll");
+			this.Apply.Text = Settings.Config.GetText("CopyAll");
 			this.Apply.Visible = true;
 			this.ButtonBack.Visible = true;
 			this.copics[7].Visible = false;
@@ -79,7 +79,7 @@ namespace Win_10_Tweaker
 			this.GetUptime();
 			using (RegistryKey windows = Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Control\\Windows"))
 			{
-				this.tooltip.SetToolTip(this._pctime1, string.Format("{0} {1}", Settings.GClass4_0.method_1("SysLastShutdown"), DateTime.FromFileTime(BitConverter.ToInt64((byte[])windows.GetValue("ShutdownTime"), 0))));
+				this.tooltip.SetToolTip(this._pctime1, string.Format("{0} {1}", Settings.Config.GetText("SysLastShutdown"), DateTime.FromFileTime(BitConverter.ToInt64((byte[])windows.GetValue("ShutdownTime"), 0))));
 			}
 			if (this.FlowPanel.Controls.Count == 0)
 			{
@@ -136,7 +136,7 @@ namespace Win_10_Tweaker
 				if (await Infobase.Current.New())
 				{
 					AntiSpy_services.GClass8_0.method_14(string.Format("taskkill /f /pid \"{0}\"", Process.GetCurrentProcess().Id));
-					AntiSpy_services.GClass8_0.method_14("\"" + AppDomain.CurrentDomain.BaseDirectory + Settings.GClass4_0.String_10 + "\" tray");
+					AntiSpy_services.GClass8_0.method_14("\"" + AppDomain.CurrentDomain.BaseDirectory + Settings.Config.ExecutableName + "\" tray");
 				}
 				else
 				{
@@ -169,11 +169,11 @@ namespace Win_10_Tweaker
 				{
 					this.field.Visible = false;
 					this.Owner.DropFileHereVT.Font = new Font(this.Owner.DropFileHereVT.Font.Name, this.Owner.DropFileHereVT.Font.SizeInPoints, FontStyle.Regular);
-					Settings.GClass4_0.RegistryKey_0.SetValue("API Key", this.field.Text);
+					Settings.Config.SettingsKey.SetValue("API Key", this.field.Text);
 					this.Owner.DropFileHereVT.Cursor = Cursors.Default;
-					this.Owner.DropFileHereVT.Text = Settings.GClass4_0.method_1("APISaved");
+					this.Owner.DropFileHereVT.Text = Settings.Config.GetText("APISaved");
 					await Task.Delay(1100);
-					this.Owner.DropFileHereVT.Text = Settings.GClass4_0.method_1(this.Owner.DropFileHereVT.Name);
+					this.Owner.DropFileHereVT.Text = Settings.Config.GetText(this.Owner.DropFileHereVT.Name);
 				}
 			}
 		}

@@ -53,97 +53,97 @@ namespace Win_10_Tweaker
             if (this.checkBoxCleaner1.Checked == true)
             {
                 Cleaner.smethod_4(false);
-                this.checkBoxCleaner1.ForeColor= Settings.GClass4_0.color_2;
+                this.checkBoxCleaner1.ForeColor= Settings.Config.AccentColor;
                 this.checkBoxCleaner1.Checked = false;
             }
             if (this.checkBoxCleaner2.Checked == true)
             {
                 Cleaner.smethod_5();
-                this.checkBoxCleaner2.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner2.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner2.Checked = false;
             }
             if (this.checkBoxCleaner3.Checked == true)
             {
                 Cleaner.smethod_6(); 
-                this.checkBoxCleaner3.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner3.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner3.Checked = false;
             }
             if (this.checkBoxCleaner4.Checked == true)
             {
                 Cleaner.smethod_7();
-                this.checkBoxCleaner4.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner4.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner4.Checked = false;
             }
             if (this.checkBoxCleaner5.Checked == true)
             {
                 Cleaner.smethod_8();
-                this.checkBoxCleaner5.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner5.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner5.Checked = false;
             }
             if (this.checkBoxCleaner6.Checked == true)
             {
                 Cleaner.smethod_9();
-                this.checkBoxCleaner6.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner6.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner6.Checked = false;
             }
             if (this.checkBoxCleaner7.Checked == true)
             {
                 Cleaner.smethod_10();
-                this.checkBoxCleaner7.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner7.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner7.Checked = false;
             }
             if (this.checkBoxCleaner8.Checked == true)
             {
                 Cleaner.smethod_11();
-                this.checkBoxCleaner8.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner8.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner8.Checked = false;
             }
             if (this.checkBoxCleaner9.Checked == true)
             {
                 Cleaner.smethod_12();
-                this.checkBoxCleaner9.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner9.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner9.Checked = false;
             }
             if (this.checkBoxCleaner10.Checked == true)
             {
                 Cleaner.smethod_13();
-                this.checkBoxCleaner10.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner10.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner10.Checked = false;
             }
             if (this.checkBoxCleaner11.Checked == true)
             {
                 Cleaner.smethod_14();
-                this.checkBoxCleaner11.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner11.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner11.Checked = false;
             }
             if (this.checkBoxCleaner12.Checked == true)
             {
                 Cleaner.smethod_15();
-                this.checkBoxCleaner12.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner12.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner12.Checked = false;
             }
             if (this.checkBoxCleaner13.Checked == true)
             {
                 Cleaner.smethod_16();
-                this.checkBoxCleaner13.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner13.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner13.Checked = false;
             }
             if (this.checkBoxCleaner14.Checked == true)
             {
                 Cleaner.smethod_17();
-                this.checkBoxCleaner14.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner14.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner14.Checked = false;
             }
             if (this.checkBoxCleaner15.Checked == true)
             {
                 Cleaner.smethod_18();
-                this.checkBoxCleaner15.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner15.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner15.Checked = false;
             }
             if (this.checkBoxCleaner16.Checked == true)
             {
                 Cleaner.smethod_19();
-                this.checkBoxCleaner16.ForeColor = Settings.GClass4_0.color_2;
+                this.checkBoxCleaner16.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner16.Checked = false;
             }
             if (this.checkBoxCleaner17.Checked == true) { Cleaner.smethod_20(); this.checkBoxCleaner17.Checked = false; }
@@ -151,7 +151,7 @@ namespace Win_10_Tweaker
 
             // The total is formatted only after every selected cleaner has returned, so it covers
             // the whole run.
-            CleanerLog.Text = Settings.GClass4_0.method_1("Cleaned1") + " " + AntiSpy_services.GClass8_0.method_6(this.sum) + " " + Settings.GClass4_0.method_1("Cleaned2");
+            CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.GClass8_0.method_6(this.sum) + " " + Settings.Config.GetText("Cleaned2");
             CleanerLog.Visible = true;
 
             // Fades the log text in over 14 steps of 15 ms, about 210 ms. The channels go from
@@ -165,7 +165,7 @@ namespace Win_10_Tweaker
 
             this.Apply.Visible = true;
             // The row count is read before sorting, and sorting doesn't change it.
-            this.HeaderCleanerLog.Text = String.Format("{0}: {1}", Settings.GClass4_0.method_1("CleanerLogQT"), this.Table.Rows.Count);
+            this.HeaderCleanerLog.Text = String.Format("{0}: {1}", Settings.Config.GetText("CleanerLogQT"), this.Table.Rows.Count);
             Cleaner.delegate0_0 -= AddRows;
             this.sum = 0;
             Table.Sort(Column3, ListSortDirection.Descending);
@@ -176,13 +176,13 @@ namespace Win_10_Tweaker
         {
             // Yes removes every app for all users. No removes the apps one by one through their
             // own delete buttons. Cancel does nothing.
-            DialogResult result = WMessageBox.smethod_0(Settings.GClass4_0.method_1("RemoveAllPermanently2"), Settings.GClass4_0.method_1("RemoveAllPermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
+            DialogResult result = WMessageBox.smethod_0(Settings.Config.GetText("RemoveAllPermanently2"), Settings.Config.GetText("RemoveAllPermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
             if (result == DialogResult.Yes)
             {
                 // The size is taken before removal so the amount freed can be shown as before
                 // minus after.
                 long i = GetWindowsAppsSize();
-                this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsPleaseWait"), 8000);
+                this.ShowPopup(Settings.Config.AppTitle + Environment.NewLine + Settings.Config.GetText("RemoveAllAppsPleaseWait"), 8000);
                 Exception error = null;
                 await Task.Run(() =>
                 {
@@ -202,7 +202,7 @@ namespace Win_10_Tweaker
                 });
                 if (error != null)
                 {
-                    this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + error.Message, 8000);
+                    this.ShowPopup(Settings.Config.AppTitle + Environment.NewLine + error.Message, 8000);
                     return;
                 }
 
@@ -237,7 +237,7 @@ namespace Win_10_Tweaker
                     button.Invalidate();
                 });
 
-                this.ShowPopup(Settings.GClass4_0.String_6 + Environment.NewLine + Settings.GClass4_0.method_1("RemoveAllAppsDone") + Environment.NewLine + Settings.GClass4_0.method_1("AppsNewSize") + " " + 
+                this.ShowPopup(Settings.Config.AppTitle + Environment.NewLine + Settings.Config.GetText("RemoveAllAppsDone") + Environment.NewLine + Settings.Config.GetText("AppsNewSize") + " " + 
                            AntiSpy_services.GClass8_0.method_6(i - GetWindowsAppsSize()), 8000);
             }
             else if (result == DialogResult.No)
@@ -327,14 +327,14 @@ namespace Win_10_Tweaker
                 // The label text is the shortcut's name without extension. The same name is used
                 // as the StartupApproved value.
                 string shortcutName = label.Text + ".lnk";
-                string shortcutPath = Settings.GClass4_0.String_13 + "\\" + shortcutName;
+                string shortcutPath = Settings.Config.UserStartupFolder + "\\" + shortcutName;
                 // The user startup folder is checked first. If the shortcut isn't there, it is
                 // deleted from the all-users folder and the machine-wide approval value is
                 // cleared.
                 if (File.Exists(shortcutPath))
                 {
                     File.Delete(shortcutPath);
-                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Settings.GClass4_0.String_0 + "\\Explorer\\StartupApproved\\StartupFolder", true))
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Settings.Config.CurrentVersionPath + "\\Explorer\\StartupApproved\\StartupFolder", true))
                     {
                         // The approval value is only deleted when the key and the value exist,
                         // since OpenSubKey returns null for a missing key.
@@ -343,8 +343,8 @@ namespace Win_10_Tweaker
                 }
                 else
                 {
-                    File.Delete(Settings.GClass4_0.String_14 + "\\" + label.Text + ".lnk");
-                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Settings.GClass4_0.String_0 + "\\Explorer\\StartupApproved\\StartupFolder", true))
+                    File.Delete(Settings.Config.CommonStartupFolder + "\\" + label.Text + ".lnk");
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Settings.Config.CurrentVersionPath + "\\Explorer\\StartupApproved\\StartupFolder", true))
                     {
                         if (key?.GetValue(shortcutName) != null) key.DeleteValue(shortcutName);
                     }

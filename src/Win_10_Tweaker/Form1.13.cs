@@ -22,7 +22,7 @@ namespace Win_10_Tweaker
 				var file = files[i];
 				if (!file.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".cmd", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".bat", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".vbs", StringComparison.OrdinalIgnoreCase))
 				{
-					WMessageBox.smethod_0(Settings.GClass4_0.method_1("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
+					WMessageBox.smethod_0(Settings.Config.GetText("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
 					continue;
 				}
 
@@ -76,13 +76,13 @@ namespace Win_10_Tweaker
             progBar.Maximum = await Task.Run(() =>
             {
                 var folderA = CountFiles(string_2);
-                var folderB = CountFiles(string_9) + (Settings.GClass4_0.Boolean_0 ? CountFiles(string_10) : 0);
+                var folderB = CountFiles(string_9) + (Settings.Config.Is64Bit ? CountFiles(string_10) : 0);
                 var folderC = CountFiles(string_11);
                 var folderD = CountFiles(string_6);
                 return folderA + folderB + folderC + folderD;
             });
 
-            if (!Settings.GClass4_0.String_3.Contains("7") & !Settings.GClass4_0.String_3.Contains("8"))
+            if (!Settings.Config.WindowsVersion.Contains("7") & !Settings.Config.WindowsVersion.Contains("8"))
             {
                 if (OptRadioButton1.Checked)
                     await Task.Run(() => OptCmd("compact /c /i /a /f /q /s /exe:xpress4k \"%systemroot%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programfiles%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programfiles(x86)%\\*.*\" && compact /c /i /a /f /q /s /exe:xpress4k \"%programdata%\\*.*\"", progressBar1, Counter1));
@@ -100,13 +100,13 @@ namespace Win_10_Tweaker
 
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             var space2 = drive.AvailableFreeSpace;
-            tip1.Text = Settings.GClass4_0.method_1("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
+            tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
             tip1.Text = tip1.Text.Replace("-", ""); //remove minus
             Change12();
-            compress2.Text = Settings.GClass4_0.method_1("OptNotRequired");
+            compress2.Text = Settings.Config.GetText("OptNotRequired");
             compress2.Enabled = false;
             compress2.BackColor = Color.Gainsboro;
-            compress3.Text = Settings.GClass4_0.method_1("OptNotRequired");
+            compress3.Text = Settings.Config.GetText("OptNotRequired");
             compress3.Enabled = false;
             compress3.BackColor = Color.Gainsboro;
             TopMost = false;
@@ -120,7 +120,7 @@ namespace Win_10_Tweaker
 			progressBar1.Visible = false;
 			restore1.Visible = true;
 			compress1.Enabled = false;
-			compress1.Text = Settings.GClass4_0.method_1("OptDone");
+			compress1.Text = Settings.Config.GetText("OptDone");
 			compress1.Visible = true;
 			compress1.BackColor = Color.Gainsboro;
 			restore1.Enabled = true;
@@ -134,7 +134,7 @@ namespace Win_10_Tweaker
 			restore1.Visible = false;
 			checker1.Text = "";
 
-			tip1.Text = Settings.GClass4_0.method_1("OptWaitRestore");
+			tip1.Text = Settings.Config.GetText("OptWaitRestore");
 			tip1.Font = new Font("Verdana", 12.75f);
 			Dim(progressBar1);
 
@@ -143,13 +143,13 @@ namespace Win_10_Tweaker
             progBar.Maximum = await Task.Run(() =>
             {
                 var folderA = CountFiles(string_2);
-                var folderB = CountFiles(string_9) + (Settings.GClass4_0.Boolean_0 ? CountFiles(string_10) : 0);
+                var folderB = CountFiles(string_9) + (Settings.Config.Is64Bit ? CountFiles(string_10) : 0);
                 var folderC = CountFiles(string_11);
                 var folderD = CountFiles(string_6);
                 return folderA + folderB + folderC + folderD;
             });
 
-            if (Settings.GClass4_0.String_3.Contains("7") | Settings.GClass4_0.String_3.Contains("8"))
+            if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
             {
                 await Task.Run(() => OptCmd("compact /u /i /a /f /q /s \"%systemroot%\\*.*\" && compact /u /i /a /f /q /s \"%programfiles%\\*.*\" && compact /u /i /a /f /q /s \"%programfiles(x86)%\\*.*\" && compact /u /i /a /f /q /s \"%programdata%\\*.*\"", progressBar1, Counter1));
             }
@@ -165,12 +165,12 @@ namespace Win_10_Tweaker
 			progressBar1.Visible = false;
 			restore1.Visible = true;
 			restore1.Enabled = false;
-			compress1.Text = Settings.GClass4_0.method_1("OptStartCompress");
+			compress1.Text = Settings.Config.GetText("OptStartCompress");
 			compress1.Visible = true;
 			compress1.Enabled = true;
 			compress1.BackColor = Color.FromArgb(216, 229, 240);
 			tip1.Font = new Font("Tahoma", 8.25f);
-			tip1.Text = Settings.GClass4_0.method_1("OptTip1");
+			tip1.Text = Settings.Config.GetText("OptTip1");
 			restore1.Enabled = false;
 			restore1.BackColor = Color.Gainsboro;
             checker1.Visible = false;
@@ -187,7 +187,7 @@ namespace Win_10_Tweaker
             restore2.Visible = false;
             checker2.Text = "";
 
-            tip2.Text = Settings.GClass4_0.method_1("OptWaitCompress");
+            tip2.Text = Settings.Config.GetText("OptWaitCompress");
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
             Dim(progressBar2);
@@ -202,11 +202,11 @@ namespace Win_10_Tweaker
             progressBar2.Visible = false;
             restore2.Visible = true;
             compress2.Enabled = false;
-            compress2.Text = Settings.GClass4_0.method_1("OptDone");
+            compress2.Text = Settings.Config.GetText("OptDone");
             compress2.Visible = true;
             compress2.BackColor = Color.Gainsboro;
             var space2 = drive.AvailableFreeSpace;
-            tip2.Text = Settings.GClass4_0.method_1("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
+            tip2.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
             tip2.Text = tip2.Text.Replace("-", ""); //remove minus
             checker2.Visible = false;
             restore2.Enabled = true;
@@ -219,7 +219,7 @@ namespace Win_10_Tweaker
             restore2.Visible = false;
             checker2.Text = "";
 
-            tip2.Text = Settings.GClass4_0.method_1("OptWaitRestore");
+            tip2.Text = Settings.Config.GetText("OptWaitRestore");
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
             Dim(progressBar2);
@@ -234,12 +234,12 @@ namespace Win_10_Tweaker
             progressBar2.Visible = false;
             restore2.Visible = true;
             restore2.Enabled = false;
-            compress2.Text = Settings.GClass4_0.method_1("OptStartCompress");
+            compress2.Text = Settings.Config.GetText("OptStartCompress");
             compress2.Visible = true;
             compress2.Enabled = true;
             compress2.BackColor = Color.FromArgb(216, 229, 240);
             tip2.Font = new Font("Tahoma", 8.25f);
-            tip2.Text = Settings.GClass4_0.method_1("OptTip2") +"\n" +Settings.GClass4_0.method_1("OptDuring") + "\n" + Settings.GClass4_0.method_1("OptCanCompress");
+            tip2.Text = Settings.Config.GetText("OptTip2") +"\n" +Settings.Config.GetText("OptDuring") + "\n" + Settings.Config.GetText("OptCanCompress");
             checker2.Visible = false;
             restore2.Enabled = false;
             restore2.BackColor = Color.Gainsboro;

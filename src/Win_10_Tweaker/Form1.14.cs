@@ -23,13 +23,13 @@ namespace Win_10_Tweaker
                     await Task.Delay(1000);
                 } while ((compress2.Text == "Готово") && (progressBar2.Value != 1795));
 
-                if (!tip2.Text.Contains(Settings.GClass4_0.method_1("OptCleanedUp")))
+                if (!tip2.Text.Contains(Settings.Config.GetText("OptCleanedUp")))
                 {
                     // Shifts the checker 3 pixels right and down before its text is set to the
                     // hour message. This only happens while the tip does not yet show the
                     // cleaned-up result.
                     checker2.Location = new Point(checker2.Location.X + 3, checker2.Location.Y + 3);
-                    checker2.Text = Settings.GClass4_0.method_1("OptHour");
+                    checker2.Text = Settings.Config.GetText("OptHour");
                 }
             }
             catch
@@ -51,8 +51,8 @@ namespace Win_10_Tweaker
                 // file.
                 progressBar3.Maximum = CountFiles(SystemPaths.string_6 + "\\WinSxS");
             });
-            // For "7" or "8" in String_3 the /exe:lzx option is left out.
-            if (Settings.GClass4_0.String_3.Contains("7") | Settings.GClass4_0.String_3.Contains("8"))
+            // For "7" or "8" in WindowsVersion the /exe:lzx option is left out.
+            if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
                 await Task.Run(() => OptCmd("compact /c /i /a /f /q /s \"%systemroot%\\winsxs\\*.*\"", progressBar3, Counter3));
             else
                 await Task.Run(() => OptCmd("compact /c /i /a /f /q /s /exe:lzx \"%systemroot%\\winsxs\\*.*\"", progressBar3, Counter3));
@@ -63,7 +63,7 @@ namespace Win_10_Tweaker
             var r = drive.AvailableFreeSpace - f;
             // Decompression can make the difference negative, so any minus sign is stripped from
             // the formatted size.
-            tip3.Text = (Settings.GClass4_0.method_1("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(r)).Replace("-", "");
+            tip3.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(r)).Replace("-", "");
             Change32();
             TopMost = false;
         }
@@ -76,7 +76,7 @@ namespace Win_10_Tweaker
             progressBar3.Visible = false;
             restore3.Visible = true;
             compress3.Enabled = false;
-            compress3.Text = Settings.GClass4_0.method_1("OptDone");
+            compress3.Text = Settings.Config.GetText("OptDone");
             compress3.Visible = true;
             compress3.BackColor = Color.Gainsboro;
             restore3.Enabled = true;
@@ -88,7 +88,7 @@ namespace Win_10_Tweaker
             compress3.Visible = false;
             restore3.Visible = false;
             checker3.Text = ""; //пропал чекер очистки
-            tip3.Text = Settings.GClass4_0.method_1("OptWaitRestore");
+            tip3.Text = Settings.Config.GetText("OptWaitRestore");
             tip3.Font = new Font("Verdana", 12.75f);
             Dim(progressBar3);
 
@@ -96,7 +96,7 @@ namespace Win_10_Tweaker
             {
                 progressBar3.Maximum = CountFiles(SystemPaths.string_6 + "\\WinSxS");
             });
-            if (Settings.GClass4_0.String_3.Contains("7") | Settings.GClass4_0.String_3.Contains("8"))
+            if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
                 await Task.Run(() => OptCmd("compact /u /i /a /f /q /s \"%systemroot%\\winsxs\\*.*\"", progressBar3, Counter3));
             else
                 await Task.Run(() => OptCmd("compact /u /i /a /f /q /s /exe:lzx \"%systemroot%\\winsxs\\*.*\"", progressBar3, Counter3));
@@ -109,14 +109,14 @@ namespace Win_10_Tweaker
             restore3.Visible = true;
             // restore3 is set disabled again at the end of the method along with its grey colour.
             restore3.Enabled = false; //кнопка восстановления WinSxS перестает работать
-            compress3.Text = Settings.GClass4_0.method_1("OptStartCompress");
+            compress3.Text = Settings.Config.GetText("OptStartCompress");
             compress3.Visible = true;
             compress3.Enabled = true;
 
             compress3.BackColor = Color.FromArgb(216, 229, 240);
             tip3.Font = new Font("Tahoma", 8.25f);
 
-            tip3.Text = Settings.GClass4_0.method_1("OptTip3") + "\n" + Settings.GClass4_0.method_1("OptDuring");
+            tip3.Text = Settings.Config.GetText("OptTip3") + "\n" + Settings.Config.GetText("OptDuring");
             restore3.Enabled = false;
             restore3.BackColor = Color.Gainsboro;
             checker3.Visible = false;
@@ -131,7 +131,7 @@ namespace Win_10_Tweaker
             progressBar4.Value = 0;
             progressBar4.Visible = false;
             compress4.Enabled = false;
-            compress4.Text = Settings.GClass4_0.method_1("OptDone");
+            compress4.Text = Settings.Config.GetText("OptDone");
             compress4.Visible = true;
             compress4.BackColor = Color.Gainsboro;
             checker4.Visible = false;
@@ -146,10 +146,10 @@ namespace Win_10_Tweaker
                     await Task.Delay(1000);
                 } while ((compress4.Text == "Готово") && (progressBar4.Value != 1795));
 
-                if (!tip4.Text.Contains(Settings.GClass4_0.method_1("OptCleanedUp")))
+                if (!tip4.Text.Contains(Settings.Config.GetText("OptCleanedUp")))
                 {
                     checker4.Location = new Point(checker4.Location.X + 3, checker4.Location.Y + 3);
-                    checker4.Text = Settings.GClass4_0.method_1("OptHour");
+                    checker4.Text = Settings.Config.GetText("OptHour");
                 }
             }
             catch
@@ -165,7 +165,7 @@ namespace Win_10_Tweaker
             {
                 compress5.Visible = false;
                 checker5.Text = ""; //пропал чекер очистки
-                tip5.Text = Settings.GClass4_0.method_1("OptPleaseWaitCleaner");
+                tip5.Text = Settings.Config.GetText("OptPleaseWaitCleaner");
                 tip5.Font = new Font("Verdana", 12.75f);
                 // The progress_bar4 loop keys on this exact text, so it must be set before that
                 // loop is started.
@@ -180,7 +180,7 @@ namespace Win_10_Tweaker
                 // With the Settings window open the driver is removed without asking.
                 if (Application.OpenForms["Settings"] == null)
                 {
-                    var result = WMessageBox.smethod_0(Settings.GClass4_0.method_1("OptOldDriverRemove1") + Environment.NewLine + x.ProviderName + " (v. " + x.Version + ")" + Environment.NewLine + Settings.GClass4_0.method_1("OptOldDriverRemove2"), "", WMessageBox.MessageButtons.YesNo, false, "", null);
+                    var result = WMessageBox.smethod_0(Settings.Config.GetText("OptOldDriverRemove1") + Environment.NewLine + x.ProviderName + " (v. " + x.Version + ")" + Environment.NewLine + Settings.Config.GetText("OptOldDriverRemove2"), "", WMessageBox.MessageButtons.YesNo, false, "", null);
                     // Any answer other than Yes, including closing the box, keeps the driver and
                     // sets exists so the summary can show the kept-drivers message.
                     if (result != DialogResult.Yes)
@@ -251,14 +251,14 @@ namespace Win_10_Tweaker
                 progressBar5.Value = 0;
                 progressBar5.Visible = false;
                 compress5.Enabled = false;
-                compress5.Text = Settings.GClass4_0.method_1("OptDone");
+                compress5.Text = Settings.Config.GetText("OptDone");
                 compress5.Visible = true;
                 compress5.BackColor = Color.Gainsboro;
                 // Three outcomes: some removed, none removed because all were declined, or no
                 // duplicates found.
-                tip5.Text = driversdupes > 0 ? Settings.GClass4_0.method_1("OptOldDriversDeleted1") : exists ? Settings.GClass4_0.method_1("OptOldDriversDeleted4") : Settings.GClass4_0.method_1("OptOldDriversDeleted3");
+                tip5.Text = driversdupes > 0 ? Settings.Config.GetText("OptOldDriversDeleted1") : exists ? Settings.Config.GetText("OptOldDriversDeleted4") : Settings.Config.GetText("OptOldDriversDeleted3");
                 checker5.Location = new Point(checker5.Location.X + 3, checker5.Location.Y + 3);
-                checker5.Text = driversdupes > 0 ? $"{Settings.GClass4_0.method_1("OptOldDriversDeleted2")} {driversdupes}" : "";
+                checker5.Text = driversdupes > 0 ? $"{Settings.Config.GetText("OptOldDriversDeleted2")} {driversdupes}" : "";
             }
         }
         async void progress_bar4()

@@ -56,7 +56,7 @@ namespace Win_10_Tweaker
                 // Keys that occur more than once are the duplicate groups; a key appearing once is
                 // never listed.
                 Owner.dupesNamesandHash = slashes.GroupBy(x => x).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
-                Owner.dupetittle.Text = Settings.GClass4_0.method_1("OptWait");
+                Owner.dupetittle.Text = Settings.Config.GetText("OptWait");
 
                 List<string> fulldupes = new List<string>();
                 Owner.dupesNamesandHash.ForEach(x =>
@@ -92,16 +92,16 @@ namespace Win_10_Tweaker
                 // an empty result.
                 if (Owner.dupes == null || Owner.dupes.Count == 0)
                 {
-                    Owner.dupetittle.Text = Settings.GClass4_0.method_1("OptNodupes");
+                    Owner.dupetittle.Text = Settings.Config.GetText("OptNodupes");
                     return;
                 }
-                Owner.dupetittle.Text = string.Format("{0} {1}", Owner.OPtqt, Settings.GClass4_0.method_1("OptCanBeReplaced"));
+                Owner.dupetittle.Text = string.Format("{0} {1}", Owner.OPtqt, Settings.Config.GetText("OptCanBeReplaced"));
                 Owner.buttonYes.Enabled = true;
             }
 
             internal void DeleteDuplicate(object sender, EventArgs e)
             {
-                if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("OptConfirmDelete"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.smethod_0(Settings.Config.GetText("OptConfirmDelete"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
                     PictureBox icon = (PictureBox)sender;
                     FileSystem.DeleteFile(icon.Tag.ToString(), UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -123,8 +123,8 @@ namespace Win_10_Tweaker
             buttonYes.Enabled = false;
             panelLog.Visible = true;
             panelChoice.Visible = true;
-            dupetittle.Font = new Font("Arial", Settings.GClass4_0.String_16 == "96" ? 11.25f : 9.25f);
-            dupetittle.Text = Settings.GClass4_0.method_1("OptSearching");
+            dupetittle.Font = new Font("Arial", Settings.Config.DpiValue == "96" ? 11.25f : 9.25f);
+            dupetittle.Text = Settings.Config.GetText("OptSearching");
             dupetittle.TextAlign = ContentAlignment.MiddleCenter;
             dupetittle.Size = new Size(440, 42);
             dupetittle.Location = new Point((panelLog.Width - dupetittle.Width) / 2, 5);
@@ -147,8 +147,8 @@ namespace Win_10_Tweaker
             {
                 labels[i] = new Label();
                 icons[i] = new PictureBox();
-                tooltip.SetToolTip(labels[i], Settings.GClass4_0.method_1("OptClicktoNavigate"));
-                tooltip.SetToolTip(icons[i], Settings.GClass4_0.method_1("OptMoveTrash"));
+                tooltip.SetToolTip(labels[i], Settings.Config.GetText("OptClicktoNavigate"));
+                tooltip.SetToolTip(icons[i], Settings.Config.GetText("OptMoveTrash"));
                 labels[i].Text = dupes[i];
                 labels[i].AutoSize = true;
                 // Rows are 18 pixels apart starting at 50, e.g. the fourth entry sits at y = 104.
@@ -178,7 +178,7 @@ namespace Win_10_Tweaker
                 };
                 icons[i].Image = UWP_APP.TrashIcon;
                 icons[i].SizeMode = PictureBoxSizeMode.StretchImage;
-                icons[i].Location = new Point(12, labels[i].Location.Y + (Settings.GClass4_0.String_16 == "96" ? 0 : 2));
+                icons[i].Location = new Point(12, labels[i].Location.Y + (Settings.Config.DpiValue == "96" ? 0 : 2));
                 icons[i].Size = new Size(12, 12);
                 // The tag holds the path that DeleteDuplicate sends to the recycle bin and matches
                 // against label text to hide the row.
@@ -196,7 +196,7 @@ namespace Win_10_Tweaker
         private async void ReplaceDuplicates()
         {
             buttonYes.Enabled = false;
-            dupetittle.Text = Settings.GClass4_0.method_1("OptReplacing");
+            dupetittle.Text = Settings.Config.GetText("OptReplacing");
             DupesProgressBar.Visible = true;
             DupesProgressBar.Maximum = OPtqt;
 
@@ -251,11 +251,11 @@ namespace Win_10_Tweaker
                 // separate copies.
                 temppanel.Dispose();
                 dupetittle.Text = string.Format("{0} {1}\n{2} {3} {4}",
-                    Settings.GClass4_0.method_1("OptReplaced"),
+                    Settings.Config.GetText("OptReplaced"),
                     OPtqt,
-                    Settings.GClass4_0.method_1("OptFreeUp1"),
+                    Settings.Config.GetText("OptFreeUp1"),
                     AntiSpy_services.GClass8_0.method_6(OPtvolume),
-                    Settings.GClass4_0.method_1("OptFreeUp2"));
+                    Settings.Config.GetText("OptFreeUp2"));
             });
         }
 
@@ -281,11 +281,11 @@ namespace Win_10_Tweaker
                     CheckOnVT(files[0], 0);
                 }
                 else
-                    WMessageBox.smethod_0(Settings.GClass4_0.method_1("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
+                    WMessageBox.smethod_0(Settings.Config.GetText("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
             }
         }
 
-        private void ClearPanelVT(object sender, PaintEventArgs e) => e.Graphics.Clear(Settings.GClass4_0.Color_0);
+        private void ClearPanelVT(object sender, PaintEventArgs e) => e.Graphics.Clear(Settings.Config.BackgroundColor);
 
         private async void PanelVT_Click(object sender, EventArgs e)
         {
@@ -297,7 +297,7 @@ namespace Win_10_Tweaker
                 panelVT.Controls.Clear();
                 OpenFileDialog dialog = new OpenFileDialog
                 {
-                    Title = Settings.GClass4_0.method_1("VirusTotalSelectFiles"),
+                    Title = Settings.Config.GetText("VirusTotalSelectFiles"),
                     InitialDirectory = SystemPaths.string_4
                 };
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -362,7 +362,7 @@ namespace Win_10_Tweaker
                     while (true)
                     {
                         await Task.Delay(2000);
-                        Screenshot.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.GClass4_0.RegistryKey_0.GetValue("Skin")}");
+                        Screenshot.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
 
                         await Task.Run(new Func<Task>(RescanAsync));
 

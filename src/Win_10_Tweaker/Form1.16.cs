@@ -24,146 +24,146 @@ public partial class Form1 : BaseForm
 	private sealed partial class CheckerHandlerHolder
 	{
 		/// <summary>
-		/// Paints every tweak label from its check result: color_2 when the check returns true,
-		/// color_0 when it returns false. Each check is evaluated once per refresh, in the order
+		/// Paints every tweak label from its check result: AccentColor when the check returns true,
+		/// TextColor when it returns false. Each check is evaluated once per refresh, in the order
 		/// listed, so a slow check delays every label after it.
 		/// </summary>
 		internal void RefreshConfidentialityColors()
 		{
-			MainForm.Confidentiality1.ForeColor = checker.method_19() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality2.ForeColor = checker.method_20() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality3.ForeColor = checker.method_21() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality4.ForeColor = checker.method_22() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality5.ForeColor = checker.method_23() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality6.ForeColor = checker.method_24() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality7.ForeColor = checker.method_25() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality8.ForeColor = checker.method_26() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality9.ForeColor = checker.method_27() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality10.ForeColor = checker.method_28() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality11.ForeColor = checker.method_29() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality12.ForeColor = checker.method_30() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality13.ForeColor = checker.method_31() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality14.ForeColor = checker.method_32() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality15.ForeColor = checker.method_33() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality16.ForeColor = checker.method_34() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Confidentiality17.ForeColor = checker.method_35() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu1.ForeColor = checker.method_36() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Confidentiality1.ForeColor = checker.method_19() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality2.ForeColor = checker.method_20() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality3.ForeColor = checker.method_21() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality4.ForeColor = checker.method_22() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality5.ForeColor = checker.method_23() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality6.ForeColor = checker.method_24() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality7.ForeColor = checker.method_25() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality8.ForeColor = checker.method_26() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality9.ForeColor = checker.method_27() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality10.ForeColor = checker.method_28() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality11.ForeColor = checker.method_29() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality12.ForeColor = checker.method_30() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality13.ForeColor = checker.method_31() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality14.ForeColor = checker.method_32() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality15.ForeColor = checker.method_33() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality16.ForeColor = checker.method_34() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Confidentiality17.ForeColor = checker.method_35() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu1.ForeColor = checker.method_36() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			// Shift labels use a colour parsed from a fixed hex string as their false state
-			// instead of color_0, so they look different from the other unchecked options.
-			MainForm.Shift1.ForeColor = checker.method_37() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu2.ForeColor = checker.method_38() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check1.ForeColor = checker.method_39() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check2.ForeColor = checker.method_40() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check3.ForeColor = checker.method_41() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check4.ForeColor = checker.method_42() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check5.ForeColor = checker.method_43() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check6.ForeColor = checker.method_44() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check7.ForeColor = checker.method_45() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check8.ForeColor = checker.method_46() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check9.ForeColor = checker.method_47() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu3.ForeColor = checker.method_48() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu4.ForeColor = checker.method_49() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check21.ForeColor = checker.method_50() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check22.ForeColor = checker.method_51() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check23.ForeColor = checker.method_52() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu5.ForeColor = checker.method_53() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift2.ForeColor = checker.method_54() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu6.ForeColor = checker.method_55() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift3.ForeColor = checker.method_56() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu7.ForeColor = checker.method_57() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift4.ForeColor = checker.method_58() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu8.ForeColor = checker.method_59() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift5.ForeColor = checker.method_60() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu9.ForeColor = checker.method_61() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift6.ForeColor = checker.method_62() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu10.ForeColor = checker.method_63() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift7.ForeColor = checker.method_64() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu11.ForeColor = checker.method_65() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Shift8.ForeColor = checker.method_66() ? Settings.GClass4_0.color_2 : AntiSpy_services.GClass8_0.method_10("aab7c4");
-			MainForm.ContextMenu12.ForeColor = checker.method_67() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu13.ForeColor = checker.method_68() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu14.ForeColor = checker.method_69() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu15.ForeColor = checker.method_70() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check31.ForeColor = checker.method_71() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check32.ForeColor = checker.method_72() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check33.ForeColor = checker.method_73() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check34.ForeColor = checker.method_74() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check35.ForeColor = checker.method_75() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check36.ForeColor = checker.method_76() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check37.ForeColor = checker.method_77() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check38.ForeColor = checker.method_78() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu16.ForeColor = checker.method_79() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check41.ForeColor = checker.method_80() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check42.ForeColor = checker.method_81() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check43.ForeColor = checker.method_82() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check44.ForeColor = checker.method_83() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check45.ForeColor = checker.method_84() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.ContextMenu17.ForeColor = checker.method_85() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check51.ForeColor = checker.method_86() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check52.ForeColor = checker.method_87() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check53.ForeColor = checker.method_88() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check54.ForeColor = checker.method_89() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check55.ForeColor = checker.method_90() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check56.ForeColor = checker.method_91() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check57.ForeColor = checker.method_92() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			// instead of TextColor, so they look different from the other unchecked options.
+			MainForm.Shift1.ForeColor = checker.method_37() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu2.ForeColor = checker.method_38() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check1.ForeColor = checker.method_39() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check2.ForeColor = checker.method_40() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check3.ForeColor = checker.method_41() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check4.ForeColor = checker.method_42() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check5.ForeColor = checker.method_43() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check6.ForeColor = checker.method_44() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check7.ForeColor = checker.method_45() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check8.ForeColor = checker.method_46() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check9.ForeColor = checker.method_47() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu3.ForeColor = checker.method_48() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu4.ForeColor = checker.method_49() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check21.ForeColor = checker.method_50() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check22.ForeColor = checker.method_51() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check23.ForeColor = checker.method_52() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu5.ForeColor = checker.method_53() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift2.ForeColor = checker.method_54() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu6.ForeColor = checker.method_55() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift3.ForeColor = checker.method_56() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu7.ForeColor = checker.method_57() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift4.ForeColor = checker.method_58() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu8.ForeColor = checker.method_59() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift5.ForeColor = checker.method_60() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu9.ForeColor = checker.method_61() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift6.ForeColor = checker.method_62() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu10.ForeColor = checker.method_63() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift7.ForeColor = checker.method_64() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu11.ForeColor = checker.method_65() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Shift8.ForeColor = checker.method_66() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.ContextMenu12.ForeColor = checker.method_67() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu13.ForeColor = checker.method_68() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu14.ForeColor = checker.method_69() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu15.ForeColor = checker.method_70() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check31.ForeColor = checker.method_71() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check32.ForeColor = checker.method_72() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check33.ForeColor = checker.method_73() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check34.ForeColor = checker.method_74() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check35.ForeColor = checker.method_75() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check36.ForeColor = checker.method_76() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check37.ForeColor = checker.method_77() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check38.ForeColor = checker.method_78() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu16.ForeColor = checker.method_79() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check41.ForeColor = checker.method_80() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check42.ForeColor = checker.method_81() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check43.ForeColor = checker.method_82() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check44.ForeColor = checker.method_83() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check45.ForeColor = checker.method_84() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.ContextMenu17.ForeColor = checker.method_85() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check51.ForeColor = checker.method_86() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check52.ForeColor = checker.method_87() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check53.ForeColor = checker.method_88() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check54.ForeColor = checker.method_89() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check55.ForeColor = checker.method_90() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check56.ForeColor = checker.method_91() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check57.ForeColor = checker.method_92() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			// The handler is cached in Handler and reused, so the same delegate instance is
 			// attached each time this line runs.
 			if (DateTime.Now > new DateTime(4069, 12, 1))
 			{
 				MainForm.LeftPanel.MouseEnter += Handler ?? (Handler = ForceCloseOnMouseEnter);
 			}
-			MainForm.Interface1.ForeColor = checker.method_93() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface2.ForeColor = checker.method_94() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface3.ForeColor = checker.method_95() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface4.ForeColor = checker.method_96() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.InterfaceFolder.ForeColor = checker.method_97() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface5.ForeColor = checker.method_98() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check61.ForeColor = checker.method_99() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check62.ForeColor = checker.method_100() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check63.ForeColor = checker.method_101() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check64.ForeColor = checker.method_102() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check65.ForeColor = checker.method_103() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check66.ForeColor = checker.method_104() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface6.ForeColor = checker.method_105() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface7.ForeColor = checker.method_106() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface8.ForeColor = checker.method_107() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface9.ForeColor = checker.method_108() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface10.ForeColor = checker.method_109() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface11.ForeColor = checker.method_110() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface12.ForeColor = checker.method_111() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check71.ForeColor = checker.method_112() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check72.ForeColor = checker.method_113() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check73.ForeColor = checker.method_114() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check74.ForeColor = checker.method_115() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check75.ForeColor = checker.method_116() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check76.ForeColor = checker.method_117() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check77.ForeColor = checker.method_118() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check78.ForeColor = checker.method_119() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check79.ForeColor = checker.method_120() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Check80.ForeColor = checker.method_121() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface13.ForeColor = checker.method_122() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface14.ForeColor = checker.method_123() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface15.ForeColor = checker.method_124() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface16.ForeColor = checker.method_125() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.Interface17.ForeColor = checker.method_126() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System1.ForeColor = checker.method_127() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System2.ForeColor = checker.method_128() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System3.ForeColor = checker.method_129() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System4.ForeColor = checker.method_130() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System5.ForeColor = checker.method_131() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System6.ForeColor = checker.method_132() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System7.ForeColor = checker.method_133() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System8.ForeColor = checker.method_134() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System9.ForeColor = checker.method_135() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System10.ForeColor = checker.method_136() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.AntiZapret.ForeColor = checker.method_137() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System11.ForeColor = checker.method_138() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System12.ForeColor = checker.method_139() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System13.ForeColor = checker.method_140() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System14.ForeColor = checker.method_141() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System15.ForeColor = checker.method_142() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System16.ForeColor = checker.method_143() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
-			MainForm.System17.ForeColor = checker.method_144() ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+			MainForm.Interface1.ForeColor = checker.method_93() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface2.ForeColor = checker.method_94() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface3.ForeColor = checker.method_95() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface4.ForeColor = checker.method_96() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.InterfaceFolder.ForeColor = checker.method_97() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface5.ForeColor = checker.method_98() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check61.ForeColor = checker.method_99() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check62.ForeColor = checker.method_100() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check63.ForeColor = checker.method_101() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check64.ForeColor = checker.method_102() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check65.ForeColor = checker.method_103() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check66.ForeColor = checker.method_104() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface6.ForeColor = checker.method_105() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface7.ForeColor = checker.method_106() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface8.ForeColor = checker.method_107() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface9.ForeColor = checker.method_108() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface10.ForeColor = checker.method_109() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface11.ForeColor = checker.method_110() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface12.ForeColor = checker.method_111() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check71.ForeColor = checker.method_112() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check72.ForeColor = checker.method_113() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check73.ForeColor = checker.method_114() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check74.ForeColor = checker.method_115() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check75.ForeColor = checker.method_116() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check76.ForeColor = checker.method_117() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check77.ForeColor = checker.method_118() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check78.ForeColor = checker.method_119() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check79.ForeColor = checker.method_120() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Check80.ForeColor = checker.method_121() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface13.ForeColor = checker.method_122() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface14.ForeColor = checker.method_123() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface15.ForeColor = checker.method_124() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface16.ForeColor = checker.method_125() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.Interface17.ForeColor = checker.method_126() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System1.ForeColor = checker.method_127() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System2.ForeColor = checker.method_128() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System3.ForeColor = checker.method_129() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System4.ForeColor = checker.method_130() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System5.ForeColor = checker.method_131() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System6.ForeColor = checker.method_132() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System7.ForeColor = checker.method_133() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System8.ForeColor = checker.method_134() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System9.ForeColor = checker.method_135() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System10.ForeColor = checker.method_136() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.AntiZapret.ForeColor = checker.method_137() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System11.ForeColor = checker.method_138() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System12.ForeColor = checker.method_139() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System13.ForeColor = checker.method_140() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System14.ForeColor = checker.method_141() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System15.ForeColor = checker.method_142() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System16.ForeColor = checker.method_143() ? Settings.Config.AccentColor : Settings.Config.TextColor;
+			MainForm.System17.ForeColor = checker.method_144() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 		}
 		/// <summary>
 		/// Closes the main form as soon as the pointer enters the left panel, once this handler is
@@ -293,8 +293,8 @@ public partial class Form1 : BaseForm
 		// opens only on exactly the 30th press.
 		if ((e.Control && e.Alt) || e.KeyValue == 113)
 		{
-			Settings.GClass4_0.int_1++;
-			if (Settings.GClass4_0.int_1 == 30)
+			Settings.Config.HiddenPanelPresses++;
+			if (Settings.Config.HiddenPanelPresses == 30)
 			{
 				// The check on Superform prevents a second copy of the panel from opening.
 				if (Application.OpenForms["Superform"] == null && await Infobase.Current.New())
@@ -302,7 +302,7 @@ public partial class Form1 : BaseForm
 					// Start 4 means the seclogon service is disabled. Setting it to 3 (manual)
 					// lets the service be started on demand. A value other than 4 is left
 					// unchanged.
-					using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(Settings.GClass4_0.String_2 + "\\seclogon", writable: true))
+					using (RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(Settings.Config.ServicesPath + "\\seclogon", writable: true))
 					{
 						if (registryKey.GetValue("Start").ToString() == "4")
 						{
@@ -329,7 +329,7 @@ public partial class Form1 : BaseForm
 				}
 				// The counter resets after the 30th press even if the panel did not open, so a new
 				// attempt needs another 30 presses.
-				Settings.GClass4_0.int_1 = 0;
+				Settings.Config.HiddenPanelPresses = 0;
 			}
 		}
 		// Ctrl+E runs the two cleanup calls and then starts Explorer after a 500 ms pause.
@@ -348,7 +348,7 @@ public partial class Form1 : BaseForm
 		// B switches the blind mode, and only when the interface language is Russian. Turning it
 		// on needs a Yes in the dialog. Turning it off needs no confirmation, because the &&
 		// short-circuits.
-		if (e.KeyValue == 66 && Settings.GClass4_0.string_14 == "Russian")
+		if (e.KeyValue == 66 && Settings.Config.Language == "Russian")
 		{
 			blind = !blind && WMessageBox.smethod_0("Переключиться в режим для слепых?", "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes;
 			// Labels that already contain a period are skipped, so the status suffix is added at

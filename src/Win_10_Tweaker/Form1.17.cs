@@ -33,7 +33,7 @@ namespace Win_10_Tweaker
                 Purchase();
                 return;
             }
-            if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("SomethingWentWrong"), Settings.GClass4_0.method_1("AboutHeader2"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+            if (WMessageBox.smethod_0(Settings.Config.GetText("SomethingWentWrong"), Settings.Config.GetText("AboutHeader2"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
             {
                 MakeOffer(true);
             }
@@ -47,52 +47,52 @@ namespace Win_10_Tweaker
         {
             Label ApplyButton = this.ApplyButton;
             ApplyButton.Text = await Infobase.Current.New() ? Form1.Suspect_Translate(LANGUAGE.Instance.Translations["ApplyButton1"]) : Form1.Suspect_Translate(LANGUAGE.Instance.Translations["ApplyButton"]);
-            Settings.GClass4_0.string_3 = this.ApplyButton.Text;
-            if (Settings.GClass4_0.String_3.Contains("7"))
+            Settings.Config.ApplyButtonText = this.ApplyButton.Text;
+            if (Settings.Config.WindowsVersion.Contains("7"))
             {
                 Label label = this.ApplyButton;
-                label.Text += " " + Settings.GClass4_0.method_1("ApplyButton7");
+                label.Text += " " + Settings.Config.GetText("ApplyButton7");
             }
             else
             {
-                if (Settings.GClass4_0.String_3.Contains("8"))
+                if (Settings.Config.WindowsVersion.Contains("8"))
                 {
                     Label label = this.ApplyButton;
-                    label.Text += " " + Settings.GClass4_0.method_1("ApplyButton8");
+                    label.Text += " " + Settings.Config.GetText("ApplyButton8");
                 }
             }
             if (!CleanupHelper.TryAcquire())
             {
-                this.ApplyButton.Text = Settings.GClass4_0.method_1("MultipleProgramCopies");
-                this.ApplyButton.ForeColor = Settings.GClass4_0.color_1;
+                this.ApplyButton.Text = Settings.Config.GetText("MultipleProgramCopies");
+                this.ApplyButton.ForeColor = Settings.Config.AlertColor;
             }
             LocalizationMain();
         }
 
         private async void LocalizationMain()
         {
-            this.LeftMenu1.Text = Settings.GClass4_0.method_1(this.LeftMenu1.Name);
-            this.LeftMenu2.Text = Settings.GClass4_0.method_1(this.LeftMenu2.Name);
-            this.LeftMenu3.Text = Settings.GClass4_0.method_1(this.LeftMenu3.Name);
-            this.LeftMenu4.Text = Settings.GClass4_0.method_1(this.LeftMenu4.Name);
-            this.LeftMenu5.Text = Settings.GClass4_0.method_1(this.LeftMenu5.Name);
-            this.LeftMenu6.Text = Settings.GClass4_0.method_1(this.LeftMenu6.Name);
-            this.LeftMenu7.Text = Settings.GClass4_0.method_1(this.LeftMenu7.Name);
-            this.LeftMenu8.Text = Settings.GClass4_0.method_1(this.LeftMenu8.Name);
-            this.LeftMenu9.Text = Settings.GClass4_0.method_1(this.LeftMenu9.Name);
-            this.LeftMenu10.Text = Settings.GClass4_0.method_1(this.LeftMenu10.Name);
-            this.LeftMenu11.Text = Settings.GClass4_0.method_1(this.LeftMenu11.Name);
-            this.TipDefault.Text = Settings.GClass4_0.method_1(this.TipDefault.Name);
-            this.Apply.Text = Settings.GClass4_0.method_1(this.Apply.Name);
-            this.RemAllButton.Text = Settings.GClass4_0.method_1(this.RemAllButton.Name);
-            this.ResAllButton.Text = Settings.GClass4_0.method_1(this.ResAllButton.Name);
-            this.ButtonBack.Text = Settings.GClass4_0.method_1(this.ButtonBack.Name);
-            string text = Settings.GClass4_0.method_1("checkAll");
+            this.LeftMenu1.Text = Settings.Config.GetText(this.LeftMenu1.Name);
+            this.LeftMenu2.Text = Settings.Config.GetText(this.LeftMenu2.Name);
+            this.LeftMenu3.Text = Settings.Config.GetText(this.LeftMenu3.Name);
+            this.LeftMenu4.Text = Settings.Config.GetText(this.LeftMenu4.Name);
+            this.LeftMenu5.Text = Settings.Config.GetText(this.LeftMenu5.Name);
+            this.LeftMenu6.Text = Settings.Config.GetText(this.LeftMenu6.Name);
+            this.LeftMenu7.Text = Settings.Config.GetText(this.LeftMenu7.Name);
+            this.LeftMenu8.Text = Settings.Config.GetText(this.LeftMenu8.Name);
+            this.LeftMenu9.Text = Settings.Config.GetText(this.LeftMenu9.Name);
+            this.LeftMenu10.Text = Settings.Config.GetText(this.LeftMenu10.Name);
+            this.LeftMenu11.Text = Settings.Config.GetText(this.LeftMenu11.Name);
+            this.TipDefault.Text = Settings.Config.GetText(this.TipDefault.Name);
+            this.Apply.Text = Settings.Config.GetText(this.Apply.Name);
+            this.RemAllButton.Text = Settings.Config.GetText(this.RemAllButton.Name);
+            this.ResAllButton.Text = Settings.Config.GetText(this.ResAllButton.Name);
+            this.ButtonBack.Text = Settings.Config.GetText(this.ButtonBack.Name);
+            string text = Settings.Config.GetText("checkAll");
             this.checkAll1.Text = text;
             this.checkAll2.Text = text;
             this.checkAll3.Text = text;
             this.checkAll4.Text = text;
-            this.checkAll5.Text = Settings.GClass4_0.method_1("uncheckAll");
+            this.checkAll5.Text = Settings.Config.GetText("uncheckAll");
             foreach (Panel panel in new Panel[]
             {
                 this.MainPanel1,
@@ -111,12 +111,12 @@ namespace Win_10_Tweaker
                         {
                             if (checkBox2.Name.Contains("Shift"))
                             {
-                                checkBox2.Text = Settings.GClass4_0.method_1("ShiftCheck");
+                                checkBox2.Text = Settings.Config.GetText("ShiftCheck");
                             }
                         }
                         else
                         {
-                            checkBox2.Text = Settings.GClass4_0.method_1(checkBox2.Name);
+                            checkBox2.Text = Settings.Config.GetText(checkBox2.Name);
                         }
                     }
                 }
@@ -137,7 +137,7 @@ namespace Win_10_Tweaker
                 this.linkmenu7
             })
             {
-                linkLabel.Text = Settings.GClass4_0.method_1("linkmenu1");
+                linkLabel.Text = Settings.Config.GetText("linkmenu1");
             }
             foreach (Panel panel in new Panel[]
             {
@@ -155,7 +155,7 @@ namespace Win_10_Tweaker
                     while (enumerator2.MoveNext())
                     {
                         CheckBox checkBox2 = enumerator2.Current;
-                        checkBox2.Text = Settings.GClass4_0.method_1(checkBox2.Name);
+                        checkBox2.Text = Settings.Config.GetText(checkBox2.Name);
                     }
                 }
             }
@@ -185,7 +185,7 @@ namespace Win_10_Tweaker
             this.panelmenu7.Location = new Point(this.linkmenu7.Location.X + this.linkmenu7.Width / 2 - this.panelmenu7.Width / 2, this.panelmenu7.Location.Y);
             this.servLabels.ForEach(delegate(Label x)
             {
-                x.Text = Settings.GClass4_0.method_1(x.Name);
+                x.Text = Settings.Config.GetText(x.Name);
             });
             this.ServStepsLabel.Location = new Point((this.MainPanel1.Width - this.ServStepsLabel.Width) / 2, this.ServStepsLabel.Location.Y);
             this.ServPanelChoice.Controls.OfType<Button>().Where(delegate(Button x)
@@ -193,33 +193,33 @@ namespace Win_10_Tweaker
                 return !x.Name.EndsWith("Menu");
             }).ToList<Button>().ForEach(delegate(Button x)
             {
-                x.Text = Settings.GClass4_0.method_1(x.Name);
+                x.Text = Settings.Config.GetText(x.Name);
             });
-            this._os.Text = Settings.GClass4_0.method_1("SysInfo1");
+            this._os.Text = Settings.Config.GetText("SysInfo1");
             this._os.Location = new Point(this._os1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._os.Width, this._os1.Location.Y);
-            this._mother.Text = Settings.GClass4_0.method_1("SysInfo2");
+            this._mother.Text = Settings.Config.GetText("SysInfo2");
             this._mother.Location = new Point(this._mother1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._mother.Width, this._mother1.Location.Y);
-            this._cpu.Text = Settings.GClass4_0.method_1("SysInfo3");
+            this._cpu.Text = Settings.Config.GetText("SysInfo3");
             this._cpu.Location = new Point(this._cpu1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._cpu.Width, this._cpu1.Location.Y);
-            this._gpu.Text = Settings.GClass4_0.method_1("SysInfo4");
+            this._gpu.Text = Settings.Config.GetText("SysInfo4");
             this._gpu.Location = new Point(this._gpu1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._gpu.Width, this._gpu1.Location.Y);
-            this._monitor.Text = Settings.GClass4_0.method_1("SysInfo5");
+            this._monitor.Text = Settings.Config.GetText("SysInfo5");
             this._monitor.Location = new Point(this._monitor1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._monitor.Width, this._monitor1.Location.Y);
-            this._ram.Text = Settings.GClass4_0.method_1("SysInfo6");
+            this._ram.Text = Settings.Config.GetText("SysInfo6");
             this._ram.Location = new Point(this._ram1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._ram.Width, this._ram1.Location.Y);
-            this._drive.Text = Settings.GClass4_0.method_1("SysInfo7");
+            this._drive.Text = Settings.Config.GetText("SysInfo7");
             this._drive.Location = new Point(this._drive1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._drive.Width, this._drive1.Location.Y);
-            this._usb.Text = Settings.GClass4_0.method_1("SysInfo8");
+            this._usb.Text = Settings.Config.GetText("SysInfo8");
             this._usb.Location = new Point(this._usb1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._usb.Width, this._usb1.Location.Y);
-            this._pctime.Text = Settings.GClass4_0.method_1("SysInfo9");
+            this._pctime.Text = Settings.Config.GetText("SysInfo9");
             this._pctime.Location = new Point(this._pctime1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._pctime.Width, this._pctime1.Location.Y);
-            this._ip.Text = Settings.GClass4_0.method_1("SysInfo10");
+            this._ip.Text = Settings.Config.GetText("SysInfo10");
             this._ip.Location = new Point(this._ip1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._ip.Width, this._ip1.Location.Y);
-            this._speed.Text = Settings.GClass4_0.method_1("SysInfo11");
+            this._speed.Text = Settings.Config.GetText("SysInfo11");
             this._speed.Location = new Point(this._speed1.Location.X - this.MainPanel11.Width + this.MainPanel11.Width - this._speed.Width, this._speed1.Location.Y);
-            this.PersonalPanelPlateLabel.Text = Settings.GClass4_0.method_1("PersonalRecomendations");
+            this.PersonalPanelPlateLabel.Text = Settings.Config.GetText("PersonalRecomendations");
             this.PersonalPanelPlateLabel.Location = new Point((this.PersonalPanelPlate.Width - this.PersonalPanelPlateLabel.Width) / 2, this.PersonalPanelPlateLabel.Location.Y);
-            this.PersonalPanelHeaderLabel.Text = Settings.GClass4_0.method_1("PersonalRecomendations");
+            this.PersonalPanelHeaderLabel.Text = Settings.Config.GetText("PersonalRecomendations");
             using (IEnumerator<Button> enumerator3 = this.MainPanel7.Controls.OfType<Button>().GetEnumerator())
             {
                 while (enumerator3.MoveNext())
@@ -231,7 +231,7 @@ namespace Win_10_Tweaker
                         {
                             Label label2 = enumerator4.Current;
                             label2.ForeColor = Color.FromArgb(131, 184, 228);
-                            label2.Text = Settings.GClass4_0.method_1(label2.Name);
+                            label2.Text = Settings.Config.GetText(label2.Name);
                             label2.TextAlign = ContentAlignment.TopCenter;
                             label2.AutoSize = false;
                             label2.Size = new Size(this.WindowsStore_.Width + 6, 40);
@@ -243,86 +243,86 @@ namespace Win_10_Tweaker
                     }
                 }
             }
-            if (Settings.GClass4_0.String_3.Contains("7"))
+            if (Settings.Config.WindowsVersion.Contains("7"))
             {
                 this.StartupYellowTip.ForeColor = this.Blue;
             }
-            this.StartupYellowTip.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupYellowTip.Name) : Settings.GClass4_0.method_1("StartupYellowTip7"));
-            this.StartupBlueWorking.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupBlueWorking.Name) : "");
-            this.StartupGrayTip.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupGrayTip.Name) : "");
-            this.StartupBlueNotWorking.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupBlueNotWorking.Name) : "");
-            this.StartupBottomTip.Text = ((!Settings.GClass4_0.String_3.Contains("7")) ? Settings.GClass4_0.method_1(this.StartupBottomTip.Name) : Settings.GClass4_0.method_1("StartupBottomTip7"));
+            this.StartupYellowTip.Text = ((!Settings.Config.WindowsVersion.Contains("7")) ? Settings.Config.GetText(this.StartupYellowTip.Name) : Settings.Config.GetText("StartupYellowTip7"));
+            this.StartupBlueWorking.Text = ((!Settings.Config.WindowsVersion.Contains("7")) ? Settings.Config.GetText(this.StartupBlueWorking.Name) : "");
+            this.StartupGrayTip.Text = ((!Settings.Config.WindowsVersion.Contains("7")) ? Settings.Config.GetText(this.StartupGrayTip.Name) : "");
+            this.StartupBlueNotWorking.Text = ((!Settings.Config.WindowsVersion.Contains("7")) ? Settings.Config.GetText(this.StartupBlueNotWorking.Name) : "");
+            this.StartupBottomTip.Text = ((!Settings.Config.WindowsVersion.Contains("7")) ? Settings.Config.GetText(this.StartupBottomTip.Name) : Settings.Config.GetText("StartupBottomTip7"));
             this.StartupYellowTip.Location = new Point((this.MainPanel1.Width - (this.StartupYellowTip.Width + this.StartupBlueWorking.Width)) / 2, this.StartupYellowTip.Location.Y);
             this.StartupBlueWorking.Location = new Point(this.StartupYellowTip.Location.X + this.StartupYellowTip.Width - 4, this.StartupBlueWorking.Location.Y);
             this.StartupGrayTip.Location = new Point((this.MainPanel1.Width - (this.StartupGrayTip.Width + this.StartupBlueNotWorking.Width)) / 2, this.StartupGrayTip.Location.Y);
             this.StartupBlueNotWorking.Location = new Point(this.StartupGrayTip.Location.X + this.StartupGrayTip.Width - 4, this.StartupBlueNotWorking.Location.Y);
             this.StartupBottomTip.Location = new Point((this.MainPanel1.Width - this.StartupBottomTip.Width) / 2, this.StartupBottomTip.Location.Y);
-            this.checker1.Text = Settings.GClass4_0.method_1("OptDuring");
-            this.compress1.Text = Settings.GClass4_0.method_1("OptStartCompress");
+            this.checker1.Text = Settings.Config.GetText("OptDuring");
+            this.compress1.Text = Settings.Config.GetText("OptStartCompress");
             this.compress2.Text = this.compress1.Text;
             this.compress3.Text = this.compress1.Text;
-            this.compress4.Text = Settings.GClass4_0.method_1("OptStartClear");
+            this.compress4.Text = Settings.Config.GetText("OptStartClear");
             this.compress5.Text = this.compress4.Text;
-            this.buttonYes.Text = Settings.GClass4_0.method_1("OptReplace");
-            this.buttonNo.Text = Settings.GClass4_0.method_1("OptBack");
-            this.dupetittle.Text = Settings.GClass4_0.method_1("OptSearching");
-            this.tip1.Text = Settings.GClass4_0.method_1("OptTip1") + "\n\n";
-            this.tip2.Text = Settings.GClass4_0.method_1("OptTip2") + "\n" + Settings.GClass4_0.method_1("OptDuring") + "\n" + Settings.GClass4_0.method_1("OptCanCompress");
-            this.tip3.Text = Settings.GClass4_0.method_1("OptTip3") + "\n" + Settings.GClass4_0.method_1("OptDuring");
-            this.tip4.Text = Settings.GClass4_0.method_1("OptTip4") + "\n\n";
-            this.tip5.Text = Settings.GClass4_0.method_1("OptTip5") + "\n\n";
-            this.tip6.Text = Settings.GClass4_0.method_1("OptTip6");
-            this.ChooseCompression.Text = Settings.GClass4_0.method_1("ChooseCompression");
-            this.OptRadioButton1.Text = Settings.GClass4_0.method_1(this.OptRadioButton1.Name);
-            this.OptRadioButton2.Text = Settings.GClass4_0.method_1(this.OptRadioButton2.Name);
-            this.OptRadioButton3.Text = Settings.GClass4_0.method_1(this.OptRadioButton3.Name);
-            this.OptRadioButton4.Text = Settings.GClass4_0.method_1(this.OptRadioButton4.Name);
-            this.OptDragText.Text = Settings.GClass4_0.method_1(this.OptDragText.Name);
-            this.tooltip.SetToolTip(this.restore1, Settings.GClass4_0.method_1("OptRestore1"));
-            this.tooltip.SetToolTip(this.restore2, Settings.GClass4_0.method_1("OptRestore2"));
-            this.tooltip.SetToolTip(this.restore3, Settings.GClass4_0.method_1("OptRestore3"));
+            this.buttonYes.Text = Settings.Config.GetText("OptReplace");
+            this.buttonNo.Text = Settings.Config.GetText("OptBack");
+            this.dupetittle.Text = Settings.Config.GetText("OptSearching");
+            this.tip1.Text = Settings.Config.GetText("OptTip1") + "\n\n";
+            this.tip2.Text = Settings.Config.GetText("OptTip2") + "\n" + Settings.Config.GetText("OptDuring") + "\n" + Settings.Config.GetText("OptCanCompress");
+            this.tip3.Text = Settings.Config.GetText("OptTip3") + "\n" + Settings.Config.GetText("OptDuring");
+            this.tip4.Text = Settings.Config.GetText("OptTip4") + "\n\n";
+            this.tip5.Text = Settings.Config.GetText("OptTip5") + "\n\n";
+            this.tip6.Text = Settings.Config.GetText("OptTip6");
+            this.ChooseCompression.Text = Settings.Config.GetText("ChooseCompression");
+            this.OptRadioButton1.Text = Settings.Config.GetText(this.OptRadioButton1.Name);
+            this.OptRadioButton2.Text = Settings.Config.GetText(this.OptRadioButton2.Name);
+            this.OptRadioButton3.Text = Settings.Config.GetText(this.OptRadioButton3.Name);
+            this.OptRadioButton4.Text = Settings.Config.GetText(this.OptRadioButton4.Name);
+            this.OptDragText.Text = Settings.Config.GetText(this.OptDragText.Name);
+            this.tooltip.SetToolTip(this.restore1, Settings.Config.GetText("OptRestore1"));
+            this.tooltip.SetToolTip(this.restore2, Settings.Config.GetText("OptRestore2"));
+            this.tooltip.SetToolTip(this.restore3, Settings.Config.GetText("OptRestore3"));
             this.Counter1.Location = new Point((this.progressBar1.Width - this.Counter1.Width) / 2 + this.progressBar1.Location.X, this.Counter1.Location.Y);
             this.Counter3.Location = new Point((this.progressBar3.Width - this.Counter3.Width) / 2 + this.progressBar3.Location.X, this.Counter3.Location.Y);
-            if (!Settings.GClass4_0.Boolean_1)
+            if (!Settings.Config.IsDesktop)
             {
-                this.OptRadioButton1.Text = Settings.GClass4_0.method_1("OptLaptop");
+                this.OptRadioButton1.Text = Settings.Config.GetText("OptLaptop");
             }
-            if (Settings.GClass4_0.String_3.Contains("8") || Settings.GClass4_0.String_3.Contains("10"))
+            if (Settings.Config.WindowsVersion.Contains("8") || Settings.Config.WindowsVersion.Contains("10"))
             {
-                this.checker3.Text = Settings.GClass4_0.method_1("OptDuring");
+                this.checker3.Text = Settings.Config.GetText("OptDuring");
                 this.checker4.Text = this.checker3.Text;
                 this.checker5.Text = this.checker3.Text;
             }
-            if (Settings.GClass4_0.String_3.Contains("7") || Settings.GClass4_0.String_3.Contains("8"))
+            if (Settings.Config.WindowsVersion.Contains("7") || Settings.Config.WindowsVersion.Contains("8"))
             {
-                if (Settings.GClass4_0.String_3.Contains("7"))
+                if (Settings.Config.WindowsVersion.Contains("7"))
                 {
                     this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
-                    this.checker2.Text = Settings.GClass4_0.method_1("OptUnavailable") + " " + Settings.GClass4_0.method_1("OptOn") + " " +Settings.GClass4_0.String_3;
+                    this.checker2.Text = Settings.Config.GetText("OptUnavailable") + " " + Settings.Config.GetText("OptOn") + " " +Settings.Config.WindowsVersion;
                     this.checker2.AutoSize = false;
                     this.checker2.Width = this.tip2.Width;
-                    this.compress2.Text = Settings.GClass4_0.method_1("OptUnavailable");
+                    this.compress2.Text = Settings.Config.GetText("OptUnavailable");
                     this.compress2.Enabled = false;
                     this.compress2.BackColor = Color.Gainsboro;
                     this.restore2.Enabled = false;
                     this.restore2.BackColor = Color.Gainsboro;
                     this.checker4.ForeColor = Color.FromArgb(227, 206, 129);
-                    this.checker4.Text = Settings.GClass4_0.method_1("OptUnavailable") + " " + Settings.GClass4_0.method_1("OptOn") + " " +Settings.GClass4_0.String_3;
+                    this.checker4.Text = Settings.Config.GetText("OptUnavailable") + " " + Settings.Config.GetText("OptOn") + " " +Settings.Config.WindowsVersion;
                     this.checker4.AutoSize = false;
                     this.checker4.Width = this.tip4.Width;
-                    this.compress4.Text = Settings.GClass4_0.method_1("OptUnavailable");
+                    this.compress4.Text = Settings.Config.GetText("OptUnavailable");
                     this.compress4.Enabled = false;
                     this.compress4.BackColor = Color.Gainsboro;
                 }
                 else
                 {
-                    if (Settings.GClass4_0.String_3.Contains("8"))
+                    if (Settings.Config.WindowsVersion.Contains("8"))
                     {
                         this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
-                        this.checker2.Text = Settings.GClass4_0.method_1("OptUnavailable") + " " + Settings.GClass4_0.method_1("OptOn") + " " +Settings.GClass4_0.String_3;
+                        this.checker2.Text = Settings.Config.GetText("OptUnavailable") + " " + Settings.Config.GetText("OptOn") + " " +Settings.Config.WindowsVersion;
                         this.checker2.AutoSize = false;
                         this.checker2.Width = this.tip2.Width;
-                        this.compress2.Text = Settings.GClass4_0.method_1("OptUnavailable");
+                        this.compress2.Text = Settings.Config.GetText("OptUnavailable");
                         this.compress2.Enabled = false;
                         this.compress2.BackColor = Color.Gainsboro;
                         this.restore2.Enabled = false;
@@ -347,19 +347,19 @@ namespace Win_10_Tweaker
                     if (flag)
                     {
                         this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
-                        this.checker2.Text = Settings.GClass4_0.method_1("OptDoesntNeed");
+                        this.checker2.Text = Settings.Config.GetText("OptDoesntNeed");
                     }
                     else
                     {
-                        this.checker2.Text = Settings.GClass4_0.method_1("OptCanCompress");
+                        this.checker2.Text = Settings.Config.GetText("OptCanCompress");
                     }
                 }
                 catch
                 {
                 }
             }
-            this.DropFileHereVT.Text = Settings.GClass4_0.method_1(this.DropFileHereVT.Name);
-            this.PleaseWaitVT.Text = Settings.GClass4_0.method_1(this.PleaseWaitVT.Name);
+            this.DropFileHereVT.Text = Settings.Config.GetText(this.DropFileHereVT.Name);
+            this.PleaseWaitVT.Text = Settings.Config.GetText(this.PleaseWaitVT.Name);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Win_10_Tweaker
             System.Deps.Infobase.Own();
             // With no backup saved (the page's first visit has not stored it yet) there are no start
             // types to import; the rest of the restore still runs.
-            List<string> saved = ((string[])Settings.GClass4_0.RegistryKey_0.GetValue("Services Backup") ?? new string[0]).ToList();
+            List<string> saved = ((string[])Settings.Config.SettingsKey.GetValue("Services Backup") ?? new string[0]).ToList();
             text = JoinLines(saved);
             File.AppendAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
             int count1 = System.IO.File.ReadAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg")).Length;
@@ -54,7 +54,7 @@ namespace Win_10_Tweaker
             // values that the import may rewrite.
             await Task.Delay(3000);
             text = null;
-            using(RegistryKey wau2 = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\wuauserv"))
+            using(RegistryKey wau2 = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\wuauserv"))
             {
                 // A Start value of 4 means the service is disabled. A missing key or value gives
                 // null, which is not "4", so the update settings are restored in that case too.
@@ -62,8 +62,8 @@ namespace Win_10_Tweaker
                 {
                     (new List<string>
                     {
-                        Path.Combine(Settings.GClass4_0.string_12, "MusNotifyIcon.exe"),
-                        Path.Combine(Settings.GClass4_0.string_12, "MusNotification.exe")
+                        Path.Combine(Settings.Config.ImageFileExecutionOptionsPath, "MusNotifyIcon.exe"),
+                        Path.Combine(Settings.Config.ImageFileExecutionOptionsPath, "MusNotification.exe")
                     }).ForEach(x =>
                     {
                         // The existence check is needed because this DeleteSubKeyTree overload
@@ -74,13 +74,13 @@ namespace Win_10_Tweaker
                     });
 
                     // Start 3 sets Windows Update to manual (demand) start.
-                    using (RegistryKey wau = Registry.LocalMachine.CreateSubKey($@"{Settings.GClass4_0.String_2}\wuauserv"))
+                    using (RegistryKey wau = Registry.LocalMachine.CreateSubKey($@"{Settings.Config.ServicesPath}\wuauserv"))
                         wau.SetValue("Start", 3);
-                    using (RegistryKey store = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"))
+                    using (RegistryKey store = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"))
                         AntiSpy_services.GClass8_0.method_17(store, false);
                     // Passing false makes the delete a no-op when the key is absent.
-                    Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate", false);
-                    Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\DeliveryOptimization\Config", false);
+                    Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate", false);
+                    Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config", false);
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Confidencial.ConfidentialityTweaks.string_0}\DeliveryOptimization", false);
                     RegistryPolicy.smethod_2(
                         @"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate",
@@ -102,7 +102,7 @@ namespace Win_10_Tweaker
                 }
             }
 
-            using(RegistryKey xxx = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\XblGameSave", true))
+            using(RegistryKey xxx = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\XblGameSave", true))
             {
                 if(xxx?.GetValue("Start")?.ToString() != "4")
                 {
@@ -110,7 +110,7 @@ namespace Win_10_Tweaker
                             @"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /enable");
                 }
             }
-			using(RegistryKey x = Registry.CurrentUser.OpenSubKey($@"{Settings.GClass4_0.String_0}\GameDVR", true))
+			using(RegistryKey x = Registry.CurrentUser.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\GameDVR", true))
             {
                 // The value is removed only when it is "0". Any other setting is kept.
                 if(x?.GetValue("AppCaptureEnabled")?.ToString() == "0")
@@ -163,17 +163,17 @@ namespace Win_10_Tweaker
                     x.SetValue("DevicePasswordLessBuildVersion", 2);
                 }
             }
-			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WSearch"))
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\WSearch"))
             {
                 // Start 2 means WSearch starts automatically, and only then are the per-user
                 // search settings reset.
                 if(x?.GetValue("Start")?.ToString() == "2")
                 {
-                    Registry.CurrentUser.DeleteSubKeyTree($@"{Settings.GClass4_0.String_0}\Explorer\Search", false);
+                    Registry.CurrentUser.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\Explorer\Search", false);
                 }
             }	
 
-			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WMPNetworkSvc"))
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\WMPNetworkSvc"))
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
                 {
@@ -185,7 +185,7 @@ namespace Win_10_Tweaker
             }
 			using (RegistryKey help = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Control\Remote Assistance"))
 				help.SetValue("fAllowToGetHelp", 1);
-			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\WdiServiceHost"))
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\WdiServiceHost"))
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
                 {
@@ -204,7 +204,7 @@ namespace Win_10_Tweaker
                     x.DeleteValue("Disabled");
                 }
             }
-			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}\Wecsvc"))
+			using(RegistryKey x = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\Wecsvc"))
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
                 {
@@ -253,7 +253,7 @@ namespace Win_10_Tweaker
                 }
             }
 
-            using(RegistryKey serv = Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_2}", true))
+            using(RegistryKey serv = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}", true))
             {
                 // Unlike the checks above, there is no null-conditional here: the Services key and
                 // its PerfHost subkey must exist, or this line throws.
@@ -286,7 +286,7 @@ namespace Win_10_Tweaker
             ServChecker();
             ServCommon();
             Apply.Visible = true;
-            ShowPopup($"{Settings.GClass4_0.String_6}\n{Settings.GClass4_0.method_1("RestartRequired")}", 8000);
+            ShowPopup($"{Settings.Config.AppTitle}\n{Settings.Config.GetText("RestartRequired")}", 8000);
         }
 
 		private async void Compress5_Click(object sender, EventArgs e)
@@ -317,7 +317,7 @@ namespace Win_10_Tweaker
 							}
 							catch
 							{
-								WMessageBox.smethod_0(Settings.GClass4_0.method_1("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
+								WMessageBox.smethod_0(Settings.Config.GetText("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
 							}
 						};
 					}));
@@ -325,14 +325,14 @@ namespace Win_10_Tweaker
 			}
 			catch
 			{
-				_ip1.Text = Settings.GClass4_0.method_1("SysInfoConnectionError");
+				_ip1.Text = Settings.Config.GetText("SysInfoConnectionError");
 			}
 
 			showip.Visible = false;
 			_ip1.Visible = true;
 			// The copy icon is placed only when a real address is shown, to the right of the
 			// label.
-			if(_ip1.Text != Settings.GClass4_0.method_1("SysInfoConnectionError") && !_ip1.Text.Contains("..."))
+			if(_ip1.Text != Settings.Config.GetText("SysInfoConnectionError") && !_ip1.Text.Contains("..."))
 			{
 				SetCopy(copics[6], _ip1.Location.X + _ip1.Width, _ip1.Location.Y);
 			}

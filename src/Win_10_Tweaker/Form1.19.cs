@@ -70,7 +70,7 @@ namespace Win_10_Tweaker
 
         /// <summary>
         /// Fades the window in, and slides the header icons, which the start moved up one icon
-        /// height, back down to their place (int_2).
+        /// height, back down to their place (CloseIconTop).
         /// </summary>
         private void Timer_Tick(object sender, EventArgs e)
         {
@@ -78,7 +78,7 @@ namespace Win_10_Tweaker
             {
                 this.Opacity += 0.05;
             }
-            if (this.CloseIcon.Location.Y < Settings.GClass4_0.int_2)
+            if (this.CloseIcon.Location.Y < Settings.Config.CloseIconTop)
             {
                 foreach (Control icon in new Control[] { this.CloseIcon, this.AboutIcon, this.SettingsIcon, this.PlayIcon, this.MinimizeIcon })
                 {
@@ -127,8 +127,8 @@ namespace Win_10_Tweaker
         {
             this.ClickLeftMenu(link, page);
             this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
-            this.TipDefault.Text = Settings.GClass4_0.method_1(tip);
-            this.Apply.Text = Settings.GClass4_0.method_1(this.Apply.Name);
+            this.TipDefault.Text = Settings.Config.GetText(tip);
+            this.Apply.Text = Settings.Config.GetText(this.Apply.Name);
             this.Apply.Visible = apply;
             this.AddToApply.Visible = page == this.MainPanel6;
             this.RemAllButton.Visible = page == this.MainPanel7;

@@ -90,7 +90,7 @@ namespace Win_10_Tweaker
         {
             if (reboot)
             {
-                ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
+                ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Win_10_Tweaker
             {
                 panel.Controls.OfType<CheckBox>().ToList().ForEach(x => x.Checked = false);
             }
-            checkAll1.Text = checkAll2.Text = checkAll3.Text = checkAll4.Text = Settings.GClass4_0.method_1("checkAll");
+            checkAll1.Text = checkAll2.Text = checkAll3.Text = checkAll4.Text = Settings.Config.GetText("checkAll");
         }
 
         /// <summary>Applies the tweaks named by the lines; other lines (cleaner marks, texts) are skipped.</summary>

@@ -30,7 +30,7 @@ namespace Win_10_Tweaker
             ServPanelChoice.Visible = true;
             ServiceNameLookup lookup = new ServiceNameLookup { templist = new List<string>() };
             ServiceCatalog.Dictionary_0[label.Name].ForEach(lookup.AddServiceDisplayName);
-            ServDescription description = new ServDescription(Settings.GClass4_0.method_1(label.Name + "Desc") + "\n\n" + string.Join("\n", lookup.templist.Where(x => x != null)), PointToScreen(new Point(ServPanelChoice.Left, ServPanelChoice.Bottom)));
+            ServDescription description = new ServDescription(Settings.Config.GetText(label.Name + "Desc") + "\n\n" + string.Join("\n", lookup.templist.Where(x => x != null)), PointToScreen(new Point(ServPanelChoice.Left, ServPanelChoice.Bottom)));
             description.FormClosed += delegate
             {
                 ServPanelChoice.Visible = false;
@@ -49,10 +49,10 @@ namespace Win_10_Tweaker
             if (servs.Contains("wuauserv"))
             {
                 new List<string> { "MusNotifyIcon.exe", "MusNotification.exe" }.ForEach(x =>
-                    RegistryPolicy.smethod_2($@"HKLM\{Path.Combine(Settings.GClass4_0.string_12, x)}!Debugger", "systray.exe", RegistryValueKind.String));
-                RegistryPolicy.smethod_2($@"HKLM\{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
-                method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.GClass4_0.String_0}\WindowsStore\WindowsUpdate"), true);
-                RegistryPolicy.smethod_2($@"HKLM\{Settings.GClass4_0.String_0}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
+                    RegistryPolicy.smethod_2($@"HKLM\{Path.Combine(Settings.Config.ImageFileExecutionOptionsPath, x)}!Debugger", "systray.exe", RegistryValueKind.String));
+                RegistryPolicy.smethod_2($@"HKLM\{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
+                method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"), true);
+                RegistryPolicy.smethod_2($@"HKLM\{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
                 INTERFACE.Form0_0.method_1(new[] { "System16" }, true);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
                 method_14(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
@@ -69,7 +69,7 @@ namespace Win_10_Tweaker
             if (servs.Contains("XblGameSave"))
             {
                 method_14(@"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /disable");
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.GClass4_0.String_0}\GameDVR"))
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.Config.CurrentVersionPath}\GameDVR"))
                     key.SetValue("AppCaptureEnabled", 0);
             }
             // ProgrammaticAccessOnly hides the Print verb of these file types.
@@ -84,7 +84,7 @@ namespace Win_10_Tweaker
                 RegistryPolicy.smethod_2(@"HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device!DevicePasswordLessBuildVersion", 0, RegistryValueKind.DWord);
             // Explorer searches without the index.
             if (servs.Contains("WSearch"))
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.GClass4_0.String_0}\Explorer\Search\Preferences"))
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.Config.CurrentVersionPath}\Explorer\Search\Preferences"))
                     key.SetValue("WholeFileSystem", 1);
             if (servs.Contains("WMPNetworkSvc"))
             {
@@ -110,7 +110,7 @@ namespace Win_10_Tweaker
                 });
             }
             if (servs.Contains("PerfHost"))
-                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Settings.GClass4_0.String_2))
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Settings.Config.ServicesPath))
                 {
                     PerfCounterDisabler disabler = new PerfCounterDisabler { key = key };
                     key.GetSubKeyNames().ToList().ForEach(disabler.DisablePerfCounters);

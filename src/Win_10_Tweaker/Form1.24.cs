@@ -22,8 +22,8 @@ namespace Win_10_Tweaker
                 this.autorunpanel.Controls[0].BackColor = Color.Transparent;
                 this.autorunpanel.Controls[0].Dispose();
             }
-            RegistryKey user = Registry.CurrentUser.CreateSubKey(Settings.GClass4_0.String_0 + "\\Run");
-            RegistryKey machine = Registry.LocalMachine.CreateSubKey(Settings.GClass4_0.String_0 + "\\Run");
+            RegistryKey user = Registry.CurrentUser.CreateSubKey(Settings.Config.CurrentVersionPath + "\\Run");
+            RegistryKey machine = Registry.LocalMachine.CreateSubKey(Settings.Config.CurrentVersionPath + "\\Run");
             foreach (RegistryKey key in new[] { user, machine })
             {
                 foreach (string name in key.GetValueNames())
@@ -31,13 +31,13 @@ namespace Win_10_Tweaker
                     this.AddAutorun(name, key.GetValue(name).ToString(), AutorunOff(key == user, "Run", name), new AutorunItemHandlers { CurrentUserKey = user, LocalMachineKey = machine }, x => x.OnRemoveAutorunRegistry);
                 }
             }
-            foreach (string folder in new[] { Settings.GClass4_0.String_13, Settings.GClass4_0.String_14 })
+            foreach (string folder in new[] { Settings.Config.UserStartupFolder, Settings.Config.CommonStartupFolder })
             {
                 if (Directory.Exists(folder))
                 {
                     foreach (string file in Directory.GetFiles(folder, "*.lnk"))
                     {
-                        this.AddAutorun(Path.GetFileNameWithoutExtension(file), file, AutorunOff(folder == Settings.GClass4_0.String_13, "StartupFolder", Path.GetFileName(file)), new AutorunItemHandlers(), x => x.OnRemoveStartupShortcut);
+                        this.AddAutorun(Path.GetFileNameWithoutExtension(file), file, AutorunOff(folder == Settings.Config.UserStartupFolder, "StartupFolder", Path.GetFileName(file)), new AutorunItemHandlers(), x => x.OnRemoveStartupShortcut);
                     }
                 }
             }
@@ -55,7 +55,7 @@ namespace Win_10_Tweaker
         /// <summary>The item is turned off: StartupApproved keeps an odd first byte for it.</summary>
         private static bool AutorunOff(bool user, string list, string name)
         {
-            using (RegistryKey key = (user ? Registry.CurrentUser : Registry.LocalMachine).OpenSubKey(Settings.GClass4_0.String_0 + "\\Explorer\\StartupApproved\\" + list))
+            using (RegistryKey key = (user ? Registry.CurrentUser : Registry.LocalMachine).OpenSubKey(Settings.Config.CurrentVersionPath + "\\Explorer\\StartupApproved\\" + list))
             {
                 return key?.GetValue(name) is byte[] state && state.Length > 0 && state[0] % 2 == 1;
             }
@@ -70,7 +70,7 @@ namespace Win_10_Tweaker
             row.label = new Label
             {
                 Text = text,
-                ForeColor = off ? Color.FromArgb(157, 167, 175) : Settings.GClass4_0.color_1,
+                ForeColor = off ? Color.FromArgb(157, 167, 175) : Settings.Config.AlertColor,
                 AutoSize = false,
                 TextAlign = ContentAlignment.MiddleLeft,
                 Size = new Size(this.autorunpanel.Width - 25, row.closeHeight),

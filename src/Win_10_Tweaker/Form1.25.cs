@@ -62,7 +62,7 @@ namespace Win_10_Tweaker
             compress.Visible = false;
             restore.Visible = false;
             checker.Text = "";
-            tip.Text = Settings.GClass4_0.method_1(text);
+            tip.Text = Settings.Config.GetText(text);
             tip.Font = new Font("Verdana", 12.75f);
             this.Dim(bar);
         }
@@ -81,7 +81,7 @@ namespace Win_10_Tweaker
             this.TipChecker4();
             await Task.Run(() => AntiSpy_services.GClass8_0.method_15("dism /online /cleanup-image /startcomponentcleanup"));
             this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
-            this.tip4.Text = (Settings.GClass4_0.method_1("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(drive.AvailableFreeSpace - f)).Replace("-", "");
+            this.tip4.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(drive.AvailableFreeSpace - f)).Replace("-", "");
             this.ProgressFinish4();
         }
 

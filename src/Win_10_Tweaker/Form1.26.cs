@@ -17,7 +17,7 @@ namespace Win_10_Tweaker
     public partial class Form1 : BaseForm
     {
         /// <summary>The VirusTotal key the user saved, or "".</summary>
-        private string APIKey() => Settings.GClass4_0.RegistryKey_0.GetValue("API Key")?.ToString() ?? "";
+        private string APIKey() => Settings.Config.SettingsKey.GetValue("API Key")?.ToString() ?? "";
 
         /// <summary>
         /// Opens the page with a box for the VirusTotal key; the heading becomes a link to the
@@ -36,7 +36,7 @@ namespace Win_10_Tweaker
                     Location = new Point(35, 180),
                     Width = 400,
                     BorderStyle = BorderStyle.FixedSingle,
-                    BackColor = Settings.GClass4_0.Color_0,
+                    BackColor = Settings.Config.BackgroundColor,
                     ForeColor = Color.White
                 };
                 handlers.field.Click += handlers.ClearPlaceholder;
@@ -48,12 +48,12 @@ namespace Win_10_Tweaker
                         new YouTube(this).ShowDialog();
                 };
             }
-            box.Text = Settings.GClass4_0.method_1("APIKeyField");
+            box.Text = Settings.Config.GetText("APIKeyField");
             box.Visible = true;
             box.BringToFront();
             DropFileHereVT.Font = new Font(DropFileHereVT.Font, FontStyle.Underline);
             DropFileHereVT.Cursor = Cursors.Hand;
-            DropFileHereVT.Text = Settings.GClass4_0.method_1("APIVideo");
+            DropFileHereVT.Text = Settings.Config.GetText("APIVideo");
         }
 
         /// <summary>
@@ -66,9 +66,9 @@ namespace Win_10_Tweaker
         {
             ScanSession session = new ScanSession { Screenshot = new ScanContext { file = path, Owner = this } };
             panelVT.Controls.Clear();
-            PleaseWaitVT.Text = Settings.GClass4_0.method_1(PleaseWaitVT.Name);
+            PleaseWaitVT.Text = Settings.Config.GetText(PleaseWaitVT.Name);
             PleaseWaitVT.Visible = true;
-            scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.GClass4_0.RegistryKey_0.GetValue("Skin")}");
+            scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
             scanner.Visible = true;
             Dictionary<string, object> report;
             try
@@ -98,7 +98,7 @@ namespace Win_10_Tweaker
             catch (Exception ex)
             {
                 scanner.Visible = false;
-                PleaseWaitVT.Text = Settings.GClass4_0.method_1("VirusTotalError") + "\n" + ex.Message;
+                PleaseWaitVT.Text = Settings.Config.GetText("VirusTotalError") + "\n" + ex.Message;
                 return;
             }
             scanner.Visible = false;
@@ -110,24 +110,24 @@ namespace Win_10_Tweaker
                 panelVT.Controls.Add(label);
                 return label;
             }
-            AddLabel($"{Path.GetFileName(path)}\n{Settings.GClass4_0.method_1("VTDetected")} {report["positives"]} / {report["total"]}", 20, Color.White);
+            AddLabel($"{Path.GetFileName(path)}\n{Settings.Config.GetText("VTDetected")} {report["positives"]} / {report["total"]}", 20, Color.White);
             y += 40;
             foreach (KeyValuePair<string, object> scan in (Dictionary<string, object>)report["scans"])
             {
                 Dictionary<string, object> verdict = (Dictionary<string, object>)scan.Value;
                 AddLabel(scan.Key, 20, Color.White);
                 if ((bool)verdict["detected"])
-                    AddLabel(verdict["result"]?.ToString(), 220, Settings.GClass4_0.color_1);
+                    AddLabel(verdict["result"]?.ToString(), 220, Settings.Config.AlertColor);
                 else
-                    AddLabel(Settings.GClass4_0.method_1("VTClean"), 220, Settings.GClass4_0.color_2);
+                    AddLabel(Settings.Config.GetText("VTClean"), 220, Settings.Config.AccentColor);
                 y += 20;
             }
             y += 10;
             List<Label> links = new List<Label>
             {
-                AddLabel(Settings.GClass4_0.method_1("VTCopyMD5"), 20, Color.White),
-                AddLabel(Settings.GClass4_0.method_1("VTRescan"), 170, Color.White),
-                AddLabel(Settings.GClass4_0.method_1("VTScreenshot"), 320, Color.White)
+                AddLabel(Settings.Config.GetText("VTCopyMD5"), 20, Color.White),
+                AddLabel(Settings.Config.GetText("VTRescan"), 170, Color.White),
+                AddLabel(Settings.Config.GetText("VTScreenshot"), 320, Color.White)
             };
             links.ForEach(x => x.Cursor = Cursors.Hand);
             links[0].Click += session.OnStartClick;
@@ -165,7 +165,7 @@ namespace Win_10_Tweaker
                 }
             }
             panelVT.Size = size;
-            ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("VTScreenshotSaved") + "\n" + file, 8000);
+            ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("VTScreenshotSaved") + "\n" + file, 8000);
         }
 
         private void PanelVT_DragEnter(object sender, DragEventArgs e) => this.Autorunpanel_DragEnter(sender, e);

@@ -49,7 +49,7 @@ namespace Win_10_Tweaker
         {
             // The high-resolution counter runs from the start of the system.
             TimeSpan uptime = TimeSpan.FromSeconds((double)Stopwatch.GetTimestamp() / Stopwatch.Frequency);
-            this._pctime1.Text = string.Format(Settings.GClass4_0.method_1("SysInfoUptime"), uptime.Days, uptime.Hours, uptime.Minutes);
+            this._pctime1.Text = string.Format(Settings.Config.GetText("SysInfoUptime"), uptime.Days, uptime.Hours, uptime.Minutes);
         }
 
         private static object Value(RegistryKey root, string key, string name, object missing = null)
@@ -80,9 +80,9 @@ namespace Win_10_Tweaker
             }
             (Action apply, Action restore, bool applied)[] options =
             {
-                (Form1.EnableDelayedNetworkStart, Form1.SetNetworkStartAuto, Equals(Form1.Value(lm, Settings.GClass4_0.String_2 + "\\NlaSvc", "DelayedAutostart"), 1)),
+                (Form1.EnableDelayedNetworkStart, Form1.SetNetworkStartAuto, Equals(Form1.Value(lm, Settings.Config.ServicesPath + "\\NlaSvc", "DelayedAutostart"), 1)),
                 (Form1.SetJpegImportQuality, Form1.ResetJpegImportQuality, Equals(Form1.Value(cu, "Control Panel\\Desktop", "JPEGImportQuality"), 100)),
-                (this.CleanReservedStorage, Form1.EnableReservedStorage, Equals(Form1.Value(lm, Settings.GClass4_0.String_0 + "\\ReserveManager", "ActiveScenario"), 0)),
+                (this.CleanReservedStorage, Form1.EnableReservedStorage, Equals(Form1.Value(lm, Settings.Config.CurrentVersionPath + "\\ReserveManager", "ActiveScenario"), 0)),
                 // A plan that Windows does not ship (the duplicated maximum-performance plan) is active.
                 (this.Max_PowerPlan, null, active != null && lm.OpenSubKey(power + "\\User\\Default\\PowerSchemes\\" + active) == null),
                 (this.DisablePagefile, this.RestorePagefile, Form1.Value(lm, "SYSTEM\\CurrentControlSet\\Control\\Session Manager\\Memory Management", "PagingFiles_bak") != null),
@@ -93,7 +93,7 @@ namespace Win_10_Tweaker
                 (Form1.DisableQuietHours, Form1.EnableQuietHours, Equals(Form1.Value(cu, "Software\\Microsoft\\Windows\\CurrentVersion\\Notifications\\Settings\\QuietHours", "Enabled"), 0)),
                 (Form1.EnlargeEventLogs, Form1.RestoreEventLogs, eventLogs),
                 (Form1.EnableNumLockOnStartup, Form1.DisableNumLockOnStartup, Equals(Form1.Value(cu, "Control Panel\\Keyboard", "InitialKeyboardIndicators"), "2")),
-                (Form1.IncreaseIconCache, Form1.ResetIconCache, Equals(Form1.Value(lm, Settings.GClass4_0.String_0 + "\\Explorer", "Max Cached Icons"), "4096")),
+                (Form1.IncreaseIconCache, Form1.ResetIconCache, Equals(Form1.Value(lm, Settings.Config.CurrentVersionPath + "\\Explorer", "Max Cached Icons"), "4096")),
                 (Form1.DisableStickyKeysHotkey, Form1.EnableStickyKeysHotkey, Equals(Form1.Value(cu, "Control Panel\\Accessibility\\StickyKeys", "Flags"), "506")),
                 // bootmenupolicy of the default loader: 0 is legacy.
                 (Form1.EnableLegacyBootMenu, Form1.DisableLegacyBootMenu, (bootMenu as byte[])?[0] == 0),
@@ -105,7 +105,7 @@ namespace Win_10_Tweaker
             };
             for (int i = 0; i < options.Length; i++)
             {
-                this.AddPersonalOption(Settings.GClass4_0.method_1("Personal" + (i + 1)), options[i].apply, options[i].restore, Settings.GClass4_0.Color_0, options[i].applied, options[i].restore != null);
+                this.AddPersonalOption(Settings.Config.GetText("Personal" + (i + 1)), options[i].apply, options[i].restore, Settings.Config.BackgroundColor, options[i].applied, options[i].restore != null);
             }
         }
 

@@ -19,7 +19,7 @@ namespace Win_10_Tweaker
         /// </summary>
         private async void Purchase()
         {
-            ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("PurchaseDone"), 3000);
+            ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("PurchaseDone"), 3000);
             await Task.Delay(3000);
             RestartSettingsProcess();
         }

@@ -28,7 +28,7 @@ namespace Win_10_Tweaker
 		{
 			// Unless the clicked link is already showing the "linkmenu2" text, all other sections
 			// in both panels are collapsed first, so only one section is open at a time.
-			if (link.Text != Settings.GClass4_0.method_1("linkmenu2"))
+			if (link.Text != Settings.Config.GetText("linkmenu2"))
 			{
 				foreach (Panel panel in this.MainPanel2.Controls.OfType<Panel>())
 				{
@@ -42,14 +42,14 @@ namespace Win_10_Tweaker
 				{
 					if (linkLabel.Name.Contains("menu"))
 					{
-						linkLabel.Text = Settings.GClass4_0.method_1("linkmenu1");
+						linkLabel.Text = Settings.Config.GetText("linkmenu1");
 					}
 				}
 				foreach (LinkLabel linkLabel2 in this.MainPanel3.Controls.OfType<LinkLabel>())
 				{
 					if (linkLabel2.Name.Contains("menu"))
 					{
-						linkLabel2.Text = Settings.GClass4_0.method_1("linkmenu1");
+						linkLabel2.Text = Settings.Config.GetText("linkmenu1");
 					}
 				}
 			}
@@ -58,12 +58,12 @@ namespace Win_10_Tweaker
 			if (!pnl.Visible)
 			{
 				pnl.Visible = true;
-				link.Text = Settings.GClass4_0.method_1("linkmenu2");
+				link.Text = Settings.Config.GetText("linkmenu2");
 			}
 			else
 			{
 				pnl.Visible = false;
-				link.Text = Settings.GClass4_0.method_1("linkmenu1");
+				link.Text = Settings.Config.GetText("linkmenu1");
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace Win_10_Tweaker
 		{
 			// An empty settings file closes the form at once; if the file does not exist,
 			// FileInfo.Length throws instead.
-			if (new FileInfo(Settings.GClass4_0.String_11).Length == 0L)
+			if (new FileInfo(Settings.Config.ConfigurationFile).Length == 0L)
 			{
 				this.ForceClose();
 			}
@@ -118,15 +118,15 @@ namespace Win_10_Tweaker
 		{
 			// GetValue returns null when "Skin" is missing, and ToString on it then throws; any
 			// value not listed here returns null.
-			if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "DarkSkin")
+			if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "DarkSkin")
 			{
 				return "DarkSkin";
 			}
-			if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "SkySkin")
+			if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "SkySkin")
 			{
 				return "SkySkin";
 			}
-			if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "SeaSkin")
+			if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "SeaSkin")
 			{
 				return "SeaSkin";
 			}
@@ -171,7 +171,7 @@ namespace Win_10_Tweaker
 
 		internal static void ShowNoServiceChoiceMessage()
 		{
-			WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServNoChoice2") ?? "", Settings.GClass4_0.method_1("ServNoChoice1") ?? "", WMessageBox.MessageButtons.OK, false, "", null);
+			WMessageBox.smethod_0(Settings.Config.GetText("ServNoChoice2") ?? "", Settings.Config.GetText("ServNoChoice1") ?? "", WMessageBox.MessageButtons.OK, false, "", null);
 		}
 
 		private bool IsLabelColorNeutral(Label x)
@@ -194,7 +194,7 @@ namespace Win_10_Tweaker
 		{
 			await Task.Run(() => servs.ForEach(x =>
 			{
-				using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"{Settings.GClass4_0.String_2}\\{x}", true))
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"{Settings.Config.ServicesPath}\\{x}", true))
 					key.SetValue("Start", n);
 			}));
 		}
@@ -274,7 +274,7 @@ namespace Win_10_Tweaker
 			// Installed apps are only queried when the version string contains "10"; otherwise a
 			// single space is used, so no button name matches and every app is treated as not
 			// installed.
-			string text2 = (Settings.GClass4_0.String_3.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").Replace("XboxGameCallableUI", "").ToLower() : " ");
+			string text2 = (Settings.Config.WindowsVersion.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").Replace("XboxGameCallableUI", "").ToLower() : " ");
 			using (IEnumerator<Button> enumerator = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -323,7 +323,7 @@ namespace Win_10_Tweaker
 										// button is hidden or any tooltip changes.
 										if (this.permanent)
 										{
-											DialogResult dialogResult = WMessageBox.smethod_0(Settings.GClass4_0.method_1("RemovePermanently2"), Settings.GClass4_0.method_1("RemovePermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
+											DialogResult dialogResult = WMessageBox.smethod_0(Settings.Config.GetText("RemovePermanently2"), Settings.Config.GetText("RemovePermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
 											if (dialogResult != DialogResult.Cancel)
 											{
 												this.RemoveMetroApp(app.Name.Replace("_", ""), dialogResult == DialogResult.Yes);
@@ -439,7 +439,7 @@ namespace Win_10_Tweaker
 						// The installed list is queried again after the restore, so the tile only
 						// returns to colour and its remove button only reappears if the restore
 						// actually took effect.
-						if ((Settings.GClass4_0.String_3.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").ToLower() : " ").Contains((sender as Button).Name.Replace("_", "").ToLower()))
+						if ((Settings.Config.WindowsVersion.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").ToLower() : " ").Contains((sender as Button).Name.Replace("_", "").ToLower()))
 						{
 							// A click of every tile at once comes off the UI thread.
 							this.Invoke(new Action(delegate()
@@ -496,9 +496,9 @@ namespace Win_10_Tweaker
 		private int CountAllFiles()
 		{
 			int num = this.CountFiles(SystemPaths.string_2);
-			// The folder under string_10 is only counted when Boolean_0 is set, in line with the
+			// The folder under string_10 is only counted when Is64Bit is set, in line with the
 			// folders the compact commands cover.
-			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.GClass4_0.Boolean_0 ? this.CountFiles(SystemPaths.string_10) : 0);
+			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.string_10) : 0);
 			int num3 = this.CountFiles(SystemPaths.string_11);
 			int num4 = this.CountFiles(SystemPaths.string_6);
 			return num + num2 + num3 + num4;
@@ -535,7 +535,7 @@ namespace Win_10_Tweaker
 		private int CountCompressibleFiles()
 		{
 			int num = this.CountFiles(SystemPaths.string_2);
-			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.GClass4_0.Boolean_0 ? this.CountFiles(SystemPaths.string_10) : 0);
+			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.string_10) : 0);
 			int num3 = this.CountFiles(SystemPaths.string_11);
 			int num4 = this.CountFiles(SystemPaths.string_6);
 			return num + num2 + num3 + num4;

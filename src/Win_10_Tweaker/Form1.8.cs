@@ -28,29 +28,29 @@ namespace Win_10_Tweaker
 			// Row pitch taken from the designer layout: the gap between the OS row and the board
 			// row. Every later row is placed using this value.
 			int vi = this._mother.Location.Y - this._os.Location.Y;
-			bool bLaptop = !Settings.GClass4_0.Boolean_1;
+			bool bLaptop = !Settings.Config.IsDesktop;
 			if (bLaptop)
 			{
-				this.pctype.Text = Settings.GClass4_0.method_1("SysInfoLaptop");
+				this.pctype.Text = Settings.Config.GetText("SysInfoLaptop");
 			}
 			else
 			{
 				base.Invoke(new Action(delegate()
 				{
-					this.pctype.Text = Settings.GClass4_0.method_1("SysInfoPC");
+					this.pctype.Text = Settings.Config.GetText("SysInfoPC");
 				}));
 			}
 			base.Invoke(new Action(delegate()
 			{
 				this._os1.Text = string.Concat(new string[]
 				{
-					Settings.GClass4_0.String_3,
+					Settings.Config.WindowsVersion,
 					" ",
-					Settings.GClass4_0.Boolean_0 ? "x64" : "x86",
+					Settings.Config.Is64Bit ? "x64" : "x86",
 					" ",
-					Settings.GClass4_0.Int32_0.ToString()
+					Settings.Config.BuildNumber.ToString()
 				});
-				this.tooltip.SetToolTip(this._os1, Settings.GClass4_0.method_1("SysInfoOS") + " " + AntiSpy_services.GClass8_0.GetOsDescription());
+				this.tooltip.SetToolTip(this._os1, Settings.Config.GetText("SysInfoOS") + " " + AntiSpy_services.GClass8_0.GetOsDescription());
 			}));
 			PictureBox pictureBox = this.copics[0];
 			int x = this._os1.Location.X + this._os1.Width;
@@ -83,7 +83,7 @@ namespace Win_10_Tweaker
 						this.tooltip.SetToolTip(this._mother1, str);
 					}
 				}));
-				bool flag2 = !Settings.GClass4_0.Boolean_1;
+				bool flag2 = !Settings.Config.IsDesktop;
 				if (flag2)
 				{
 					// For laptops the board product is appended to the type label. The monitor
@@ -236,7 +236,7 @@ namespace Win_10_Tweaker
 			}
 			catch
 			{
-				string monitorName = Settings.GClass4_0.method_1("SysInfoMonitor");
+				string monitorName = Settings.Config.GetText("SysInfoMonitor");
 				base.Invoke(new Action(delegate()
 				{
 					this._monitor1.Text = string.Format("{0} @{1} ({2} x {3})\n", new object[]
@@ -248,13 +248,13 @@ namespace Win_10_Tweaker
 					});
 				}));
 			}
-			bool flag13 = this.pctype.Text != Settings.GClass4_0.method_1("SysInfoPC");
+			bool flag13 = this.pctype.Text != Settings.Config.GetText("SysInfoPC");
 			if (flag13)
 			{
 				// Every result that is not the plain desktop text gets prefixed to the monitor
 				// line, with the laptop word stripped off. For a laptop, that leaves the board
 				// product name added earlier.
-				this._monitor1.Text = this.pctype.Text.Replace(Settings.GClass4_0.method_1("SysInfoLaptop") + " ", "") + this._monitor1.Text;
+				this._monitor1.Text = this.pctype.Text.Replace(Settings.Config.GetText("SysInfoLaptop") + " ", "") + this._monitor1.Text;
 			}
 			base.Invoke(new Action(delegate()
 			{
@@ -308,7 +308,7 @@ namespace Win_10_Tweaker
 							// GiB shows as 255.
 							string size = (Convert.ToInt64(Convert.ToString(logicalDisk.Properties["Size"].Value)) / 1073741824L).ToString();
 							string model = Convert.ToString(disk.Properties["Model"].Value).Replace(" USB Device", "").Replace(" SCSI Disk Device", "").Replace("ATA Device", "");
-							bool flag16 = Settings.GClass4_0.String_3.Contains("10");
+							bool flag16 = Settings.Config.WindowsVersion.Contains("10");
 							if (flag16)
 							{
 								try
@@ -371,9 +371,9 @@ namespace Win_10_Tweaker
 					mediaCount++;
 				}
 			}
-			string flash = Settings.GClass4_0.method_1("SysInfoUSB");
-			string connected = Settings.GClass4_0.method_1("SysInfoConnected");
-			string connected78 = Settings.GClass4_0.method_1("SysInfoConnected78");
+			string flash = Settings.Config.GetText("SysInfoUSB");
+			string connected = Settings.Config.GetText("SysInfoConnected");
+			string connected78 = Settings.Config.GetText("SysInfoConnected78");
 			ManagementObjectSearcher usbSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_USBHub");
 			// Counts every Win32_USBHub instance, so root hubs are included.
 			foreach (ManagementBaseObject hub in usbSearcher.Get())
@@ -384,7 +384,7 @@ namespace Win_10_Tweaker
 			{
 				// Windows 10 gets both the hub count and the media-storage count. Other systems
 				// show only the count.
-				this._usb1.Text = (Settings.GClass4_0.String_3.Contains("10") ? string.Format("{0} {1} ({2} {3})", new object[]
+				this._usb1.Text = (Settings.Config.WindowsVersion.Contains("10") ? string.Format("{0} {1} ({2} {3})", new object[]
 				{
 					connected,
 					usbCount,
@@ -405,7 +405,7 @@ namespace Win_10_Tweaker
 			}));
 			base.Invoke(new Action(delegate()
 			{
-				this.showip.Text = Settings.GClass4_0.method_1("IPShow");
+				this.showip.Text = Settings.Config.GetText("IPShow");
 			}));
 		}
 
@@ -488,7 +488,7 @@ namespace Win_10_Tweaker
 			{
 				"Win 10 Tweaker Pro",
 				Environment.NewLine,
-				Settings.GClass4_0.method_1("Cleaned1"),
+				Settings.Config.GetText("Cleaned1"),
 				" ",
 				AntiSpy_services.GClass8_0.method_6(availableFreeSpace2 - availableFreeSpace)
 			}), 8000);
@@ -554,7 +554,7 @@ namespace Win_10_Tweaker
 			// empty list.
 			registryKey.SetValue("PagingFiles_bak", (string[])registryKey?.GetValue("PagingFiles"), RegistryValueKind.MultiString);
 			registryKey.SetValue("PagingFiles", new string[0], RegistryValueKind.MultiString);
-			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
+			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
 		}
 
 		private void RestorePagefile()
@@ -575,7 +575,7 @@ namespace Win_10_Tweaker
 					"?:\\pagefile.sys"
 				}, RegistryValueKind.MultiString);
 			}
-			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
+			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
 		}
 
 		internal static void DisableHibernation()
@@ -608,13 +608,13 @@ namespace Win_10_Tweaker
 			// Sets PnPCapabilities on the 0001 instance only. 24 is the value used here to disable
 			// USB power saving. The restore deletes the value.
 			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).SetValue("PnPCapabilities", 24);
-			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
+			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
 		}
 
 		private void RestoreUsbPowerSaving()
 		{
 			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).DeleteValue("PnPCapabilities");
-			this.ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("RestartRequired"), 8000);
+			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
 		}
 
 		internal static void DisableQuietHours()

@@ -18,7 +18,7 @@ using static System.Windows.Forms.ToolStripItemImageScaling;
 using static System.Windows.Forms.DockStyle;
 using static AntiSpy_services.GClass8_0;
 using static Services.ServiceCatalog;
-using static Settings.GClass4_0;
+using static Settings.Config;
 
 namespace Win_10_Tweaker
 {
@@ -126,20 +126,20 @@ namespace Win_10_Tweaker
                     {
                         // Runs a button only when its name, minus "Restore", equals a checkbox
                         // name, a public Form1 method name contains the button name plus "_C", and
-                        // the checkbox has color_2. Because the loop is per method, a button fires
+                        // the checkbox has AccentColor. Because the loop is per method, a button fires
                         // once for each matching method, and the link handler runs before each
                         // click.
-                        if (!methodInfo.Name.Contains(button.Name + "_C") || button.Name.Replace("Restore", "") != checkBox.Name || checkBox.ForeColor != GClass4_0.color_2) continue;
+                        if (!methodInfo.Name.Contains(button.Name + "_C") || button.Name.Replace("Restore", "") != checkBox.Name || checkBox.ForeColor != Config.AccentColor) continue;
                         link(null, null);
                         button.PerformClick();
                     }
         }
 
         /// <summary>
-        /// Kills the process named by String_10, waits one second, then starts it again through the
+        /// Kills the process named by ExecutableName, waits one second, then starts it again through the
         /// same shell command line.
         /// </summary>
-        internal static void RestartSettingsProcess() => GClass8_0.method_14("Taskkill /f /im \"" + GClass4_0.String_10 + "\" && Timeout /t 1 && \"" + GClass4_0.String_10 + "\"");
+        internal static void RestartSettingsProcess() => GClass8_0.method_14("Taskkill /f /im \"" + Config.ExecutableName + "\" && Timeout /t 1 && \"" + Config.ExecutableName + "\"");
 
         public class DriversList
         {

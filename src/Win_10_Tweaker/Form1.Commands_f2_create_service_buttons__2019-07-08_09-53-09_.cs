@@ -23,7 +23,7 @@ namespace Win_10_Tweaker
                 ServClose();
                 // Runs only when the link is already Blue. Answering Yes resets every service
                 // label to neutral and sets the progress back to zero.
-                if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServReset2"), Settings.GClass4_0.method_1("ServReset1"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.smethod_0(Settings.Config.GetText("ServReset2"), Settings.Config.GetText("ServReset1"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
                     servLabels.ForEach(x =>
                     {
@@ -31,17 +31,17 @@ namespace Win_10_Tweaker
                     });
 
                     ServProgressBar.Value = 0;
-                    ServStepsLabel.Text = $"{Settings.GClass4_0.method_1("ServStepsLabel2")} {0} / {ServProgressBar.Maximum}";
+                    ServStepsLabel.Text = $"{Settings.Config.GetText("ServStepsLabel2")} {0} / {ServProgressBar.Maximum}";
                 }
             }
 
             ClickLeftMenu(LeftMenu5, MainPanel5Serv1);
             MainPanel5Serv2.Visible = true;
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
-            TipDefault.Text = Settings.GClass4_0.method_1("TipServices");
+            TipDefault.Text = Settings.Config.GetText("TipServices");
             Apply.Visible = true;
             ButtonBack.Visible = true;
-            Apply.Text = Settings.GClass4_0.method_1(Apply.Name);
+            Apply.Text = Settings.Config.GetText(Apply.Name);
             RemAllButton.Visible = false;
             ResAllButton.Visible = false;
             dot1.Visible = false;
@@ -53,7 +53,7 @@ namespace Win_10_Tweaker
             // The single & evaluates both sides. The backup is taken only when the flag is unset
             // and no "Services Backup" value is stored, so an existing backup is never
             // overwritten.
-            if (!global::Services.ServiceCatalog.bool_0 & Settings.GClass4_0.RegistryKey_0.GetValue("Services Backup") == null) await Task.Run(() =>
+            if (!global::Services.ServiceCatalog.bool_0 & Settings.Config.SettingsKey.GetValue("Services Backup") == null) await Task.Run(() =>
             {
                 try
                 {
@@ -65,9 +65,9 @@ namespace Win_10_Tweaker
                         // Cuts the name at its last underscore, so "Foo_1a2b" becomes key "Foo".
                         // The dword pads with seven zeros, which gives eight digits only while the
                         // start type value is a single digit.
-                        data.Add("[HKEY_LOCAL_MACHINE\\" + Settings.GClass4_0.String_2 + "\\" + (x.ServiceName.Contains("_") ? x.ServiceName.Substring(0, x.ServiceName.LastIndexOf("_")) : x.ServiceName) + "]" + Environment.NewLine + "\"Start\"=dword:0000000" + ((int)x.StartType).ToString() + Environment.NewLine);
+                        data.Add("[HKEY_LOCAL_MACHINE\\" + Settings.Config.ServicesPath + "\\" + (x.ServiceName.Contains("_") ? x.ServiceName.Substring(0, x.ServiceName.LastIndexOf("_")) : x.ServiceName) + "]" + Environment.NewLine + "\"Start\"=dword:0000000" + ((int)x.StartType).ToString() + Environment.NewLine);
                     });
-                    Settings.GClass4_0.RegistryKey_0.SetValue("Services Backup", data.ToArray(), Microsoft.Win32.RegistryValueKind.MultiString);
+                    Settings.Config.SettingsKey.SetValue("Services Backup", data.ToArray(), Microsoft.Win32.RegistryValueKind.MultiString);
                 }
                 catch
                 {
@@ -75,7 +75,7 @@ namespace Win_10_Tweaker
                     // System page are sent to the UI thread through Invoke.
                     Invoke(new Action(() =>
                     {
-                        WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServNetFramework") ?? "", ".NET Framework", WMessageBox.MessageButtons.OK, false, "", null);
+                        WMessageBox.smethod_0(Settings.Config.GetText("ServNetFramework") ?? "", ".NET Framework", WMessageBox.MessageButtons.OK, false, "", null);
                     }));
                     System.Diagnostics.Process.Start("https://dotnet.microsoft.com/download/dotnet-framework");
                     Invoke(new Action(() => LeftMenu4_LinkClicked(sender, null)));
@@ -88,16 +88,16 @@ namespace Win_10_Tweaker
             // on the next visit.
             if (!Catch) global::Services.ServiceCatalog.bool_0 = true;
 
-            var reg = Settings.GClass4_0.RegistryKey_0;
+            var reg = Settings.Config.SettingsKey;
             if (reg.GetValue("First Run AppsVisited")?.ToString() != "true")
             {
-                if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServAppsNotVisited1"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.smethod_0(Settings.Config.GetText("ServAppsNotVisited1"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
-                    Process.Start(Settings.GClass4_0.String_5.StartsWith("ru-") ? "https://vendor-site.example/ServicesRu" : "https://vendor-site.example/ServicesEn");
+                    Process.Start(Settings.Config.CultureName.StartsWith("ru-") ? "https://vendor-site.example/ServicesRu" : "https://vendor-site.example/ServicesEn");
                 }
                 else
                 {
-                    WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServAppsNotVisited2"), "", WMessageBox.MessageButtons.OK, false, "", null);
+                    WMessageBox.smethod_0(Settings.Config.GetText("ServAppsNotVisited2"), "", WMessageBox.MessageButtons.OK, false, "", null);
                 }
             }
             // Written after the prompt, whichever answer was given, so the first-visit prompt

@@ -24,16 +24,16 @@ namespace Win_10_Tweaker
     {
         private void CheckUncheck(LinkLabel checker, Panel panel)
         {
-            if (checker.Text == Settings.GClass4_0.method_1("uncheckAll"))
+            if (checker.Text == Settings.Config.GetText("uncheckAll"))
             {
-                checker.Text = Settings.GClass4_0.method_1("checkAll");
+                checker.Text = Settings.Config.GetText("checkAll");
                 panel.Controls.OfType<CheckBox>().ToList().ForEach(x =>
                     x.Checked = false
                 );
             }
             else
             {
-                checker.Text = Settings.GClass4_0.method_1("uncheckAll");
+                checker.Text = Settings.Config.GetText("uncheckAll");
                 panel.Controls.OfType<CheckBox>().ToList().Where(x =>
                     x.Enabled).ToList().ForEach(x =>
 
@@ -85,7 +85,7 @@ namespace Win_10_Tweaker
             if (!OptWorking())
                 StartBackgroundRefresh();
             else
-                if (WMessageBox.smethod_0(Settings.GClass4_0.method_1("OptCloseConfirm"), "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
+                if (WMessageBox.smethod_0(Settings.Config.GetText("OptCloseConfirm"), "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
             {
                 CloseDim();
                 StartBackgroundRefresh();
@@ -95,7 +95,7 @@ namespace Win_10_Tweaker
         public void ForceClose()
         {
             CleanupHelper.Release();
-            Settings.GClass4_0.RegistryKey_0.Flush();
+            Settings.Config.SettingsKey.Flush();
 
             AntiSpy_services.GClass8_0.method_14($"taskkill /f /pid \"{Process.GetCurrentProcess().Id}\"");
         }
@@ -112,7 +112,7 @@ namespace Win_10_Tweaker
                 CopyAll();
 
             else if (!MainPanel5Serv1.Visible ||
-               WMessageBox.smethod_0(Settings.GClass4_0.method_1("ServRestoreButton2") ?? "", Settings.GClass4_0.method_1("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
+               WMessageBox.smethod_0(Settings.Config.GetText("ServRestoreButton2") ?? "", Settings.Config.GetText("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
                 Services();
         }
 
@@ -121,12 +121,12 @@ namespace Win_10_Tweaker
             if (MainPanel6.Visible)
             {
                 SaveCleaner();
-                ShowPopup(Settings.GClass4_0.String_6 + "\n" + Settings.GClass4_0.method_1("CleanerSavedMarks"), 8000);
+                ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("CleanerSavedMarks"), 8000);
             }
 
             else if (!MainPanel5Serv1.Visible
                 || WMessageBox.smethod_0
-                (Settings.GClass4_0.method_1("ServRestoreButton2") ?? "", Settings.GClass4_0.method_1("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
+                (Settings.Config.GetText("ServRestoreButton2") ?? "", Settings.Config.GetText("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
                 Services();
         }
 
@@ -201,29 +201,29 @@ namespace Win_10_Tweaker
             Column2.Width = (Table.Width - (Column1.Width + Column3.Width + SystemInformation.VerticalScrollBarWidth + 5));
 
             // Определяем указанную в настройках тему
-            if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "DarkSkin")
+            if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "DarkSkin")
             {
-                CleanerMainPanel.BackColor = Settings.GClass4_0.color_5;
+                CleanerMainPanel.BackColor = Settings.Config.DarkSkinColor;
 
                 // Переделываем таблицу
-                Table.BackgroundColor = Settings.GClass4_0.color_5;
-                Table.RowTemplate.DefaultCellStyle.BackColor = Settings.GClass4_0.color_5;
+                Table.BackgroundColor = Settings.Config.DarkSkinColor;
+                Table.RowTemplate.DefaultCellStyle.BackColor = Settings.Config.DarkSkinColor;
                 Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("293440");
             }
-            else if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "SkySkin")
+            else if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "SkySkin")
             {
-                CleanerMainPanel.BackColor = Settings.GClass4_0.color_6;
+                CleanerMainPanel.BackColor = Settings.Config.SkySkinColor;
 
-                Table.BackgroundColor = Settings.GClass4_0.color_6;
-                Table.RowTemplate.DefaultCellStyle.BackColor = Settings.GClass4_0.color_6;
+                Table.BackgroundColor = Settings.Config.SkySkinColor;
+                Table.RowTemplate.DefaultCellStyle.BackColor = Settings.Config.SkySkinColor;
                 Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("0D3455");
             }
-            else if (Settings.GClass4_0.RegistryKey_0.GetValue("Skin").ToString() == "SeaSkin")
+            else if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "SeaSkin")
             {
-                CleanerMainPanel.BackColor = Settings.GClass4_0.color_7;
+                CleanerMainPanel.BackColor = Settings.Config.SeaSkinColor;
 
-                Table.BackgroundColor = Settings.GClass4_0.color_7;
-                Table.RowTemplate.DefaultCellStyle.BackColor = Settings.GClass4_0.color_7;
+                Table.BackgroundColor = Settings.Config.SeaSkinColor;
+                Table.RowTemplate.DefaultCellStyle.BackColor = Settings.Config.SeaSkinColor;
                 Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("06323A");
             }
         }
@@ -471,12 +471,12 @@ namespace Win_10_Tweaker
             ServProgressBar.Value = temp;
 
             // Отображаем текущее состояние ProgressBar
-            ServStepsLabel.Text = $"{Settings.GClass4_0.method_1("ServStepsLabel2")} {ServProgressBar.Value} / {ServProgressBar.Maximum}";
+            ServStepsLabel.Text = $"{Settings.Config.GetText("ServStepsLabel2")} {ServProgressBar.Value} / {ServProgressBar.Maximum}";
 
             if (blind)
             {
-                var True = Settings.GClass4_0.method_1("ServYes");
-                var False = Settings.GClass4_0.method_1("ServNo");
+                var True = Settings.Config.GetText("ServYes");
+                var False = Settings.Config.GetText("ServNo");
 
                 servLabels.ForEach(x =>
                 {
@@ -500,7 +500,7 @@ namespace Win_10_Tweaker
                         var temp = 0;
                         y.Value.ForEach(z =>
                         {
-                            using (var registryKey = Registry.LocalMachine.OpenSubKey($"{Settings.GClass4_0.String_2}\\{z}"))
+                            using (var registryKey = Registry.LocalMachine.OpenSubKey($"{Settings.Config.ServicesPath}\\{z}"))
                                 if (registryKey?.GetValue("Start")?.ToString() == "4")
                                     temp++;
                         });
@@ -518,9 +518,9 @@ namespace Win_10_Tweaker
                 Application.OpenForms["ServDescription"].Close();
         }
 
-        string TooltipInstalled(string appname) => Settings.GClass4_0.method_1("AppInstalled1") + " " + appname.Replace("_", "") + " " + Settings.GClass4_0.method_1("AppInstalled2");
+        string TooltipInstalled(string appname) => Settings.Config.GetText("AppInstalled1") + " " + appname.Replace("_", "") + " " + Settings.Config.GetText("AppInstalled2");
 
-        string TooltipDeleted(string appname) => Settings.GClass4_0.method_1("AppInstalled1") + " " + appname.Replace("_", "") + " " + Settings.GClass4_0.method_1("AppInstalled3");
+        string TooltipDeleted(string appname) => Settings.Config.GetText("AppInstalled1") + " " + appname.Replace("_", "") + " " + Settings.Config.GetText("AppInstalled3");
 
         string OutputApps()
         {

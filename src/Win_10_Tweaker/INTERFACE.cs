@@ -37,7 +37,7 @@ namespace Win_10_Tweaker
         private static readonly string Blank = SystemPaths.string_3 + @"\shell32.dll,-50";
 
         // A context-menu entry, named by a text of the language.
-        private static string[] Verb(string key, string text, string command) => new[] { key + @"\command||" + command, key + "|MUIVerb|" + Settings.GClass4_0.method_1(text) };
+        private static string[] Verb(string key, string text, string command) => new[] { key + @"\command||" + command, key + "|MUIVerb|" + Settings.Config.GetText(text) };
 
         private static string[] Checks(int first, int last) => Enumerable.Range(first, last - first + 1).Select(x => "Check" + x).ToArray();
 
@@ -117,7 +117,7 @@ namespace Win_10_Tweaker
             ["ContextMenu13"] = new Tweak(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer|NoDrivesInSendToMenu|1"),
             ["ContextMenu14"] = new Tweak(@"HKCU\Software\Policies\Microsoft\Windows\Explorer|NoUseStoreOpenWith|1"),
             // A cascade on the desktop: its items lie under its "shell" key.
-            ["ContextMenu15"] = new Tweak(D + "tools|MUIVerb|" + Settings.GClass4_0.method_1("MenuTools"), D + "tools|SubCommands|") { Parts = Checks(31, 38) },
+            ["ContextMenu15"] = new Tweak(D + "tools|MUIVerb|" + Settings.Config.GetText("MenuTools"), D + "tools|SubCommands|") { Parts = Checks(31, 38) },
             ["Check31"] = new Tweak(Verb(D + @"tools\shell\control", "Check31", "control.exe")),
             ["Check32"] = new Tweak(Verb(D + @"tools\shell\devmgmt", "Check32", "mmc.exe devmgmt.msc")),
             ["Check33"] = new Tweak(Verb(D + @"tools\shell\diskmgmt", "Check33", "mmc.exe diskmgmt.msc")),
@@ -132,7 +132,7 @@ namespace Win_10_Tweaker
             ["Check43"] = new Tweak(Verb(C + @"AllFilesystemObjects\shell\copypath", "Check43", "powershell.exe -WindowStyle Hidden -Command Set-Clipboard -Value '%1'")),
             ["Check44"] = new Tweak(Verb(C + @"AllFilesystemObjects\shell\hide", "Check44", @"attrib.exe +h ""%1""")),
             ["Check45"] = new Tweak(Verb(C + @"AllFilesystemObjects\shell\unhide", "Check45", @"attrib.exe -h ""%1""")),
-            ["ContextMenu17"] = new Tweak(D + "power|MUIVerb|" + Settings.GClass4_0.method_1("MenuPower"), D + "power|SubCommands|") { Parts = Checks(51, 57) },
+            ["ContextMenu17"] = new Tweak(D + "power|MUIVerb|" + Settings.Config.GetText("MenuPower"), D + "power|SubCommands|") { Parts = Checks(51, 57) },
             ["Check51"] = new Tweak(Verb(D + @"power\shell\lock", "Check51", "rundll32.exe user32.dll,LockWorkStation")),
             ["Check52"] = new Tweak(Verb(D + @"power\shell\logoff", "Check52", "shutdown.exe -l")),
             ["Check53"] = new Tweak(Verb(D + @"power\shell\sleep", "Check53", "rundll32.exe powrprof.dll,SetSuspendState 0,1,0")),

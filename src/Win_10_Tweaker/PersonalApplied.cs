@@ -41,7 +41,7 @@ namespace Win_10_Tweaker
         {
             Button button = new Button
             {
-                Text = Settings.GClass4_0.method_1(key),
+                Text = Settings.Config.GetText(key),
                 Size = new Size(width, height),
                 FlatStyle = FlatStyle.Flat,
                 BackColor = SystemColors.Control
@@ -52,7 +52,7 @@ namespace Win_10_Tweaker
 
         private void SetApplied(bool applied)
         {
-            this.label.ForeColor = applied ? Settings.GClass4_0.color_2 : Settings.GClass4_0.color_0;
+            this.label.ForeColor = applied ? Settings.Config.AccentColor : Settings.Config.TextColor;
             this.applyButton.Enabled = !applied;
             this.restoreButton.Enabled = applied;
         }

@@ -40,7 +40,7 @@ namespace Win_10_Tweaker
         {
             get
             {
-                string skin = GClass4_0.RegistryKey_0.GetValue("Skin")?.ToString();
+                string skin = Config.SettingsKey.GetValue("Skin")?.ToString();
                 return skin == "SkySkin" ? Color.FromArgb(9, 40, 70) : skin == "SeaSkin" ? Color.FromArgb(6, 50, 58) : Color.FromArgb(14, 23, 35);
             }
         }
@@ -49,7 +49,7 @@ namespace Win_10_Tweaker
         internal static void Skin(Form form)
         {
             form.FormBorderStyle = FormBorderStyle.None;
-            form.BackColor = GClass4_0.Color_0;
+            form.BackColor = Config.BackgroundColor;
             form.ForeColor = Color.White;
             form.Font = new Font("Tahoma", 9f);
         }
@@ -63,7 +63,7 @@ namespace Win_10_Tweaker
             Button close = new Button
             {
                 Name = "Close",
-                Text = GClass4_0.method_1("SettingsClose"),
+                Text = Config.GetText("SettingsClose"),
                 FlatStyle = FlatStyle.Flat,
                 BackColor = RecommendationsHandler.HeaderColor,
                 Size = new Size(100, 26),
@@ -77,8 +77,8 @@ namespace Win_10_Tweaker
         /// <summary>Paints the main window in the current skin.</summary>
         public void method_6()
         {
-            this.owner.PaintSkin(GClass4_0.Color_0, RecommendationsHandler.HeaderColor);
-            this.BackColor = GClass4_0.Color_0;
+            this.owner.PaintSkin(Config.BackgroundColor, RecommendationsHandler.HeaderColor);
+            this.BackColor = Config.BackgroundColor;
         }
 
         /// <summary>Applies the tweaks named in the lines of an .exts file.</summary>
@@ -96,23 +96,23 @@ namespace Win_10_Tweaker
             string name = ((Control)sender).Name;
             if (sender is CheckBox check)
             {
-                GClass4_0.RegistryKey_0.SetValue(name, check.Checked ? "true" : "false");
+                Config.SettingsKey.SetValue(name, check.Checked ? "true" : "false");
             }
             else if (name == "Russian" || name == "English")
             {
-                GClass4_0.string_14 = name;
-                GClass4_0.RegistryKey_0.SetValue("Language", name);
+                Config.Language = name;
+                Config.SettingsKey.SetValue("Language", name);
                 LANGUAGE.Instance.Load(name);
                 this.owner.ApplyLocalization(this.owner, EventArgs.Empty);
             }
             else if (name == "DarkSkin" || await Infobase.Current.New())
             {
-                GClass4_0.RegistryKey_0.SetValue("Skin", name);
+                Config.SettingsKey.SetValue("Skin", name);
                 this.method_6();
             }
             else
             {
-                this.owner.ShowPopup(GClass4_0.String_6 + "\n" + GClass4_0.method_1("SkinPro"), 8000);
+                this.owner.ShowPopup(Config.AppTitle + "\n" + Config.GetText("SkinPro"), 8000);
             }
             this.ShowValues();
         }
@@ -122,14 +122,14 @@ namespace Win_10_Tweaker
         {
             foreach (Control control in this.Controls)
             {
-                control.Text = GClass4_0.method_1("Settings" + control.Name);
+                control.Text = Config.GetText("Settings" + control.Name);
                 if (control is RadioButton radio)
                 {
-                    radio.Checked = radio.Name == GClass4_0.RegistryKey_0.GetValue("Skin")?.ToString() || radio.Name == GClass4_0.string_14;
+                    radio.Checked = radio.Name == Config.SettingsKey.GetValue("Skin")?.ToString() || radio.Name == Config.Language;
                 }
                 else if (control is CheckBox check)
                 {
-                    check.Checked = GClass4_0.RegistryKey_0.GetValue(check.Name)?.ToString() == "true";
+                    check.Checked = Config.SettingsKey.GetValue(check.Name)?.ToString() == "true";
                 }
             }
         }

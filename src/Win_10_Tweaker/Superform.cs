@@ -13,9 +13,9 @@ namespace Win_10_Tweaker
         public Superform(Form1 owner)
         {
             this.Name = "Superform";
-            this.Text = GClass4_0.String_6;
+            this.Text = Config.AppTitle;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.BackColor = GClass4_0.Color_0;
+            this.BackColor = Config.BackgroundColor;
             this.Size = new Size(400, 240);
             this.FormClosed += (sender, e) => owner.WindowState = FormWindowState.Normal;
         }

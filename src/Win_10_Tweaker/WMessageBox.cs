@@ -23,7 +23,7 @@ namespace Win_10_Tweaker
         /// </summary>
         public static DialogResult smethod_0(string text, string caption, MessageButtons buttons, bool dontAsk = false, string valueName = "", object owner = null)
         {
-            if (dontAsk && GClass4_0.RegistryKey_0.GetValue(valueName) != null)
+            if (dontAsk && Config.SettingsKey.GetValue(valueName) != null)
             {
                 return DialogResult.Yes;
             }
@@ -32,7 +32,7 @@ namespace Win_10_Tweaker
                 DialogResult result = box.ShowDialog();
                 if (dontAsk && box.dontAskBox.Checked && result == DialogResult.Yes)
                 {
-                    GClass4_0.RegistryKey_0.SetValue(valueName, "true");
+                    Config.SettingsKey.SetValue(valueName, "true");
                 }
                 return result;
             }
@@ -55,7 +55,7 @@ namespace Win_10_Tweaker
             this.Controls.Add(label);
             label.Height = label.GetPreferredSize(label.Size).Height;
             int y = label.Height + 30;
-            this.dontAskBox.Text = GClass4_0.method_1("DontAskAgain");
+            this.dontAskBox.Text = Config.GetText("DontAskAgain");
             this.dontAskBox.AutoSize = true;
             this.dontAskBox.Location = new Point(15, y);
             this.dontAskBox.Visible = dontAsk;
@@ -69,7 +69,7 @@ namespace Win_10_Tweaker
             {
                 Button button = new Button
                 {
-                    Text = GClass4_0.method_1("MessageBox" + results[i]),
+                    Text = Config.GetText("MessageBox" + results[i]),
                     DialogResult = results[i],
                     FlatStyle = FlatStyle.Flat,
                     BackColor = RecommendationsHandler.HeaderColor,

@@ -33,14 +33,14 @@ namespace Win_10_Tweaker
                 owner.Activate();
             };
             ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add(GClass4_0.method_1("WidgetOpen"), null, open);
-            menu.Items.Add(GClass4_0.method_1("WidgetTray"), null, this.toolStripMenuItem_1_Click);
-            menu.Items.Add(GClass4_0.method_1("WidgetExit"), null, (sender, e) => owner.ForceClose());
-            Label label = new Label { Text = GClass4_0.String_6, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
+            menu.Items.Add(Config.GetText("WidgetOpen"), null, open);
+            menu.Items.Add(Config.GetText("WidgetTray"), null, this.toolStripMenuItem_1_Click);
+            menu.Items.Add(Config.GetText("WidgetExit"), null, (sender, e) => owner.ForceClose());
+            Label label = new Label { Text = Config.AppTitle, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
             label.Click += (sender, e) => menu.Show(Cursor.Position);
             this.Controls.Add(label);
             this.notifyIcon.Icon = owner.Icon;
-            this.notifyIcon.Text = GClass4_0.String_6;
+            this.notifyIcon.Text = Config.AppTitle;
             this.notifyIcon.ContextMenuStrip = menu;
             this.notifyIcon.Click += (sender, e) =>
             {

@@ -10,7 +10,7 @@ namespace Win_10_Tweaker
         public YouTube(Form1 owner)
         {
             RecommendationsHandler.Dress(this, new Size(400, 200));
-            this.Controls.Add(new Label { Text = GClass4_0.method_1("YouTubeText"), Location = new Point(15, 15), Size = new Size(370, 130) });
+            this.Controls.Add(new Label { Text = Config.GetText("YouTubeText"), Location = new Point(15, 15), Size = new Size(370, 130) });
         }
     }
 }

@@ -43,14 +43,14 @@ namespace WinTX.Tests
                     answer = served;
                     if (served == null)
                     {
-                        GClass4_0.RegistryKey_0.DeleteValue("Update Server");
+                        Config.SettingsKey.DeleteValue("Update Server");
                     }
                     else
                     {
-                        GClass4_0.RegistryKey_0.SetValue("Update Server", address);
+                        Config.SettingsKey.SetValue("Update Server", address);
                     }
                     about.CheckForUpdates_LinkClicked(link, null);
-                    Ui.PumpUntil(() => link.Text == GClass4_0.method_1(expected));
+                    Ui.PumpUntil(() => link.Text == Config.GetText(expected));
                 }
             }
         }

@@ -13,12 +13,12 @@ namespace WinTX.Tests
         private readonly string maps = Path.Combine(SystemPaths.string_9, "WindowsApps", "Microsoft.WindowsMaps_1");
         private readonly string log = Environment.GetEnvironmentVariable("WINTX_STUB_LOG");
         private readonly int start;
-        private readonly object version = Settings.GClass4_0.String_3;
+        private readonly object version = Settings.Config.WindowsVersion;
 
         // Windows 10, Photos and Weather installed, the Maps package still on disk.
         public AppsTests()
         {
-            typeof(Settings.GClass4_0).GetField("String_3").SetValue(null, "Windows 10 Pro");
+            typeof(Settings.Config).GetField("WindowsVersion").SetValue(null, "Windows 10 Pro");
             Directory.CreateDirectory(this.data);
             Directory.CreateDirectory(this.maps);
             File.WriteAllLines(Path.Combine(this.data, "appx.txt"), new[] { "Microsoft.Windows.Photos", "Microsoft.BingWeather" });
@@ -28,7 +28,7 @@ namespace WinTX.Tests
 
         public void Dispose()
         {
-            typeof(Settings.GClass4_0).GetField("String_3").SetValue(null, this.version);
+            typeof(Settings.Config).GetField("WindowsVersion").SetValue(null, this.version);
             Environment.SetEnvironmentVariable("WINTX_STUB_DATA", null);
             Directory.Delete(this.data, true);
             Directory.Delete(this.maps, true);

@@ -29,11 +29,11 @@ namespace WinTX.Tests
                 Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
                 Assert.Empty(Directory.GetFileSystemEntries(Temp));
                 Assert.Equal(1, Ui.Get<DataGridView>(form, "Table").Rows.Count);
-                Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 3 MB " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
+                Assert.Equal(Settings.Config.GetText("Cleaned1") + " 3 MB " + Settings.Config.GetText("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
                 // The run unticked its boxes: the next one frees nothing and counts from zero.
                 Ui.Call(form, "Apply_Click", null, null);
                 Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
-                Assert.Equal(Settings.GClass4_0.method_1("Cleaned1") + " 0 B " + Settings.GClass4_0.method_1("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
+                Assert.Equal(Settings.Config.GetText("Cleaned1") + " 0 B " + Settings.Config.GetText("Cleaned2"), Ui.Get<LinkLabel>(form, "CleanerLog").Text);
             }
         }
 

@@ -12,7 +12,7 @@ namespace WinTX.Tests
         {
             using (Form1 form = Ui.StartedForm())
             {
-                Settings.GClass4_0.RegistryKey_0.DeleteValue("API Key", false);
+                Settings.Config.SettingsKey.DeleteValue("API Key", false);
                 Ui.Call(form, "LeftMenu10_LinkClicked", null, null);
                 Ui.Call(form, "PanelVT_Click", null, null);
                 Ui.PumpUntil(() => form.Opacity < 0.99);
@@ -28,7 +28,7 @@ namespace WinTX.Tests
             {
                 using (Form1 form = Ui.StartedForm())
                 {
-                    Settings.GClass4_0.RegistryKey_0.SetValue("API Key", new string('a', 64));
+                    Settings.Config.SettingsKey.SetValue("API Key", new string('a', 64));
                     DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
                     Ui.Call(form, "PanelVT_DragEnter", null, drop);
                     Assert.Equal(DragDropEffects.Copy, drop.Effect);
@@ -39,7 +39,7 @@ namespace WinTX.Tests
             }
             finally
             {
-                Settings.GClass4_0.RegistryKey_0.DeleteValue("API Key", false);
+                Settings.Config.SettingsKey.DeleteValue("API Key", false);
                 File.Delete(file);
             }
         }

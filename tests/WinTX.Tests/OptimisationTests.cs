@@ -10,7 +10,7 @@ namespace WinTX.Tests
 {
     public class OptimisationTests
     {
-        private static string Text(string key) => Settings.GClass4_0.method_1(key);
+        private static string Text(string key) => Settings.Config.GetText(key);
 
         // Runs the job with the output the stand-in of the program prints.
         private static void WithOutput(string program, string text, Action job)

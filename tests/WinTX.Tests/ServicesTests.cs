@@ -107,7 +107,7 @@ namespace WinTX.Tests
                         Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
                         Assert.Equal(4, Start("WinTXi7Three"));
                         // The backup as the first visit of the page writes it.
-                        Settings.GClass4_0.RegistryKey_0.SetValue("Services Backup", new[] { "Windows Registry Editor Version 5.00" + Environment.NewLine, $"[HKEY_LOCAL_MACHINE\\{Key}WinTXi7Three]{Environment.NewLine}\"Start\"=dword:00000002{Environment.NewLine}" }, RegistryValueKind.MultiString);
+                        Settings.Config.SettingsKey.SetValue("Services Backup", new[] { "Windows Registry Editor Version 5.00" + Environment.NewLine, $"[HKEY_LOCAL_MACHINE\\{Key}WinTXi7Three]{Environment.NewLine}\"Start\"=dword:00000002{Environment.NewLine}" }, RegistryValueKind.MultiString);
                         Ui.Call(Ui.Get<Control>(form, "ButtonBack"), "OnClick", EventArgs.Empty);
                         Ui.PumpUntil(() => Ui.Get<Control>(form, "Apply").Visible);
                         Assert.Equal(2, Start("WinTXi7Three"));
@@ -116,7 +116,7 @@ namespace WinTX.Tests
             }
             finally
             {
-                Settings.GClass4_0.RegistryKey_0.DeleteValue("Services Backup", false);
+                Settings.Config.SettingsKey.DeleteValue("Services Backup", false);
             }
         }
     }

@@ -17,8 +17,8 @@ namespace WinTX.Tests
             {
                 settings.Show();
                 ((RadioButton)settings.Controls["SkySkin"]).PerformClick();
-                Ui.PumpUntil(() => Application.OpenForms.OfType<Popup>().Any(x => x.String_0.EndsWith(GClass4_0.method_1("SkinPro"))));
-                Assert.Equal("DarkSkin", GClass4_0.RegistryKey_0.GetValue("Skin"));
+                Ui.PumpUntil(() => Application.OpenForms.OfType<Popup>().Any(x => x.String_0.EndsWith(Config.GetText("SkinPro"))));
+                Assert.Equal("DarkSkin", Config.SettingsKey.GetValue("Skin"));
                 Assert.True(((RadioButton)settings.Controls["DarkSkin"]).Checked);
             }
         }
@@ -26,7 +26,7 @@ namespace WinTX.Tests
         [Fact]
         public void TheLanguageSwitchesAtOnce()
         {
-            string first = GClass4_0.string_14;
+            string first = Config.Language;
             using (Form1 form = Ui.StartedForm())
             using (RecommendationsHandler settings = new RecommendationsHandler(form))
             {
@@ -34,12 +34,12 @@ namespace WinTX.Tests
                 string before = menu.Text;
                 ((RadioButton)settings.Controls[first == "Russian" ? "English" : "Russian"]).PerformClick();
                 Ui.PumpUntil(() => menu.Text != before);
-                Assert.Equal(GClass4_0.method_1("LeftMenu1"), menu.Text);
-                Assert.Equal(GClass4_0.string_14, GClass4_0.RegistryKey_0.GetValue("Language"));
+                Assert.Equal(Config.GetText("LeftMenu1"), menu.Text);
+                Assert.Equal(Config.Language, Config.SettingsKey.GetValue("Language"));
                 ((RadioButton)settings.Controls[first]).PerformClick();
                 Ui.PumpUntil(() => menu.Text == before);
             }
-            GClass4_0.RegistryKey_0.DeleteValue("Language");
+            Config.SettingsKey.DeleteValue("Language");
         }
 
         [Fact]
@@ -65,7 +65,7 @@ namespace WinTX.Tests
             finally
             {
                 Application.Idle -= answer;
-                GClass4_0.RegistryKey_0.DeleteValue("WinTX test answer", false);
+                Config.SettingsKey.DeleteValue("WinTX test answer", false);
             }
         }
 

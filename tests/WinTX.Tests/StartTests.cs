@@ -13,7 +13,7 @@ namespace WinTX.Tests
         [Fact]
         public void TheStartRunsToItsEndOnAFreshSettingsKey()
         {
-            Settings.GClass4_0.RegistryKey_0.DeleteValue("Skin", false);
+            Settings.Config.SettingsKey.DeleteValue("Skin", false);
             using (RegistryKey service = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\WinTXTestService"))
             {
                 service.SetValue("Start", 2);
@@ -22,7 +22,7 @@ namespace WinTX.Tests
             {
                 using (Form1 form = Ui.StartedForm())
                 {
-                    Assert.Equal("DarkSkin", Settings.GClass4_0.RegistryKey_0.GetValue("Skin"));
+                    Assert.Equal("DarkSkin", Settings.Config.SettingsKey.GetValue("Skin"));
                     Assert.Contains("wintxtestservice", ServiceCatalog.list_0.ConvertAll(x => x.ToLower()));
                     Assert.True(Ui.Get<Panel>(form, "MainPanel1").Visible);
                     // A repaint of a menu button frees the rounded region that it replaces.
@@ -49,7 +49,7 @@ namespace WinTX.Tests
                 Assert.False(Ui.Get<Panel>(form, "MainPanel1").Visible);
                 Assert.Equal(Color.FromArgb(131, 184, 228), Ui.Get<LinkLabel>(form, "LeftMenu2").LinkColor);
                 Assert.Equal(Color.White, Ui.Get<LinkLabel>(form, "LeftMenu1").LinkColor);
-                Assert.Equal(Settings.GClass4_0.method_1("TipContextMenu"), Ui.Get<Label>(form, "TipDefault").Text);
+                Assert.Equal(Settings.Config.GetText("TipContextMenu"), Ui.Get<Label>(form, "TipDefault").Text);
             }
         }
     }

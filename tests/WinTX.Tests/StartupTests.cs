@@ -17,7 +17,7 @@ namespace WinTX.Tests
         [Fact]
         public void RowsShowTheRunValuesAndTheStartupShortcuts()
         {
-            string folder = Settings.GClass4_0.String_13.Replace('\\', '/');
+            string folder = Settings.Config.UserStartupFolder.Replace('\\', '/');
             Directory.CreateDirectory(folder);
             File.WriteAllText(folder + "/WinTXTestLink.lnk", "");
             Registry.CurrentUser.CreateSubKey(Run).SetValue("WinTXTestRun", "x.exe");
@@ -27,8 +27,8 @@ namespace WinTX.Tests
                 using (Form1 form = Ui.StartedForm())
                 {
                     Ui.Call(form, "LeftMenu8_LinkClicked", null, null);
-                    Assert.Equal(Settings.GClass4_0.color_1, Row(form, "WinTXTestLink").ForeColor);
-                    Assert.NotEqual(Settings.GClass4_0.color_1, Row(form, "WinTXTestRun").ForeColor);
+                    Assert.Equal(Settings.Config.AlertColor, Row(form, "WinTXTestLink").ForeColor);
+                    Assert.NotEqual(Settings.Config.AlertColor, Row(form, "WinTXTestRun").ForeColor);
                 }
             }
             finally

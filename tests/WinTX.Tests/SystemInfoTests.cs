@@ -11,7 +11,7 @@ namespace WinTX.Tests
     {
         private static PersonalApplied JpegRow(Form1 form)
         {
-            string text = Settings.GClass4_0.method_1("Personal2");
+            string text = Settings.Config.GetText("Personal2");
             return Ui.Get<FlowLayoutPanel>(form, "FlowPanel").Controls.OfType<PersonalApplied>().Single(x => x.Controls.OfType<Label>().Single().Text == text);
         }
 

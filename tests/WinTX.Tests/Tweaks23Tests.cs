@@ -29,7 +29,7 @@ namespace WinTX.Tests
                     entry.Checked = true;
                     Ui.Get<CheckBox>(form, "Check22").Checked = false;
                     Task task = (Task)Ui.Call(form, "DoTweaks");
-                    Ui.PumpUntil(() => task.IsCompleted && entry.ForeColor == Settings.GClass4_0.color_2);
+                    Ui.PumpUntil(() => task.IsCompleted && entry.ForeColor == Settings.Config.AccentColor);
                     Assert.True(Has(@"Software\Classes\.bat\ShellNew", "NullFile"));
                     Assert.False(Has(@"Software\Classes\.reg\ShellNew", "NullFile"));
                     Assert.False(Has(@"Software\Classes\.ps1\ShellNew", "NullFile"));
@@ -54,7 +54,7 @@ namespace WinTX.Tests
                 {
                     Registry.CurrentUser.CreateSubKey(@"Software\Classes\*\shell\notepad").SetValue("Extended", "");
                     Ui.Call(form, "CheckBoxesChecker");
-                    Ui.PumpUntil(() => shift.ForeColor == Settings.GClass4_0.color_2);
+                    Ui.PumpUntil(() => shift.ForeColor == Settings.Config.AccentColor);
                 }
                 finally
                 {

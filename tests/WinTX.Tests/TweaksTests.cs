@@ -34,14 +34,14 @@ namespace WinTX.Tests
                     Ui.Get<CheckBox>(form, "System8").Checked = true;
                     Ui.Call(form, "Apply_Click", null, EventArgs.Empty);
                     // The later label too: the repaint runs to its end.
-                    Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_2 && next.ForeColor == Settings.GClass4_0.color_2);
+                    Ui.PumpUntil(() => box.ForeColor == Settings.Config.AccentColor && next.ForeColor == Settings.Config.AccentColor);
                     Assert.Equal(0, Value(Advanced, "Start_TrackProgs"));
                     Assert.Null(Value(@"Control Panel\Accessibility\StickyKeys", "Flags"));
                     Assert.False(box.Checked);
 
                     Ui.Call(form, "RestoreConfidentiality10_Click", Ui.Get<Button>(form, "RestoreConfidentiality10"), EventArgs.Empty);
                     Ui.Call(form, "RestoreConfidentiality11_Click", Ui.Get<Button>(form, "RestoreConfidentiality11"), EventArgs.Empty);
-                    Ui.PumpUntil(() => box.ForeColor == Settings.GClass4_0.color_0 && next.ForeColor == Settings.GClass4_0.color_0);
+                    Ui.PumpUntil(() => box.ForeColor == Settings.Config.TextColor && next.ForeColor == Settings.Config.TextColor);
                     Assert.Equal(1, Value(Advanced, "Start_TrackProgs"));
                 }
                 finally

@@ -27,7 +27,7 @@ namespace WinTX.Tests
             Control marshal = new Control();
             marshal.CreateControl();
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Any).SetValue(null, marshal);
-            Settings.GClass4_0.RegistryKey_0.SetValue("First Run Agreement", "true");
+            Settings.Config.SettingsKey.SetValue("First Run Agreement", "true");
             Form1 form = new Form1();
             // Each localisation takes the program lock on this thread: give it back for a later
             // test on another thread.
