@@ -15,26 +15,26 @@ namespace AntiSpy_services
     /// <summary>
     /// Helpers: colours, commands through cmd, sizes and web requests.
     /// </summary>
-    public static class GClass8_0
+    public static class SystemHelper
     {
         private static readonly HttpClient httpClient = new HttpClient();
 
         /// <summary>"RRGGBB" to a colour.</summary>
-        public static Color method_10(string hex)
+        public static Color HexToColor(string hex)
         {
             return Color.FromArgb(255, Color.FromArgb(Convert.ToInt32(hex, 16)));
         }
 
         /// <summary>Runs the command through cmd without waiting for it.</summary>
-        public static void method_14(string command)
+        public static void RunCommand(string command)
         {
-            GClass8_0.StartCmd(command);
+            SystemHelper.StartCmd(command);
         }
 
         /// <summary>Runs the command through cmd and waits until it ends.</summary>
-        public static void method_15(string command)
+        public static void RunCommandAndWait(string command)
         {
-            GClass8_0.StartCmd(command).WaitForExit();
+            SystemHelper.StartCmd(command).WaitForExit();
         }
 
         private static Process StartCmd(string command)
@@ -47,7 +47,7 @@ namespace AntiSpy_services
         }
 
         /// <summary>A byte count as text with its unit, e.g. "1.5 MB".</summary>
-        public static string method_6(double bytes)
+        public static string FormatSize(double bytes)
         {
             string[] units = { "B", "KB", "MB", "GB", "TB" };
             int unit = 0;
@@ -60,7 +60,7 @@ namespace AntiSpy_services
         }
 
         /// <summary>Runs the PowerShell script and waits until it ends.</summary>
-        public static void method_16(string script)
+        public static void RunPowerShellScript(string script)
         {
             using (PowerShell powerShell = PowerShell.Create())
             {
@@ -69,16 +69,16 @@ namespace AntiSpy_services
         }
 
         /// <summary>The text resource of that name shipped in the program.</summary>
-        public static string smethod_27(string name)
+        public static string ReadResourceText(string name)
         {
-            using (StreamReader reader = new StreamReader(typeof(GClass8_0).Assembly.GetManifestResourceStream(name)))
+            using (StreamReader reader = new StreamReader(typeof(SystemHelper).Assembly.GetManifestResourceStream(name)))
             {
                 return reader.ReadToEnd();
             }
         }
 
         /// <summary>Deletes the folders and files a PowerShell path names, e.g. $env:LOCALAPPDATA\Packages\*x*.</summary>
-        public static void smethod_33(string path)
+        public static void DeletePowerShellPath(string path)
         {
             path = Environment.ExpandEnvironmentVariables(Regex.Replace(path, @"\$env:(\w+)", "%$1%")).Replace('\\', Path.DirectorySeparatorChar);
             string folder = Path.GetDirectoryName(path);
@@ -98,7 +98,7 @@ namespace AntiSpy_services
         /// inherits its parent's rules, so nothing else may change it. No key or a refusal:
         /// nothing (Mono keeps no access rules).
         /// </summary>
-        public static void method_17(RegistryKey key, bool flag)
+        public static void TakeOwnership(RegistryKey key, bool protect)
         {
             if (key == null)
             {
@@ -113,7 +113,7 @@ namespace AntiSpy_services
                     security.SetOwner(admins);
                     owned.SetAccessControl(security);
                     security = owned.GetAccessControl();
-                    security.SetAccessRuleProtection(flag, false);
+                    security.SetAccessRuleProtection(protect, false);
                     security.AddAccessRule(new RegistryAccessRule(admins, RegistryRights.FullControl, InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
                     owned.SetAccessControl(security);
                 }
@@ -133,9 +133,9 @@ namespace AntiSpy_services
         }
 
         /// <summary>The body of the answer to a GET request.</summary>
-        public static async Task<string> method_8(string url)
+        public static async Task<string> GetStringAsync(string url)
         {
-            return await GClass8_0.httpClient.GetStringAsync(url);
+            return await SystemHelper.httpClient.GetStringAsync(url);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace System.Deps
             Infobase.Own();
             try
             {
-                string response = await GClass8_0.method_8("https://127.0.0.1/?pcid=" + Infobase.pcid);
+                string response = await SystemHelper.GetStringAsync("https://127.0.0.1/?pcid=" + Infobase.pcid);
                 return response.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Contains(Infobase.pcid);
             }
             catch

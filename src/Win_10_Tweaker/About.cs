@@ -38,7 +38,7 @@ namespace Win_10_Tweaker
             string text;
             try
             {
-                text = Config.GetText(Version.Parse((await GClass8_0.method_8(About.UpdateServer)).Trim()) > this.version ? "AboutUpdateFound" : "AboutUpToDate");
+                text = Config.GetText(Version.Parse((await SystemHelper.GetStringAsync(About.UpdateServer)).Trim()) > this.version ? "AboutUpdateFound" : "AboutUpToDate");
             }
             catch
             {

@@ -301,7 +301,7 @@ namespace Win_10_Tweaker
                 MainPanel10.Visible = false;
                 MainPanel11.Visible = false;
 
-                PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), panelVT);
+                PaintDND(AntiSpy_services.SystemHelper.HexToColor("47556D"), panelVT);
 
                 args = Environment.GetCommandLineArgs();
                 // A first argument naming a folder with any .inf file, at any depth, installs each
@@ -312,7 +312,7 @@ namespace Win_10_Tweaker
                     string[] files = Directory.GetFiles(args[1], "*.inf", System.IO.SearchOption.AllDirectories);
                     foreach (string file in files)
                     {
-                        AntiSpy_services.GClass8_0.method_15($"pnputil -i -a \"{file}\"");
+                        AntiSpy_services.SystemHelper.RunCommandAndWait($"pnputil -i -a \"{file}\"");
                     }
                     mainTimer.Stop();
                     ShowPopup(Settings.Config.GetText("DriversInstalled"), 8000);

@@ -16,7 +16,7 @@ namespace Win_10_Tweaker
 	{
 		private async void LeftMenu9_LinkClicked(object sender, EventArgs e)
 		{
-			Form1.PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), this.PanelDragnDropArea);
+			Form1.PaintDND(AntiSpy_services.SystemHelper.HexToColor("47556D"), this.PanelDragnDropArea);
 			this.ClickLeftMenu(this.LeftMenu9, this.MainPanel9);
 			if (!await Infobase.Current.New())
 			{
@@ -135,8 +135,8 @@ namespace Win_10_Tweaker
 				}
 				if (await Infobase.Current.New())
 				{
-					AntiSpy_services.GClass8_0.method_14(string.Format("taskkill /f /pid \"{0}\"", Process.GetCurrentProcess().Id));
-					AntiSpy_services.GClass8_0.method_14("\"" + AppDomain.CurrentDomain.BaseDirectory + Settings.Config.ExecutableName + "\" tray");
+					AntiSpy_services.SystemHelper.RunCommand(string.Format("taskkill /f /pid \"{0}\"", Process.GetCurrentProcess().Id));
+					AntiSpy_services.SystemHelper.RunCommand("\"" + AppDomain.CurrentDomain.BaseDirectory + Settings.Config.ExecutableName + "\" tray");
 				}
 				else
 				{

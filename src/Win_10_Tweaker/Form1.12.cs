@@ -151,7 +151,7 @@ namespace Win_10_Tweaker
 
             // The total is formatted only after every selected cleaner has returned, so it covers
             // the whole run.
-            CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.GClass8_0.method_6(this.sum) + " " + Settings.Config.GetText("Cleaned2");
+            CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.SystemHelper.FormatSize(this.sum) + " " + Settings.Config.GetText("Cleaned2");
             CleanerLog.Visible = true;
 
             // Fades the log text in over 14 steps of 15 ms, about 210 ms. The channels go from
@@ -196,7 +196,7 @@ namespace Win_10_Tweaker
                                        "Get-AppxPackage -AllUsers | where-object {$_.name –notlike “*Calculator*”} | Remove-AppxPackage; " + 
                                        command + "; " + command + "; " + command;
                         // A failure of the script is shown in place of the result below.
-                        AntiSpy_services.GClass8_0.method_16(input);
+                        AntiSpy_services.SystemHelper.RunPowerShellScript(input);
                     }
                     catch (Exception ex) { error = ex; }
                 });
@@ -238,7 +238,7 @@ namespace Win_10_Tweaker
                 });
 
                 this.ShowPopup(Settings.Config.AppTitle + Environment.NewLine + Settings.Config.GetText("RemoveAllAppsDone") + Environment.NewLine + Settings.Config.GetText("AppsNewSize") + " " + 
-                           AntiSpy_services.GClass8_0.method_6(i - GetWindowsAppsSize()), 8000);
+                           AntiSpy_services.SystemHelper.FormatSize(i - GetWindowsAppsSize()), 8000);
             }
             else if (result == DialogResult.No)
             {
@@ -358,7 +358,7 @@ namespace Win_10_Tweaker
                 int scroll = owner.autorunpanel.VerticalScroll.Value;
                 // Quotes are stripped from the label so the task name can't break out of the
                 // quoted /tn argument. /f skips the confirmation prompt.
-                AntiSpy_services.GClass8_0.method_15("schtasks /delete /tn \"" + label.Text.Replace("\"", string.Empty) + "\" /f");
+                AntiSpy_services.SystemHelper.RunCommandAndWait("schtasks /delete /tn \"" + label.Text.Replace("\"", string.Empty) + "\" /f");
                 owner.Autoruns();
                 owner.autorunpanel.VerticalScroll.Value = scroll;
             }

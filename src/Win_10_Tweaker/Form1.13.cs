@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Path = System.IO.Path;
 using Task = System.Threading.Tasks.Task;
-using static AntiSpy_services.GClass8_0;
+using static AntiSpy_services.SystemHelper;
 using static Win_10_Tweaker.SystemPaths;
 
 namespace Win_10_Tweaker
@@ -31,16 +31,16 @@ namespace Win_10_Tweaker
 				var fileName = Path.GetFileNameWithoutExtension(file);
 				if (file.EndsWith(".vbs", StringComparison.OrdinalIgnoreCase))
 				{
-					method_15("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"wscript.exe '" + filePath + "'\" /rl highest /f");
+					RunCommandAndWait("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"wscript.exe '" + filePath + "'\" /rl highest /f");
 				}
 				else
 				{
-					method_15("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"'" + filePath + "'\" /rl highest /f");
+					RunCommandAndWait("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"'" + filePath + "'\" /rl highest /f");
 				}
 
 				var taskPath = string_3 + "\\Tasks\\" + fileName + " task";
 
-				// schtasks has ended (method_15 waits for it): a task file still missing after 10 s
+				// schtasks has ended (RunCommandAndWait waits for it): a task file still missing after 10 s
 				// means the create failed (no rights, a bad path), and the file is skipped.
 				for (int wait = 0; !File.Exists(taskPath) && wait < 20; wait++)
 				{
@@ -56,9 +56,9 @@ namespace Win_10_Tweaker
 					.Replace("PT1H", "PT0S") //1h
 					.Replace("PT72H", "PT0S"); //72h
 				File.WriteAllText(taskPath, xmlTask, Encoding.Unicode);
-				method_15($"schtasks /create /xml \"{taskPath}\" /tn \"{fileName}\" /f");
+				RunCommandAndWait($"schtasks /create /xml \"{taskPath}\" /tn \"{fileName}\" /f");
 				//delete the original task
-				method_14($"schtasks /delete /tn \"{fileName} task\" /f");
+				RunCommand($"schtasks /delete /tn \"{fileName} task\" /f");
 				await Task.Delay(100);
 
 				Autoruns();
@@ -100,7 +100,7 @@ namespace Win_10_Tweaker
 
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             var space2 = drive.AvailableFreeSpace;
-            tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
+            tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
             tip1.Text = tip1.Text.Replace("-", ""); //remove minus
             Change12();
             compress2.Text = Settings.Config.GetText("OptNotRequired");
@@ -192,7 +192,7 @@ namespace Win_10_Tweaker
             compress2.Text = "Готово";
             Dim(progressBar2);
             Cleaner0();
-            await Task.Run(() => { method_15("compact /compactos:always"); }); //compress system
+            await Task.Run(() => { RunCommandAndWait("compact /compactos:always"); }); //compress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();
 
@@ -206,7 +206,7 @@ namespace Win_10_Tweaker
             compress2.Visible = true;
             compress2.BackColor = Color.Gainsboro;
             var space2 = drive.AvailableFreeSpace;
-            tip2.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(space2 - space1);
+            tip2.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
             tip2.Text = tip2.Text.Replace("-", ""); //remove minus
             checker2.Visible = false;
             restore2.Enabled = true;
@@ -224,7 +224,7 @@ namespace Win_10_Tweaker
             compress2.Text = "Готово";
             Dim(progressBar2);
             Cleaner0();
-            await Task.Run(() => { method_15("compact /compactos:never"); }); //uncompress system
+            await Task.Run(() => { RunCommandAndWait("compact /compactos:never"); }); //uncompress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();
 

@@ -63,7 +63,7 @@ namespace Win_10_Tweaker
             var r = drive.AvailableFreeSpace - f;
             // Decompression can make the difference negative, so any minus sign is stripped from
             // the formatted size.
-            tip3.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(r)).Replace("-", "");
+            tip3.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(r)).Replace("-", "");
             Change32();
             TopMost = false;
         }
@@ -189,9 +189,9 @@ namespace Win_10_Tweaker
                         driversdupes--;
                         return;
                     }
-                    AntiSpy_services.GClass8_0.method_15("pnputil -f -d " + x.PublishedName);
+                    AntiSpy_services.SystemHelper.RunCommandAndWait("pnputil -f -d " + x.PublishedName);
                 }
-                else AntiSpy_services.GClass8_0.method_15("pnputil -f -d " + x.PublishedName);
+                else AntiSpy_services.SystemHelper.RunCommandAndWait("pnputil -f -d " + x.PublishedName);
             }
 
             await Task.Run(delegate

@@ -254,7 +254,7 @@ namespace Win_10_Tweaker
                     Settings.Config.GetText("OptReplaced"),
                     OPtqt,
                     Settings.Config.GetText("OptFreeUp1"),
-                    AntiSpy_services.GClass8_0.method_6(OPtvolume),
+                    AntiSpy_services.SystemHelper.FormatSize(OPtvolume),
                     Settings.Config.GetText("OptFreeUp2"));
             });
         }
@@ -293,7 +293,7 @@ namespace Win_10_Tweaker
                 MakeOffer(false);
             else if (APIKey() != "")
             {
-                PaintDND(AntiSpy_services.GClass8_0.method_10("171C2A"), panelVT);
+                PaintDND(AntiSpy_services.SystemHelper.HexToColor("171C2A"), panelVT);
                 panelVT.Controls.Clear();
                 OpenFileDialog dialog = new OpenFileDialog
                 {
@@ -303,7 +303,7 @@ namespace Win_10_Tweaker
                 if (dialog.ShowDialog() == DialogResult.OK)
                     CheckOnVT(dialog.FileName, 0);
                 else
-                    PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), panelVT);
+                    PaintDND(AntiSpy_services.SystemHelper.HexToColor("47556D"), panelVT);
                 dialog.Dispose();
             }
             else

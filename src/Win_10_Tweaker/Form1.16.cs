@@ -50,7 +50,7 @@ public partial class Form1 : BaseForm
 			MainForm.ContextMenu1.ForeColor = checker.method_36() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			// Shift labels use a colour parsed from a fixed hex string as their false state
 			// instead of TextColor, so they look different from the other unchecked options.
-			MainForm.Shift1.ForeColor = checker.method_37() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift1.ForeColor = checker.method_37() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu2.ForeColor = checker.method_38() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.Check1.ForeColor = checker.method_39() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.Check2.ForeColor = checker.method_40() ? Settings.Config.AccentColor : Settings.Config.TextColor;
@@ -67,19 +67,19 @@ public partial class Form1 : BaseForm
 			MainForm.Check22.ForeColor = checker.method_51() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.Check23.ForeColor = checker.method_52() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.ContextMenu5.ForeColor = checker.method_53() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift2.ForeColor = checker.method_54() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift2.ForeColor = checker.method_54() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu6.ForeColor = checker.method_55() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift3.ForeColor = checker.method_56() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift3.ForeColor = checker.method_56() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu7.ForeColor = checker.method_57() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift4.ForeColor = checker.method_58() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift4.ForeColor = checker.method_58() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu8.ForeColor = checker.method_59() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift5.ForeColor = checker.method_60() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift5.ForeColor = checker.method_60() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu9.ForeColor = checker.method_61() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift6.ForeColor = checker.method_62() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift6.ForeColor = checker.method_62() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu10.ForeColor = checker.method_63() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift7.ForeColor = checker.method_64() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift7.ForeColor = checker.method_64() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu11.ForeColor = checker.method_65() ? Settings.Config.AccentColor : Settings.Config.TextColor;
-			MainForm.Shift8.ForeColor = checker.method_66() ? Settings.Config.AccentColor : AntiSpy_services.GClass8_0.method_10("aab7c4");
+			MainForm.Shift8.ForeColor = checker.method_66() ? Settings.Config.AccentColor : AntiSpy_services.SystemHelper.HexToColor("aab7c4");
 			MainForm.ContextMenu12.ForeColor = checker.method_67() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.ContextMenu13.ForeColor = checker.method_68() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.ContextMenu14.ForeColor = checker.method_69() ? Settings.Config.AccentColor : Settings.Config.TextColor;

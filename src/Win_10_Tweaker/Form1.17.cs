@@ -17,7 +17,7 @@ namespace Win_10_Tweaker
             public async Task<bool> ValidateLineAsync()
             {
                 await Task.Delay(300);
-                string response = await GClass8_0.method_8("https://127.0.0.1" + this.line);
+                string response = await SystemHelper.GetStringAsync("https://127.0.0.1" + this.line);
                 return response.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList<string>().Any((string y) => y == Infobase.pcid);
             }
         }

@@ -49,7 +49,7 @@ namespace Win_10_Tweaker
                 await Task.Delay(1000);
             // Imports silently and then deletes the file in the same shell. The & makes del run
             // whether or not the import succeeded.
-            AntiSpy_services.GClass8_0.method_14($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" /q /f");
+            AntiSpy_services.SystemHelper.RunCommand($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" /q /f");
             // Fixed 3 s pause after launching the import, because the checks below read Start
             // values that the import may rewrite.
             await Task.Delay(3000);
@@ -77,7 +77,7 @@ namespace Win_10_Tweaker
                     using (RegistryKey wau = Registry.LocalMachine.CreateSubKey($@"{Settings.Config.ServicesPath}\wuauserv"))
                         wau.SetValue("Start", 3);
                     using (RegistryKey store = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"))
-                        AntiSpy_services.GClass8_0.method_17(store, false);
+                        AntiSpy_services.SystemHelper.TakeOwnership(store, false);
                     // Passing false makes the delete a no-op when the key is absent.
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate", false);
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config", false);
@@ -87,18 +87,18 @@ namespace Win_10_Tweaker
                         null,
                         RegistryValueKind.DWord);
 
-                    AntiSpy_services.GClass8_0.method_14(
+                    AntiSpy_services.SystemHelper.RunCommand(
                         $"powershell.exe /command schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan Static Task' /enable; schtasks /change /tn '\\Microsoft\\Windows\\UpdateOrchestrator\\Schedule Scan' /enable");
 
-                    AntiSpy_services.GClass8_0.method_14(
+                    AntiSpy_services.SystemHelper.RunCommand(
                         $"cmd.exe /c schtasks /change /tn \"\\Microsoft\\Windows\\WaaSMedic\\PerformRemediation\" /enable");
 
-                    AntiSpy_services.GClass8_0.method_14($@"schtasks /change /tn ""\Microsoft\Windows\WindowsUpdate\Scheduled Start"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdatesAsUser"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\SmartRetry"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndContinueUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndScanForUpdates"" /enable");
-                    AntiSpy_services.GClass8_0.method_14($@"netsh advfirewall firewall delete rule name=""Win 10 Tweaker – No Windows Updates""");
+                    AntiSpy_services.SystemHelper.RunCommand($@"schtasks /change /tn ""\Microsoft\Windows\WindowsUpdate\Scheduled Start"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdatesAsUser"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\SmartRetry"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndContinueUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndScanForUpdates"" /enable");
+                    AntiSpy_services.SystemHelper.RunCommand($@"netsh advfirewall firewall delete rule name=""Win 10 Tweaker – No Windows Updates""");
                     text = Path.Combine(SystemPaths.string_6,
                         @"SoftwareDistribution\Download");
                     if (File.Exists(text)) File.Delete(text);
-                    AntiSpy_services.GClass8_0.method_14(@"cmd.exe /c ren C:\Windows\system32\upfc.bak upfc.exe");
+                    AntiSpy_services.SystemHelper.RunCommand(@"cmd.exe /c ren C:\Windows\system32\upfc.bak upfc.exe");
                 }
             }
 
@@ -106,7 +106,7 @@ namespace Win_10_Tweaker
             {
                 if(xxx?.GetValue("Start")?.ToString() != "4")
                 {
-                        AntiSpy_services.GClass8_0.method_14(
+                        AntiSpy_services.SystemHelper.RunCommand(
                             @"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /enable");
                 }
             }
@@ -216,7 +216,7 @@ namespace Win_10_Tweaker
                     RegistryPolicy.smethod_2(
                         @"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER",
                         null, RegistryValueKind.DWord);
-                    AntiSpy_services.GClass8_0.method_14(
+                    AntiSpy_services.SystemHelper.RunCommand(
                         @"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /enable");
 
                     (new List<string>()

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Services;
-using static AntiSpy_services.GClass8_0;
+using static AntiSpy_services.SystemHelper;
 
 namespace Win_10_Tweaker
 {
@@ -51,12 +51,12 @@ namespace Win_10_Tweaker
                 new List<string> { "MusNotifyIcon.exe", "MusNotification.exe" }.ForEach(x =>
                     RegistryPolicy.smethod_2($@"HKLM\{Path.Combine(Settings.Config.ImageFileExecutionOptionsPath, x)}!Debugger", "systray.exe", RegistryValueKind.String));
                 RegistryPolicy.smethod_2($@"HKLM\{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
-                method_17(Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"), true);
+                TakeOwnership(Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"), true);
                 RegistryPolicy.smethod_2($@"HKLM\{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
                 INTERFACE.Form0_0.method_1(new[] { "System16" }, true);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
-                method_14(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
-                method_14(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
+                RunCommand(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
+                RunCommand(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
                 // A file in place of the download folder keeps updates from downloading.
                 string download = Path.Combine(SystemPaths.string_6, @"SoftwareDistribution\Download");
                 if (Directory.Exists(download))
@@ -64,11 +64,11 @@ namespace Win_10_Tweaker
                     Directory.Delete(download, true);
                     File.Create(download).Dispose();
                 }
-                method_14(@"ren C:\Windows\system32\upfc.exe upfc.bak");
+                RunCommand(@"ren C:\Windows\system32\upfc.exe upfc.bak");
             }
             if (servs.Contains("XblGameSave"))
             {
-                method_14(@"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /disable");
+                RunCommand(@"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /disable");
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.Config.CurrentVersionPath}\GameDVR"))
                     key.SetValue("AppCaptureEnabled", 0);
             }
@@ -100,7 +100,7 @@ namespace Win_10_Tweaker
                 INTERFACE.Form0_0.method_1(new[] { "Confidentiality14" }, true);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", 0, RegistryValueKind.DWord);
                 RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER", 1, RegistryValueKind.DWord);
-                method_14(@"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /disable");
+                RunCommand(@"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /disable");
                 // Autologger sessions that start at boot (1) no longer start (0).
                 "AppModel|Circular Kernel Context Logger|DefenderApiLogger|DefenderAuditLogger|DiagLog|Diagtrack-Listener|LwtNetLog|NtfsLog|ReadyBoot|SQMLogger|UBPM|WdiContextLog|WFP-IPsec Trace|WiFiDriverIHVSession|WiFiDriverIHVSessionRepro|WiFiSession|WinPhoneCritical".Split('|').ToList().ForEach(x =>
                 {

@@ -19,7 +19,7 @@ namespace Win_10_Tweaker
                 if (((CheckBox)MainPanel6.Controls["checkBoxCleaner" + (i + 1)]).Checked) cleaners[i]();
             }
             Cleaner.delegate0_0 -= AddRows;
-            Invoke(new Action(() => CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.GClass8_0.method_6(this.sum) + " " + Settings.Config.GetText("Cleaned2")));
+            Invoke(new Action(() => CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.SystemHelper.FormatSize(this.sum) + " " + Settings.Config.GetText("Cleaned2")));
             this.sum = 0;
         }
 

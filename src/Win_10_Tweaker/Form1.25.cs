@@ -79,19 +79,19 @@ namespace Win_10_Tweaker
             this.OptStart(this.compress4, this.compress4, this.checker4, this.tip4, this.progressBar4, "OptPleaseWaitCleaner");
             this.compress4.Text = "Готово";
             this.TipChecker4();
-            await Task.Run(() => AntiSpy_services.GClass8_0.method_15("dism /online /cleanup-image /startcomponentcleanup"));
+            await Task.Run(() => AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /cleanup-image /startcomponentcleanup"));
             this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
-            this.tip4.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.GClass8_0.method_6(drive.AvailableFreeSpace - f)).Replace("-", "");
+            this.tip4.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(drive.AvailableFreeSpace - f)).Replace("-", "");
             this.ProgressFinish4();
         }
 
         private void PanelDragnDropArea_DragEnter(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.Copy;
-            Form1.PaintDND(AntiSpy_services.GClass8_0.method_10("171C2A"), this.PanelDragnDropArea);
+            Form1.PaintDND(AntiSpy_services.SystemHelper.HexToColor("171C2A"), this.PanelDragnDropArea);
         }
 
-        private void PanelDragnDropArea_DragLeave(object sender, EventArgs e) => Form1.PaintDND(AntiSpy_services.GClass8_0.method_10("47556D"), this.PanelDragnDropArea);
+        private void PanelDragnDropArea_DragLeave(object sender, EventArgs e) => Form1.PaintDND(AntiSpy_services.SystemHelper.HexToColor("47556D"), this.PanelDragnDropArea);
 
         private void PanelDragnDropArea_DragDrop(object sender, DragEventArgs e)
         {

@@ -50,7 +50,7 @@ namespace Win_10_Tweaker
 					" ",
 					Settings.Config.BuildNumber.ToString()
 				});
-				this.tooltip.SetToolTip(this._os1, Settings.Config.GetText("SysInfoOS") + " " + AntiSpy_services.GClass8_0.GetOsDescription());
+				this.tooltip.SetToolTip(this._os1, Settings.Config.GetText("SysInfoOS") + " " + AntiSpy_services.SystemHelper.GetOsDescription());
 			}));
 			PictureBox pictureBox = this.copics[0];
 			int x = this._os1.Location.X + this._os1.Width;
@@ -440,12 +440,12 @@ namespace Win_10_Tweaker
 
 		internal static void EnableDelayedNetworkStart()
 		{
-			AntiSpy_services.GClass8_0.method_14("sc config NlaSvc start= delayed-auto & sc config EventSystem start= delayed-auto");
+			AntiSpy_services.SystemHelper.RunCommand("sc config NlaSvc start= delayed-auto & sc config EventSystem start= delayed-auto");
 		}
 
 		internal static void SetNetworkStartAuto()
 		{
-			AntiSpy_services.GClass8_0.method_14("sc config NlaSvc start= auto & sc config EventSystem start= auto");
+			AntiSpy_services.SystemHelper.RunCommand("sc config NlaSvc start= auto & sc config EventSystem start= auto");
 		}
 
 		internal static void SetJpegImportQuality()
@@ -482,7 +482,7 @@ namespace Win_10_Tweaker
 			// changes the figure.
 			DriveInfo driveInfo = new DriveInfo(Path.GetPathRoot(SystemPaths.string_6));
 			long availableFreeSpace = driveInfo.AvailableFreeSpace;
-			AntiSpy_services.GClass8_0.method_15("dism /online /set-reservedstoragestate /state:disabled");
+			AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /set-reservedstoragestate /state:disabled");
 			long availableFreeSpace2 = driveInfo.AvailableFreeSpace;
 			this.ShowPopup(string.Concat(new string[]
 			{
@@ -490,13 +490,13 @@ namespace Win_10_Tweaker
 				Environment.NewLine,
 				Settings.Config.GetText("Cleaned1"),
 				" ",
-				AntiSpy_services.GClass8_0.method_6(availableFreeSpace2 - availableFreeSpace)
+				AntiSpy_services.SystemHelper.FormatSize(availableFreeSpace2 - availableFreeSpace)
 			}), 8000);
 		}
 
 		internal static void EnableReservedStorage()
 		{
-			AntiSpy_services.GClass8_0.method_15("dism /online /set-reservedstoragestate /state:enabled");
+			AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /set-reservedstoragestate /state:enabled");
 		}
 
 		internal static long GetDirectorySize(string paths)
@@ -542,7 +542,7 @@ namespace Win_10_Tweaker
 			// makes that new scheme active. Output without ": " or a trailing space throws.
 			string text = line.Substring(line.IndexOf(": ") + 2);
 			string line2 = text.Remove(text.IndexOf(" "));
-			AntiSpy_services.GClass8_0.method_15("powercfg /s " + line2);
+			AntiSpy_services.SystemHelper.RunCommandAndWait("powercfg /s " + line2);
 			this.ClearFlowPanel();
 		}
 
@@ -580,27 +580,27 @@ namespace Win_10_Tweaker
 
 		internal static void DisableHibernation()
 		{
-			AntiSpy_services.GClass8_0.method_14("powercfg -h off");
+			AntiSpy_services.SystemHelper.RunCommand("powercfg -h off");
 		}
 
 		internal static void SetMonitorTimeoutNever()
 		{
-			AntiSpy_services.GClass8_0.method_14("powercfg /change monitor-timeout-ac 0");
+			AntiSpy_services.SystemHelper.RunCommand("powercfg /change monitor-timeout-ac 0");
 		}
 
 		internal static void SetMonitorTimeoutTenMinutes()
 		{
-			AntiSpy_services.GClass8_0.method_14("powercfg /change monitor-timeout-ac 10");
+			AntiSpy_services.SystemHelper.RunCommand("powercfg /change monitor-timeout-ac 10");
 		}
 
 		internal static void SetDiskTimeoutNever()
 		{
-			AntiSpy_services.GClass8_0.method_14("powercfg /change disk-timeout-ac 0");
+			AntiSpy_services.SystemHelper.RunCommand("powercfg /change disk-timeout-ac 0");
 		}
 
 		internal static void SetDiskTimeoutTwentyMinutes()
 		{
-			AntiSpy_services.GClass8_0.method_14("powercfg /change disk-timeout-ac 20");
+			AntiSpy_services.SystemHelper.RunCommand("powercfg /change disk-timeout-ac 20");
 		}
 
 		private void DisableUsbPowerSaving()
@@ -730,12 +730,12 @@ namespace Win_10_Tweaker
 
 		internal static void EnableLegacyBootMenu()
 		{
-			AntiSpy_services.GClass8_0.method_14("bcdedit /set {default} bootmenupolicy legacy");
+			AntiSpy_services.SystemHelper.RunCommand("bcdedit /set {default} bootmenupolicy legacy");
 		}
 
 		internal static void DisableLegacyBootMenu()
 		{
-			AntiSpy_services.GClass8_0.method_14("bcdedit /set {default} bootmenupolicy standard");
+			AntiSpy_services.SystemHelper.RunCommand("bcdedit /set {default} bootmenupolicy standard");
 		}
 
 		internal static void RemoveCmdContextMenu()
@@ -749,7 +749,7 @@ namespace Win_10_Tweaker
 				// Ownership is taken first because these keys cannot be written by default, so
 				// opening them with write access would fail. DeleteValue throws if the value is
 				// missing.
-				AntiSpy_services.GClass8_0.method_17(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x), true);
+				AntiSpy_services.SystemHelper.TakeOwnership(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x), true);
 				using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(x, true))
 				{
 					registryKey.DeleteValue("HideBasedOnVelocityId");

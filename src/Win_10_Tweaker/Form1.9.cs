@@ -16,7 +16,7 @@ using static System.Windows.Forms.FormWindowState;
 using static System.Windows.Forms.TextImageRelation;
 using static System.Windows.Forms.ToolStripItemImageScaling;
 using static System.Windows.Forms.DockStyle;
-using static AntiSpy_services.GClass8_0;
+using static AntiSpy_services.SystemHelper;
 using static Services.ServiceCatalog;
 using static Settings.Config;
 
@@ -32,9 +32,9 @@ namespace Win_10_Tweaker
             };
             array.ForEach(x =>
             {
-                // method_17 receives a read-only handle opened before the writable one below; the
+                // TakeOwnership receives a read-only handle opened before the writable one below; the
                 // order is kept as is.
-                GClass8_0.method_17(Registry.LocalMachine.OpenSubKey(x), true);
+                SystemHelper.TakeOwnership(Registry.LocalMachine.OpenSubKey(x), true);
 
                 using (var key = Registry.LocalMachine.OpenSubKey(x, true))
                     key.SetValue("HideBasedOnVelocityId", 6527944);
@@ -139,7 +139,7 @@ namespace Win_10_Tweaker
         /// Kills the process named by ExecutableName, waits one second, then starts it again through the
         /// same shell command line.
         /// </summary>
-        internal static void RestartSettingsProcess() => GClass8_0.method_14("Taskkill /f /im \"" + Config.ExecutableName + "\" && Timeout /t 1 && \"" + Config.ExecutableName + "\"");
+        internal static void RestartSettingsProcess() => SystemHelper.RunCommand("Taskkill /f /im \"" + Config.ExecutableName + "\" && Timeout /t 1 && \"" + Config.ExecutableName + "\"");
 
         public class DriversList
         {

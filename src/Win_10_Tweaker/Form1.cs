@@ -97,7 +97,7 @@ namespace Win_10_Tweaker
             CleanupHelper.Release();
             Settings.Config.SettingsKey.Flush();
 
-            AntiSpy_services.GClass8_0.method_14($"taskkill /f /pid \"{Process.GetCurrentProcess().Id}\"");
+            AntiSpy_services.SystemHelper.RunCommand($"taskkill /f /pid \"{Process.GetCurrentProcess().Id}\"");
         }
 
         private async void Apply_Click(object sender, EventArgs e)
@@ -208,7 +208,7 @@ namespace Win_10_Tweaker
                 // Переделываем таблицу
                 Table.BackgroundColor = Settings.Config.DarkSkinColor;
                 Table.RowTemplate.DefaultCellStyle.BackColor = Settings.Config.DarkSkinColor;
-                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("293440");
+                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.SystemHelper.HexToColor("293440");
             }
             else if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "SkySkin")
             {
@@ -216,7 +216,7 @@ namespace Win_10_Tweaker
 
                 Table.BackgroundColor = Settings.Config.SkySkinColor;
                 Table.RowTemplate.DefaultCellStyle.BackColor = Settings.Config.SkySkinColor;
-                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("0D3455");
+                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.SystemHelper.HexToColor("0D3455");
             }
             else if (Settings.Config.SettingsKey.GetValue("Skin").ToString() == "SeaSkin")
             {
@@ -224,7 +224,7 @@ namespace Win_10_Tweaker
 
                 Table.BackgroundColor = Settings.Config.SeaSkinColor;
                 Table.RowTemplate.DefaultCellStyle.BackColor = Settings.Config.SeaSkinColor;
-                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.GClass8_0.method_10("06323A");
+                Table.ColumnHeadersDefaultCellStyle.BackColor = AntiSpy_services.SystemHelper.HexToColor("06323A");
             }
         }
 
@@ -558,12 +558,12 @@ namespace Win_10_Tweaker
         private void RemoveMetroApp(string appname, bool permanently)
         {
             appname = SafePackageName(appname);
-            AntiSpy_services.GClass8_0.method_16((permanently) ? $"Get-AppxPackage *{appname}* | Remove-AppxPackage; Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{appname}*”}} | Remove-AppxProvisionedPackage -online" : $"Get-AppxPackage *{appname}* | Remove-AppxPackage");
+            AntiSpy_services.SystemHelper.RunPowerShellScript((permanently) ? $"Get-AppxPackage *{appname}* | Remove-AppxPackage; Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{appname}*”}} | Remove-AppxProvisionedPackage -online" : $"Get-AppxPackage *{appname}* | Remove-AppxPackage");
         }
         private void RestoreMetroApp(string appname)
         {
             appname = SafePackageName(appname);
-            AntiSpy_services.GClass8_0.method_16($"Add-AppxPackage -register 'C:\\Program Files\\WindowsApps\\*{appname}*\\AppxManifest.xml' -DisableDevelopmentMode");
+            AntiSpy_services.SystemHelper.RunPowerShellScript($"Add-AppxPackage -register 'C:\\Program Files\\WindowsApps\\*{appname}*\\AppxManifest.xml' -DisableDevelopmentMode");
         }
 
         public Bitmap GrayScale(Image image, bool rip = false)
@@ -592,7 +592,7 @@ namespace Win_10_Tweaker
         private async void RemAllButton_Click(object sender, EventArgs e)
         {
             RemAllButton.Enabled = false;
-            var appsToRemove = AntiSpy_services.GClass8_0.smethod_27("smartForm.rtb_Patch28.Text").Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var appsToRemove = AntiSpy_services.SystemHelper.ReadResourceText("smartForm.rtb_Patch28.Text").Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             try
             {
@@ -600,9 +600,9 @@ namespace Win_10_Tweaker
                 {
                     foreach (var item in appsToRemove)
                     {
-                        AntiSpy_services.GClass8_0.smethod_33($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
-                        AntiSpy_services.GClass8_0.method_16($"Get-AppxPackage *{SafePackageName(item)}* | Remove-AppxPackage");
-                        AntiSpy_services.GClass8_0.method_16($"Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{SafePackageName(item)}*”}} | Remove-AppxProvisionedPackage -online");
+                        AntiSpy_services.SystemHelper.DeletePowerShellPath($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
+                        AntiSpy_services.SystemHelper.RunPowerShellScript($"Get-AppxPackage *{SafePackageName(item)}* | Remove-AppxPackage");
+                        AntiSpy_services.SystemHelper.RunPowerShellScript($"Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{SafePackageName(item)}*”}} | Remove-AppxProvisionedPackage -online");
                     }
 
                     RemApps_GridRules();
@@ -620,7 +620,7 @@ namespace Win_10_Tweaker
         {
             ResAllButton.Enabled = false;
 
-            var appsToRestore = AntiSpy_services.GClass8_0.smethod_27("smartForm.rtb_Patch29.Text").Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var appsToRestore = AntiSpy_services.SystemHelper.ReadResourceText("smartForm.rtb_Patch29.Text").Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             try
             {
@@ -628,8 +628,8 @@ namespace Win_10_Tweaker
                 {
                     foreach (var item in appsToRestore)
                     {
-                        AntiSpy_services.GClass8_0.smethod_33($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
-                        AntiSpy_services.GClass8_0.method_16($@"Add-AppxPackage -register 'C:\Program Files\WindowsApps\*{SafePackageName(item)}*\AppxManifest.xml' -DisableDevelopmentMode");
+                        AntiSpy_services.SystemHelper.DeletePowerShellPath($@"$env:LOCALAPPDATA\Packages\*{SafePackageName(item)}*");
+                        AntiSpy_services.SystemHelper.RunPowerShellScript($@"Add-AppxPackage -register 'C:\Program Files\WindowsApps\*{SafePackageName(item)}*\AppxManifest.xml' -DisableDevelopmentMode");
                     }
 
                     RemAppsDenyRules();

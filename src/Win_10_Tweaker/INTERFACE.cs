@@ -216,7 +216,7 @@ namespace Win_10_Tweaker
                 }
                 if ((apply ? tweak.On : tweak.Off) != null)
                 {
-                    AntiSpy_services.GClass8_0.method_14(apply ? tweak.On : tweak.Off);
+                    AntiSpy_services.SystemHelper.RunCommand(apply ? tweak.On : tweak.Off);
                 }
                 reboot |= tweak.Reboot;
             }

@@ -10,7 +10,7 @@ namespace Win_10_Tweaker
         public void method_0()
         {
             INTERFACE.Form0_0.method_1(new[] { "InterfaceFolder" }, true);
-            AntiSpy_services.GClass8_0.method_15("taskkill /f /im explorer.exe");
+            AntiSpy_services.SystemHelper.RunCommandAndWait("taskkill /f /im explorer.exe");
         }
     }
 }

@@ -61,7 +61,7 @@ namespace WinTX.Tests
                     Registry.CurrentUser.DeleteSubKeyTree(@"Software\Classes\*", false);
                 }
                 Ui.Call(form, "CheckBoxesChecker");
-                Ui.PumpUntil(() => shift.ForeColor == AntiSpy_services.GClass8_0.method_10("aab7c4"));
+                Ui.PumpUntil(() => shift.ForeColor == AntiSpy_services.SystemHelper.HexToColor("aab7c4"));
             }
         }
 
