@@ -7,7 +7,7 @@ namespace Services
         // Each label of the services page and the services of its group. A group depends on the
         // groups that Form1.ServYes_Click disables with it (Serv4, 8, 24 and 25 need Serv12; Serv8
         // and 25 need Serv4; Serv6 and 24 need Serv5).
-        public static Dictionary<string, List<string>> Dictionary_0 = new Dictionary<string, List<string>>
+        public static Dictionary<string, List<string>> Groups = new Dictionary<string, List<string>>
         {
             ["Serv1"] = new List<string> { "wuauserv", "UsoSvc", "WaaSMedicSvc", "DoSvc" },
             ["Serv2"] = new List<string> { "DiagTrack", "dmwappushservice", "WerSvc", "Wecsvc" },
@@ -43,8 +43,8 @@ namespace Services
             ["Serv32"] = new List<string> { "AJRouter" }
         };
 
-        public static bool bool_0;
+        public static bool BackupTaken;
 
-        public static List<string> list_0 = new List<string>();
+        public static List<string> InstalledServices = new List<string>();
     }
 }

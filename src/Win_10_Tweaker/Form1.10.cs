@@ -83,11 +83,11 @@ namespace Win_10_Tweaker
                     }
                 }
             }
-            // Appends every installed service name to list_0. Nothing clears the list first.
+            // Appends every installed service name to InstalledServices. Nothing clears the list first.
             ServiceController[] source = ServiceController.GetServices();
             source.ToList().ForEach(x =>
             {
-                global::Services.ServiceCatalog.list_0.Add(x.ServiceName);
+                global::Services.ServiceCatalog.InstalledServices.Add(x.ServiceName);
             });
 
 
@@ -103,7 +103,7 @@ namespace Win_10_Tweaker
             var find = servLabels.Where(x => x.ForeColor == Blue).ToList();
             find.ForEach(x =>
             {
-                global::Services.ServiceCatalog.Dictionary_0.ToList().ForEach(y =>
+                global::Services.ServiceCatalog.Groups.ToList().ForEach(y =>
                 {
                     if (x.Name == y.Key)
                     {
@@ -111,7 +111,7 @@ namespace Win_10_Tweaker
                     }
                 });
             });
-            global::Services.ServiceCatalog.Dictionary_0.ToList().ForEach(x =>
+            global::Services.ServiceCatalog.Groups.ToList().ForEach(x =>
             {
                 all += (uint)x.Value.Count();
             });

@@ -184,7 +184,7 @@ namespace Win_10_Tweaker
 
 			internal void AddMatchingLabels(Label x)
 			{
-				ServiceCatalog.Dictionary_0.ToList<KeyValuePair<string, List<string>>>().ForEach(delegate(KeyValuePair<string, List<string>> y)
+				ServiceCatalog.Groups.ToList<KeyValuePair<string, List<string>>>().ForEach(delegate(KeyValuePair<string, List<string>> y)
 				{
 					this.list.AddRange(y.Value.Where((string z) => x.Name == y.Key));
 				});

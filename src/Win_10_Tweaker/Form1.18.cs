@@ -81,8 +81,8 @@ namespace Win_10_Tweaker
                     // Passing false makes the delete a no-op when the key is absent.
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate", false);
                     Registry.LocalMachine.DeleteSubKeyTree($@"{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config", false);
-                    Registry.LocalMachine.DeleteSubKeyTree($@"{Confidencial.ConfidentialityTweaks.string_0}\DeliveryOptimization", false);
-                    RegistryPolicy.smethod_2(
+                    Registry.LocalMachine.DeleteSubKeyTree($@"{Confidencial.ConfidentialityTweaks.PoliciesPath}\DeliveryOptimization", false);
+                    RegistryPolicy.SetPolicy(
                         @"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate",
                         null,
                         RegistryValueKind.DWord);
@@ -177,9 +177,9 @@ namespace Win_10_Tweaker
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
                 {
-                    RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!DisableAutoUpdate", null,
+                    RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!DisableAutoUpdate", null,
                         RegistryValueKind.DWord);
-                    RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance",
+                    RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance",
                         null, RegistryValueKind.DWord);
                 }
             }
@@ -189,7 +189,7 @@ namespace Win_10_Tweaker
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
                 {
-                    RegistryPolicy.smethod_2(
+                    RegistryPolicy.SetPolicy(
                         @"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled",
                         null, RegistryValueKind.DWord);
                 }
@@ -208,12 +208,12 @@ namespace Win_10_Tweaker
             {
                 if(x?.GetValue("Start")?.ToString() != "4")
                 {
-                    RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", null,
+                    RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", null,
                         RegistryValueKind.DWord);
-                    RegistryPolicy.smethod_2(
+                    RegistryPolicy.SetPolicy(
                         @"HKLM\Software\Policies\Microsoft\Windows\Windows Error Reporting!Disabled",
                         null, RegistryValueKind.DWord);
-                    RegistryPolicy.smethod_2(
+                    RegistryPolicy.SetPolicy(
                         @"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER",
                         null, RegistryValueKind.DWord);
                     AntiSpy_services.SystemHelper.RunCommand(

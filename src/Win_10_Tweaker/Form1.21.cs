@@ -29,7 +29,7 @@ namespace Win_10_Tweaker
             ServPanelChoice.Location = new Point(Math.Min(point.X, ClientSize.Width - ServPanelChoice.Width - 15), point.Y);
             ServPanelChoice.Visible = true;
             ServiceNameLookup lookup = new ServiceNameLookup { templist = new List<string>() };
-            ServiceCatalog.Dictionary_0[label.Name].ForEach(lookup.AddServiceDisplayName);
+            ServiceCatalog.Groups[label.Name].ForEach(lookup.AddServiceDisplayName);
             ServDescription description = new ServDescription(Settings.Config.GetText(label.Name + "Desc") + "\n\n" + string.Join("\n", lookup.templist.Where(x => x != null)), PointToScreen(new Point(ServPanelChoice.Left, ServPanelChoice.Bottom)));
             description.FormClosed += delegate
             {
@@ -49,12 +49,12 @@ namespace Win_10_Tweaker
             if (servs.Contains("wuauserv"))
             {
                 new List<string> { "MusNotifyIcon.exe", "MusNotification.exe" }.ForEach(x =>
-                    RegistryPolicy.smethod_2($@"HKLM\{Path.Combine(Settings.Config.ImageFileExecutionOptionsPath, x)}!Debugger", "systray.exe", RegistryValueKind.String));
-                RegistryPolicy.smethod_2($@"HKLM\{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
+                    RegistryPolicy.SetPolicy($@"HKLM\{Path.Combine(Settings.Config.ImageFileExecutionOptionsPath, x)}!Debugger", "systray.exe", RegistryValueKind.String));
+                RegistryPolicy.SetPolicy($@"HKLM\{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
                 TakeOwnership(Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"), true);
-                RegistryPolicy.smethod_2($@"HKLM\{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy($@"HKLM\{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
                 INTERFACE.Form0_0.method_1(new[] { "System16" }, true);
-                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
                 RunCommand(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
                 RunCommand(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
                 // A file in place of the download folder keeps updates from downloading.
@@ -81,25 +81,25 @@ namespace Win_10_Tweaker
                 });
             // Without the Microsoft account, sign-in need not be by Windows Hello.
             if (servs.Contains("wlidsvc"))
-                RegistryPolicy.smethod_2(@"HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device!DevicePasswordLessBuildVersion", 0, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion\PasswordLess\Device!DevicePasswordLessBuildVersion", 0, RegistryValueKind.DWord);
             // Explorer searches without the index.
             if (servs.Contains("WSearch"))
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey($@"{Settings.Config.CurrentVersionPath}\Explorer\Search\Preferences"))
                     key.SetValue("WholeFileSystem", 1);
             if (servs.Contains("WMPNetworkSvc"))
             {
-                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!DisableAutoUpdate", 1, RegistryValueKind.DWord);
-                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance", 1, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!DisableAutoUpdate", 1, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance", 1, RegistryValueKind.DWord);
             }
             if (servs.Contains("TermService"))
                 INTERFACE.Form0_0.method_1(new[] { "System7" }, true);
             if (servs.Contains("WdiServiceHost"))
-                RegistryPolicy.smethod_2(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled", 0, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled", 0, RegistryValueKind.DWord);
             if (servs.Contains("Wecsvc"))
             {
                 INTERFACE.Form0_0.method_1(new[] { "Confidentiality14" }, true);
-                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", 0, RegistryValueKind.DWord);
-                RegistryPolicy.smethod_2(@"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER", 1, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", 0, RegistryValueKind.DWord);
+                RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER", 1, RegistryValueKind.DWord);
                 RunCommand(@"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /disable");
                 // Autologger sessions that start at boot (1) no longer start (0).
                 "AppModel|Circular Kernel Context Logger|DefenderApiLogger|DefenderAuditLogger|DiagLog|Diagtrack-Listener|LwtNetLog|NtfsLog|ReadyBoot|SQMLogger|UBPM|WdiContextLog|WFP-IPsec Trace|WiFiDriverIHVSession|WiFiDriverIHVSessionRepro|WiFiSession|WinPhoneCritical".Split('|').ToList().ForEach(x =>

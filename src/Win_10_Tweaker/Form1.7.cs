@@ -237,7 +237,7 @@ namespace Win_10_Tweaker
 			this.Apply.Visible = false;
 			this.StartBackgroundSync();
 			// Mono's registry gives the installed names in lower case.
-			await Form1.RunServiceTasksAsync(ServiceCatalog.list_0.Where(x => match.list.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList(), 4);
+			await Form1.RunServiceTasksAsync(ServiceCatalog.InstalledServices.Where(x => match.list.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList(), 4);
 			await Task.Run(() => Form1.DisableServiceExtras(match.list));
 			this.ServChecker();
 			this.ServCommon();

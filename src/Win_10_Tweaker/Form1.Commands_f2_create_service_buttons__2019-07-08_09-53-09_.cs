@@ -53,7 +53,7 @@ namespace Win_10_Tweaker
             // The single & evaluates both sides. The backup is taken only when the flag is unset
             // and no "Services Backup" value is stored, so an existing backup is never
             // overwritten.
-            if (!global::Services.ServiceCatalog.bool_0 & Settings.Config.SettingsKey.GetValue("Services Backup") == null) await Task.Run(() =>
+            if (!global::Services.ServiceCatalog.BackupTaken & Settings.Config.SettingsKey.GetValue("Services Backup") == null) await Task.Run(() =>
             {
                 try
                 {
@@ -86,7 +86,7 @@ namespace Win_10_Tweaker
 
             // The flag is set only when no exception occurred, so a failed backup is tried again
             // on the next visit.
-            if (!Catch) global::Services.ServiceCatalog.bool_0 = true;
+            if (!Catch) global::Services.ServiceCatalog.BackupTaken = true;
 
             var reg = Settings.Config.SettingsKey;
             if (reg.GetValue("First Run AppsVisited")?.ToString() != "true")

@@ -459,7 +459,7 @@ namespace Win_10_Tweaker
 
             servLabels.Where(x => x.ForeColor == Blue).ToList().ForEach(x =>
             {
-                ServiceCatalog.Dictionary_0.ToList().ForEach(y =>
+                ServiceCatalog.Groups.ToList().ForEach(y =>
                 {
                     if (x.Name == y.Key)
                     {
@@ -491,7 +491,7 @@ namespace Win_10_Tweaker
             int blue = 0;
             servLabels.ForEach(x =>
             {
-                ServiceCatalog.Dictionary_0.ToList().ForEach(y =>
+                ServiceCatalog.Groups.ToList().ForEach(y =>
                 {
                     if (x.Name == y.Key)
                     {

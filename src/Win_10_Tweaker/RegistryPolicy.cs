@@ -8,7 +8,7 @@ namespace Win_10_Tweaker
         /// <summary>
         /// "HKLM\key!name": sets the value name of the key, or deletes it when value is null.
         /// </summary>
-        internal static void smethod_2(string path, object value, RegistryValueKind kind)
+        internal static void SetPolicy(string path, object value, RegistryValueKind kind)
         {
             string[] parts = path.Substring(5).Split('!');
             string name = parts[0].TrimEnd('\\');

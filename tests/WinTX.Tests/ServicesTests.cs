@@ -69,9 +69,9 @@ namespace WinTX.Tests
         [Fact]
         public void ApplyDisablesTheServicesOfTheChosenGroupsOnly()
         {
-            List<string> one = ServiceCatalog.Dictionary_0["Serv20"], two = ServiceCatalog.Dictionary_0["Serv21"];
-            ServiceCatalog.Dictionary_0["Serv20"] = new List<string> { "WinTXi7One" };
-            ServiceCatalog.Dictionary_0["Serv21"] = new List<string> { "WinTXi7Two" };
+            List<string> one = ServiceCatalog.Groups["Serv20"], two = ServiceCatalog.Groups["Serv21"];
+            ServiceCatalog.Groups["Serv20"] = new List<string> { "WinTXi7One" };
+            ServiceCatalog.Groups["Serv21"] = new List<string> { "WinTXi7Two" };
             try
             {
                 WithServices(() =>
@@ -88,8 +88,8 @@ namespace WinTX.Tests
             }
             finally
             {
-                ServiceCatalog.Dictionary_0["Serv20"] = one;
-                ServiceCatalog.Dictionary_0["Serv21"] = two;
+                ServiceCatalog.Groups["Serv20"] = one;
+                ServiceCatalog.Groups["Serv21"] = two;
             }
         }
 

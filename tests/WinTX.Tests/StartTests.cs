@@ -23,7 +23,7 @@ namespace WinTX.Tests
                 using (Form1 form = Ui.StartedForm())
                 {
                     Assert.Equal("DarkSkin", Settings.Config.SettingsKey.GetValue("Skin"));
-                    Assert.Contains("wintxtestservice", ServiceCatalog.list_0.ConvertAll(x => x.ToLower()));
+                    Assert.Contains("wintxtestservice", ServiceCatalog.InstalledServices.ConvertAll(x => x.ToLower()));
                     Assert.True(Ui.Get<Panel>(form, "MainPanel1").Visible);
                     // A repaint of a menu button frees the rounded region that it replaces.
                     Control apply = Ui.Get<Control>(form, "Apply");
