@@ -28,13 +28,13 @@ internal class MyPCDesktopIco
 			{
 				string directoryName = Path.GetDirectoryName(shortcut);
 				string fileName = Path.GetFileName(shortcut);
-				IShellFolderItem folderItem = ((IShellDispatch)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName);
-				IShellTarget link = (IShellTarget)folderItem?.Object_0;
+				IShellFolderItem folderItem = ((IShellDispatch)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName);
+				IShellTarget link = (IShellTarget)folderItem?.GetLink;
 				if (link == null)
 				{
 					continue;
 				}
-				string target = link.String_0;
+				string target = link.Path;
 				// Empty targets and targets containing a double backslash are never treated as
 				// broken; the user is asked before any license check runs.
 				if (!target.Contains("\\\\") && target != "" && !File.Exists(target) && !Directory.Exists(target) && WMessageBox.smethod_0(Settings.Config.GetText("BrokenShortcutFound1") + "\n" + shortcut + "\n" + Settings.Config.GetText("BrokenShortcutFound2"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)

@@ -6,6 +6,6 @@ namespace Win_10_Tweaker
     public interface IShellDispatch
     {
         [DispId(0x60020002)]
-        IShellFolder imethod_0(object dir);
+        IShellFolder NameSpace(object dir);
     }
 }

@@ -6,6 +6,6 @@ namespace Win_10_Tweaker
     public interface IShellFolder
     {
         [DispId(0x60020005)]
-        IShellFolderItem imethod_0(string name);
+        IShellFolderItem ParseName(string name);
     }
 }

@@ -218,7 +218,7 @@ namespace Win_10_Tweaker
 				// for later calls.
 				Form1.ConvertCallSiteCache.aec = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
 			}
-			return Form1.ConvertCallSiteCache.aec.Target(Form1.ConvertCallSiteCache.aec, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName).Object_0).String_0;
+			return Form1.ConvertCallSiteCache.aec.Target(Form1.ConvertCallSiteCache.aec, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName).GetLink).Path;
 		}
 
 		/// <summary>
@@ -490,7 +490,7 @@ namespace Win_10_Tweaker
 			{
 				Form1.ConvertCallSiteCacheAlt.ahu = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
 			}
-			return Form1.ConvertCallSiteCacheAlt.ahu.Target(Form1.ConvertCallSiteCacheAlt.ahu, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).imethod_0(directoryName).imethod_0(fileName).Object_0).String_0;
+			return Form1.ConvertCallSiteCacheAlt.ahu.Target(Form1.ConvertCallSiteCacheAlt.ahu, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName).GetLink).Path;
 		}
 
 		private int CountAllFiles()
