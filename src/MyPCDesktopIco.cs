@@ -37,7 +37,7 @@ internal class MyPCDesktopIco
 				string target = link.Path;
 				// Empty targets and targets containing a double backslash are never treated as
 				// broken; the user is asked before any license check runs.
-				if (!target.Contains("\\\\") && target != "" && !File.Exists(target) && !Directory.Exists(target) && WMessageBox.smethod_0(Settings.Config.GetText("BrokenShortcutFound1") + "\n" + shortcut + "\n" + Settings.Config.GetText("BrokenShortcutFound2"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+				if (!target.Contains("\\\\") && target != "" && !File.Exists(target) && !Directory.Exists(target) && WMessageBox.Show(Settings.Config.GetText("BrokenShortcutFound1") + "\n" + shortcut + "\n" + Settings.Config.GetText("BrokenShortcutFound2"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
 				{
 					// If the check fails, the shortcut stays and an offer is shown instead.
 					if (!await Infobase.Current.New())

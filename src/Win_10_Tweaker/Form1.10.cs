@@ -39,7 +39,7 @@ namespace Win_10_Tweaker
             }
 
             Color color_ = Settings.Config.BackgroundColor;
-            new RecommendationsHandler(this).method_6();
+            new RecommendationsHandler(this).ApplySkin();
             panelVT.BackColor = Settings.Config.BackgroundColor;
             panelLog.BackColor = Settings.Config.BackgroundColor;
 
@@ -220,10 +220,10 @@ namespace Win_10_Tweaker
                             {
                                 Widget wid = new Widget(this)
                                 {
-                                    bool_0 = true
+                                    TrayMode = true
                                 };
                                 wid.Show();
-                                wid.toolStripMenuItem_1_Click(sender, null);
+                                wid.Tray_Click(sender, null);
                                 WindowState = FormWindowState.Minimized;
                                 ShowInTaskbar = false;
                                 break;
@@ -246,9 +246,9 @@ namespace Win_10_Tweaker
 
                     if (await System.Deps.Infobase.Current.New())
                     {
-                        if (WMessageBox.smethod_0(Settings.Config.GetText("ExportExtsAsk"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                        if (WMessageBox.Show(Settings.Config.GetText("ExportExtsAsk"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                         {
-                            new RecommendationsHandler(this).method_3(a, true);
+                            new RecommendationsHandler(this).ImportTweaks(a, true);
                             runImportExtsCommand = true;
                         }
                         else

@@ -45,7 +45,7 @@ namespace Win_10_Tweaker
 			{
 				x.Click += delegate(object s, EventArgs args)
 				{
-					if (!Settings.Config.IsDesktop && Settings.Config.SettingsKey.GetValue(warning) == null && WMessageBox.smethod_0(Settings.Config.GetText("OptLaptopWarning"), "", WMessageBox.MessageButtons.YesNo, true, warning, null) != DialogResult.Yes)
+					if (!Settings.Config.IsDesktop && Settings.Config.SettingsKey.GetValue(warning) == null && WMessageBox.Show(Settings.Config.GetText("OptLaptopWarning"), "", WMessageBox.MessageButtons.YesNo, true, warning, null) != DialogResult.Yes)
 					{
 						this.OptRadioButton1.Checked = true;
 					}
@@ -119,7 +119,7 @@ namespace Win_10_Tweaker
 					}
 				}
 			}
-			new RecommendationsHandler(this).method_6();
+			new RecommendationsHandler(this).ApplySkin();
 			await Task.Run(() => this.UpdateSystemInfo());
 		}
 

@@ -176,7 +176,7 @@ namespace Win_10_Tweaker
         {
             // Yes removes every app for all users. No removes the apps one by one through their
             // own delete buttons. Cancel does nothing.
-            DialogResult result = WMessageBox.smethod_0(Settings.Config.GetText("RemoveAllPermanently2"), Settings.Config.GetText("RemoveAllPermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
+            DialogResult result = WMessageBox.Show(Settings.Config.GetText("RemoveAllPermanently2"), Settings.Config.GetText("RemoveAllPermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
             if (result == DialogResult.Yes)
             {
                 // The size is taken before removal so the amount freed can be shown as before

@@ -22,7 +22,7 @@ namespace Win_10_Tweaker
 				var file = files[i];
 				if (!file.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".cmd", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".bat", StringComparison.OrdinalIgnoreCase) && !file.EndsWith(".vbs", StringComparison.OrdinalIgnoreCase))
 				{
-					WMessageBox.smethod_0(Settings.Config.GetText("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
+					WMessageBox.Show(Settings.Config.GetText("StartupSupportedTypes"), "", WMessageBox.MessageButtons.OK, false, "", null);
 					continue;
 				}
 

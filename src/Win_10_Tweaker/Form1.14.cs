@@ -180,7 +180,7 @@ namespace Win_10_Tweaker
                 // With the Settings window open the driver is removed without asking.
                 if (Application.OpenForms["Settings"] == null)
                 {
-                    var result = WMessageBox.smethod_0(Settings.Config.GetText("OptOldDriverRemove1") + Environment.NewLine + x.ProviderName + " (v. " + x.Version + ")" + Environment.NewLine + Settings.Config.GetText("OptOldDriverRemove2"), "", WMessageBox.MessageButtons.YesNo, false, "", null);
+                    var result = WMessageBox.Show(Settings.Config.GetText("OptOldDriverRemove1") + Environment.NewLine + x.ProviderName + " (v. " + x.Version + ")" + Environment.NewLine + Settings.Config.GetText("OptOldDriverRemove2"), "", WMessageBox.MessageButtons.YesNo, false, "", null);
                     // Any answer other than Yes, including closing the box, keeps the driver and
                     // sets exists so the summary can show the kept-drivers message.
                     if (result != DialogResult.Yes)

@@ -101,7 +101,7 @@ namespace Win_10_Tweaker
 
             internal void DeleteDuplicate(object sender, EventArgs e)
             {
-                if (WMessageBox.smethod_0(Settings.Config.GetText("OptConfirmDelete"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.Show(Settings.Config.GetText("OptConfirmDelete"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
                     PictureBox icon = (PictureBox)sender;
                     FileSystem.DeleteFile(icon.Tag.ToString(), UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
@@ -281,7 +281,7 @@ namespace Win_10_Tweaker
                     CheckOnVT(files[0], 0);
                 }
                 else
-                    WMessageBox.smethod_0(Settings.Config.GetText("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
+                    WMessageBox.Show(Settings.Config.GetText("VirusTotalFilesError"), "", WMessageBox.MessageButtons.OK, false, "", null);
             }
         }
 

@@ -335,7 +335,7 @@ public partial class Form1 : BaseForm
 		// Ctrl+E runs the two cleanup calls and then starts Explorer after a 500 ms pause.
 		if (e.Control && e.KeyCode == Keys.E)
 		{
-			new bluefolder().method_0();
+			new bluefolder().HideArrowsAndEndExplorer();
 			Cleaner.smethod_8();
 			await Task.Delay(500);
 			Process.Start("explorer");
@@ -350,7 +350,7 @@ public partial class Form1 : BaseForm
 		// short-circuits.
 		if (e.KeyValue == 66 && Settings.Config.Language == "Russian")
 		{
-			blind = !blind && WMessageBox.smethod_0("Переключиться в режим для слепых?", "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes;
+			blind = !blind && WMessageBox.Show("Переключиться в режим для слепых?", "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes;
 			// Labels that already contain a period are skipped, so the status suffix is added at
 			// most once per label. ToList forces the lazy Select to run. Without it, no text would
 			// change.
@@ -391,7 +391,7 @@ public partial class Form1 : BaseForm
 	{
 		Popup custom = new Popup(this)
 		{
-			String_0 = text
+			Message = text
 		};
 		custom.Show();
 		await Task.Delay(delay);
@@ -400,7 +400,7 @@ public partial class Form1 : BaseForm
 		// application.
 		try
 		{
-			custom.method_0();
+			custom.Dismiss();
 		}
 		catch
 		{

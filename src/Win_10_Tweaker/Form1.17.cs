@@ -33,7 +33,7 @@ namespace Win_10_Tweaker
                 Purchase();
                 return;
             }
-            if (WMessageBox.smethod_0(Settings.Config.GetText("SomethingWentWrong"), Settings.Config.GetText("AboutHeader2"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+            if (WMessageBox.Show(Settings.Config.GetText("SomethingWentWrong"), Settings.Config.GetText("AboutHeader2"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
             {
                 MakeOffer(true);
             }

@@ -317,7 +317,7 @@ namespace Win_10_Tweaker
 							}
 							catch
 							{
-								WMessageBox.smethod_0(Settings.Config.GetText("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
+								WMessageBox.Show(Settings.Config.GetText("SysNoBrowser"), "", WMessageBox.MessageButtons.OK, false, "", null);
 							}
 						};
 					}));

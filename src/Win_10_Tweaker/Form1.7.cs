@@ -171,7 +171,7 @@ namespace Win_10_Tweaker
 
 		internal static void ShowNoServiceChoiceMessage()
 		{
-			WMessageBox.smethod_0(Settings.Config.GetText("ServNoChoice2") ?? "", Settings.Config.GetText("ServNoChoice1") ?? "", WMessageBox.MessageButtons.OK, false, "", null);
+			WMessageBox.Show(Settings.Config.GetText("ServNoChoice2") ?? "", Settings.Config.GetText("ServNoChoice1") ?? "", WMessageBox.MessageButtons.OK, false, "", null);
 		}
 
 		private bool IsLabelColorNeutral(Label x)
@@ -323,7 +323,7 @@ namespace Win_10_Tweaker
 										// button is hidden or any tooltip changes.
 										if (this.permanent)
 										{
-											DialogResult dialogResult = WMessageBox.smethod_0(Settings.Config.GetText("RemovePermanently2"), Settings.Config.GetText("RemovePermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
+											DialogResult dialogResult = WMessageBox.Show(Settings.Config.GetText("RemovePermanently2"), Settings.Config.GetText("RemovePermanently1"), WMessageBox.MessageButtons.YesNoCancel, false, "", null);
 											if (dialogResult != DialogResult.Cancel)
 											{
 												this.RemoveMetroApp(app.Name.Replace("_", ""), dialogResult == DialogResult.Yes);

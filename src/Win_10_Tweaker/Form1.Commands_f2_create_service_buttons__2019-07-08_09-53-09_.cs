@@ -23,7 +23,7 @@ namespace Win_10_Tweaker
                 ServClose();
                 // Runs only when the link is already Blue. Answering Yes resets every service
                 // label to neutral and sets the progress back to zero.
-                if (WMessageBox.smethod_0(Settings.Config.GetText("ServReset2"), Settings.Config.GetText("ServReset1"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.Show(Settings.Config.GetText("ServReset2"), Settings.Config.GetText("ServReset1"), WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
                     servLabels.ForEach(x =>
                     {
@@ -75,7 +75,7 @@ namespace Win_10_Tweaker
                     // System page are sent to the UI thread through Invoke.
                     Invoke(new Action(() =>
                     {
-                        WMessageBox.smethod_0(Settings.Config.GetText("ServNetFramework") ?? "", ".NET Framework", WMessageBox.MessageButtons.OK, false, "", null);
+                        WMessageBox.Show(Settings.Config.GetText("ServNetFramework") ?? "", ".NET Framework", WMessageBox.MessageButtons.OK, false, "", null);
                     }));
                     System.Diagnostics.Process.Start("https://dotnet.microsoft.com/download/dotnet-framework");
                     Invoke(new Action(() => LeftMenu4_LinkClicked(sender, null)));
@@ -91,13 +91,13 @@ namespace Win_10_Tweaker
             var reg = Settings.Config.SettingsKey;
             if (reg.GetValue("First Run AppsVisited")?.ToString() != "true")
             {
-                if (WMessageBox.smethod_0(Settings.Config.GetText("ServAppsNotVisited1"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
+                if (WMessageBox.Show(Settings.Config.GetText("ServAppsNotVisited1"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                 {
                     Process.Start(Settings.Config.CultureName.StartsWith("ru-") ? "https://vendor-site.example/ServicesRu" : "https://vendor-site.example/ServicesEn");
                 }
                 else
                 {
-                    WMessageBox.smethod_0(Settings.Config.GetText("ServAppsNotVisited2"), "", WMessageBox.MessageButtons.OK, false, "", null);
+                    WMessageBox.Show(Settings.Config.GetText("ServAppsNotVisited2"), "", WMessageBox.MessageButtons.OK, false, "", null);
                 }
             }
             // Written after the prompt, whichever answer was given, so the first-visit prompt

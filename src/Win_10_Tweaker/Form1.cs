@@ -85,7 +85,7 @@ namespace Win_10_Tweaker
             if (!OptWorking())
                 StartBackgroundRefresh();
             else
-                if (WMessageBox.smethod_0(Settings.Config.GetText("OptCloseConfirm"), "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
+                if (WMessageBox.Show(Settings.Config.GetText("OptCloseConfirm"), "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
             {
                 CloseDim();
                 StartBackgroundRefresh();
@@ -112,7 +112,7 @@ namespace Win_10_Tweaker
                 CopyAll();
 
             else if (!MainPanel5Serv1.Visible ||
-               WMessageBox.smethod_0(Settings.Config.GetText("ServRestoreButton2") ?? "", Settings.Config.GetText("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
+               WMessageBox.Show(Settings.Config.GetText("ServRestoreButton2") ?? "", Settings.Config.GetText("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
                 Services();
         }
 
@@ -125,7 +125,7 @@ namespace Win_10_Tweaker
             }
 
             else if (!MainPanel5Serv1.Visible
-                || WMessageBox.smethod_0
+                || WMessageBox.Show
                 (Settings.Config.GetText("ServRestoreButton2") ?? "", Settings.Config.GetText("ServRestoreButton1") ?? "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
                 Services();
         }

@@ -24,7 +24,7 @@ namespace Win_10_Tweaker
             this.Controls.Add(this.label);
         }
 
-        public string String_0
+        public string Message
         {
             get => this.label.Text;
             set
@@ -37,7 +37,7 @@ namespace Win_10_Tweaker
         }
 
         /// <summary>Closes the toast.</summary>
-        public void method_0()
+        public void Dismiss()
         {
             this.Close();
         }

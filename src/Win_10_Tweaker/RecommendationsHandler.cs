@@ -75,14 +75,14 @@ namespace Win_10_Tweaker
         }
 
         /// <summary>Paints the main window in the current skin.</summary>
-        public void method_6()
+        public void ApplySkin()
         {
             this.owner.PaintSkin(Config.BackgroundColor, RecommendationsHandler.HeaderColor);
             this.BackColor = Config.BackgroundColor;
         }
 
         /// <summary>Applies the tweaks named in the lines of an .exts file.</summary>
-        public void method_3(string path, bool silent)
+        public void ImportTweaks(string path, bool silent)
         {
             this.owner.ImportTweaksMethod(File.ReadAllLines(path), silent);
         }
@@ -108,7 +108,7 @@ namespace Win_10_Tweaker
             else if (name == "DarkSkin" || await Infobase.Current.New())
             {
                 Config.SettingsKey.SetValue("Skin", name);
-                this.method_6();
+                this.ApplySkin();
             }
             else
             {

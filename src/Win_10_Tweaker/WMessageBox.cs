@@ -21,7 +21,7 @@ namespace Win_10_Tweaker
         /// shown: ticked, the answer Yes is kept under valueName in the settings key, and later
         /// calls with that name answer Yes without showing.
         /// </summary>
-        public static DialogResult smethod_0(string text, string caption, MessageButtons buttons, bool dontAsk = false, string valueName = "", object owner = null)
+        public static DialogResult Show(string text, string caption, MessageButtons buttons, bool dontAsk = false, string valueName = "", object owner = null)
         {
             if (dontAsk && Config.SettingsKey.GetValue(valueName) != null)
             {

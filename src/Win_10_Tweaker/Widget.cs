@@ -7,12 +7,12 @@ namespace Win_10_Tweaker
 {
     /// <summary>
     /// The desktop widget: a small window at the bottom right of the screen whose menu opens the
-    /// program, sends the widget to the tray or ends the program. In tray mode (bool_0) a click
+    /// program, sends the widget to the tray or ends the program. In tray mode (TrayMode) a click
     /// on the tray icon opens the program, otherwise the widget.
     /// </summary>
     public class Widget : Form
     {
-        public bool bool_0;
+        public bool TrayMode;
 
         private readonly NotifyIcon notifyIcon = new NotifyIcon();
 
@@ -34,7 +34,7 @@ namespace Win_10_Tweaker
             };
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Items.Add(Config.GetText("WidgetOpen"), null, open);
-            menu.Items.Add(Config.GetText("WidgetTray"), null, this.toolStripMenuItem_1_Click);
+            menu.Items.Add(Config.GetText("WidgetTray"), null, this.Tray_Click);
             menu.Items.Add(Config.GetText("WidgetExit"), null, (sender, e) => owner.ForceClose());
             Label label = new Label { Text = Config.AppTitle, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
             label.Click += (sender, e) => menu.Show(Cursor.Position);
@@ -44,7 +44,7 @@ namespace Win_10_Tweaker
             this.notifyIcon.ContextMenuStrip = menu;
             this.notifyIcon.Click += (sender, e) =>
             {
-                if (this.bool_0)
+                if (this.TrayMode)
                 {
                     open(sender, e);
                 }
@@ -58,7 +58,7 @@ namespace Win_10_Tweaker
         }
 
         /// <summary>Sends the widget to the tray.</summary>
-        public void toolStripMenuItem_1_Click(object sender, EventArgs e)
+        public void Tray_Click(object sender, EventArgs e)
         {
             this.Hide();
             this.notifyIcon.Visible = true;

@@ -7,7 +7,7 @@ namespace Win_10_Tweaker
         /// Hides the blue arrows (InterfaceFolder) and ends Explorer, so that its icon cache can be
         /// cleaned before it starts again.
         /// </summary>
-        public void method_0()
+        public void HideArrowsAndEndExplorer()
         {
             INTERFACE.Form0_0.method_1(new[] { "InterfaceFolder" }, true);
             AntiSpy_services.SystemHelper.RunCommandAndWait("taskkill /f /im explorer.exe");

@@ -17,7 +17,7 @@ namespace WinTX.Tests
             {
                 settings.Show();
                 ((RadioButton)settings.Controls["SkySkin"]).PerformClick();
-                Ui.PumpUntil(() => Application.OpenForms.OfType<Popup>().Any(x => x.String_0.EndsWith(Config.GetText("SkinPro"))));
+                Ui.PumpUntil(() => Application.OpenForms.OfType<Popup>().Any(x => x.Message.EndsWith(Config.GetText("SkinPro"))));
                 Assert.Equal("DarkSkin", Config.SettingsKey.GetValue("Skin"));
                 Assert.True(((RadioButton)settings.Controls["DarkSkin"]).Checked);
             }
@@ -58,8 +58,8 @@ namespace WinTX.Tests
             Application.Idle += answer;
             try
             {
-                Assert.Equal(DialogResult.Yes, WMessageBox.smethod_0("?", "", WMessageBox.MessageButtons.YesNo, true, "WinTX test answer"));
-                Assert.Equal(DialogResult.Yes, WMessageBox.smethod_0("?", "", WMessageBox.MessageButtons.YesNo, true, "WinTX test answer"));
+                Assert.Equal(DialogResult.Yes, WMessageBox.Show("?", "", WMessageBox.MessageButtons.YesNo, true, "WinTX test answer"));
+                Assert.Equal(DialogResult.Yes, WMessageBox.Show("?", "", WMessageBox.MessageButtons.YesNo, true, "WinTX test answer"));
                 Assert.Equal(1, shown);
             }
             finally
