@@ -18,7 +18,7 @@ internal class MyPCDesktopIco
 			return;
 		}
 		bool deleted = false;
-		string[] files = Directory.GetFiles(SystemPaths.string_5, "*.lnk");
+		string[] files = Directory.GetFiles(SystemPaths.DesktopFolder, "*.lnk");
 		string[] files2 = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\Programs", "*.lnk", SearchOption.AllDirectories);
 		// Union drops duplicate paths, so a shortcut found in both lists is offered only once.
 		IEnumerable<string> enumerable = files.Union(files2);

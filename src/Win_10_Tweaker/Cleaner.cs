@@ -14,29 +14,29 @@ namespace Win_10_Tweaker
     {
         internal static event Action<List<string>> delegate0_0;
 
-        private static readonly string Root = Path.GetDirectoryName(SystemPaths.string_6);
+        private static readonly string Root = Path.GetDirectoryName(SystemPaths.WindowsFolder);
 
-        private static readonly string Local = SystemPaths.string_11;
+        private static readonly string Local = SystemPaths.LocalAppDataFolder;
 
         // In the "kill" mode (silent) nothing listens, so nothing is reported.
-        internal static void smethod_4(bool silent) => smethod_0(1, SystemPaths.string_1);
+        internal static void smethod_4(bool silent) => smethod_0(1, SystemPaths.TempFolder);
 
-        internal static void smethod_5() => smethod_0(2, SystemPaths.string_6 + "\\Temp");
+        internal static void smethod_5() => smethod_0(2, SystemPaths.WindowsFolder + "\\Temp");
 
-        internal static void smethod_6() => smethod_0(3, SystemPaths.string_6 + "\\SoftwareDistribution\\Download");
+        internal static void smethod_6() => smethod_0(3, SystemPaths.WindowsFolder + "\\SoftwareDistribution\\Download");
 
-        internal static void smethod_7() => smethod_0(4, SystemPaths.string_6 + "\\SoftwareDistribution\\DeliveryOptimization");
+        internal static void smethod_7() => smethod_0(4, SystemPaths.WindowsFolder + "\\SoftwareDistribution\\DeliveryOptimization");
 
         // Also run by Ctrl+E before Explorer starts again.
         internal static void smethod_8() => smethod_0(5, Local + "\\IconCache.db", Local + "\\Microsoft\\Windows\\Explorer");
 
-        internal static void smethod_9() => smethod_0(6, SystemPaths.string_6 + "\\Logs", SystemPaths.string_6 + "\\Panther", SystemPaths.string_3 + "\\LogFiles");
+        internal static void smethod_9() => smethod_0(6, SystemPaths.WindowsFolder + "\\Logs", SystemPaths.WindowsFolder + "\\Panther", SystemPaths.System32Folder + "\\LogFiles");
 
-        internal static void smethod_10() => smethod_0(7, SystemPaths.string_6 + "\\Minidump", SystemPaths.string_6 + "\\MEMORY.DMP", SystemPaths.string_6 + "\\LiveKernelReports", Local + "\\CrashDumps");
+        internal static void smethod_10() => smethod_0(7, SystemPaths.WindowsFolder + "\\Minidump", SystemPaths.WindowsFolder + "\\MEMORY.DMP", SystemPaths.WindowsFolder + "\\LiveKernelReports", Local + "\\CrashDumps");
 
-        internal static void smethod_11() => smethod_0(8, SystemPaths.string_2 + "\\Microsoft\\Windows\\WER", Local + "\\Microsoft\\Windows\\WER");
+        internal static void smethod_11() => smethod_0(8, SystemPaths.ProgramDataFolder + "\\Microsoft\\Windows\\WER", Local + "\\Microsoft\\Windows\\WER");
 
-        internal static void smethod_12() => smethod_0(9, SystemPaths.string_6 + "\\Prefetch");
+        internal static void smethod_12() => smethod_0(9, SystemPaths.WindowsFolder + "\\Prefetch");
 
         internal static void smethod_13() => smethod_0(10, Local + "\\Microsoft\\Windows\\INetCache");
 
@@ -48,7 +48,7 @@ namespace Win_10_Tweaker
             List<string> found;
             try
             {
-                found = Task.Run(() => CleanupScanner.Instance.ScanAsync(new List<string> { Local, SystemPaths.string_2 })).Result;
+                found = Task.Run(() => CleanupScanner.Instance.ScanAsync(new List<string> { Local, SystemPaths.ProgramDataFolder })).Result;
             }
             catch
             {
@@ -59,9 +59,9 @@ namespace Win_10_Tweaker
 
         internal static void smethod_16() => smethod_0(13, Local + "\\Google\\Chrome\\User Data\\Default\\Cache", Local + "\\Microsoft\\Edge\\User Data\\Default\\Cache", Local + "\\Yandex\\YandexBrowser\\User Data\\Default\\Cache");
 
-        internal static void smethod_17() => smethod_0(14, SystemPaths.string_2 + "\\Microsoft\\Windows Defender\\Scans\\History");
+        internal static void smethod_17() => smethod_0(14, SystemPaths.ProgramDataFolder + "\\Microsoft\\Windows Defender\\Scans\\History");
 
-        internal static void smethod_18() => smethod_0(15, SystemPaths.string_6 + "\\ServiceProfiles\\LocalService\\AppData\\Local\\FontCache");
+        internal static void smethod_18() => smethod_0(15, SystemPaths.WindowsFolder + "\\ServiceProfiles\\LocalService\\AppData\\Local\\FontCache");
 
         internal static void smethod_19() => smethod_0(16, Local + "\\Packages\\Microsoft.WindowsStore_8wekyb3d8bbwe\\LocalCache");
 

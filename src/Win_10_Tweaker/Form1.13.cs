@@ -38,7 +38,7 @@ namespace Win_10_Tweaker
 					RunCommandAndWait("schtasks /create /tn \"" + fileName + " task\" /sc onlogon /tr \"'" + filePath + "'\" /rl highest /f");
 				}
 
-				var taskPath = string_3 + "\\Tasks\\" + fileName + " task";
+				var taskPath = System32Folder + "\\Tasks\\" + fileName + " task";
 
 				// schtasks has ended (RunCommandAndWait waits for it): a task file still missing after 10 s
 				// means the create failed (no rights, a bad path), and the file is skipped.
@@ -67,7 +67,7 @@ namespace Win_10_Tweaker
 
         private async void Compress1_Click(object sender, EventArgs e)
         {
-            var driveLetter = Path.GetPathRoot(string_3);
+            var driveLetter = Path.GetPathRoot(System32Folder);
             var drive = new DriveInfo(driveLetter);
             double space1 = drive.AvailableFreeSpace;
             Change11();
@@ -75,10 +75,10 @@ namespace Win_10_Tweaker
 
             progBar.Maximum = await Task.Run(() =>
             {
-                var folderA = CountFiles(string_2);
-                var folderB = CountFiles(string_9) + (Settings.Config.Is64Bit ? CountFiles(string_10) : 0);
-                var folderC = CountFiles(string_11);
-                var folderD = CountFiles(string_6);
+                var folderA = CountFiles(ProgramDataFolder);
+                var folderB = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
+                var folderC = CountFiles(LocalAppDataFolder);
+                var folderD = CountFiles(WindowsFolder);
                 return folderA + folderB + folderC + folderD;
             });
 
@@ -142,10 +142,10 @@ namespace Win_10_Tweaker
 
             progBar.Maximum = await Task.Run(() =>
             {
-                var folderA = CountFiles(string_2);
-                var folderB = CountFiles(string_9) + (Settings.Config.Is64Bit ? CountFiles(string_10) : 0);
-                var folderC = CountFiles(string_11);
-                var folderD = CountFiles(string_6);
+                var folderA = CountFiles(ProgramDataFolder);
+                var folderB = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
+                var folderC = CountFiles(LocalAppDataFolder);
+                var folderD = CountFiles(WindowsFolder);
                 return folderA + folderB + folderC + folderD;
             });
 
@@ -180,7 +180,7 @@ namespace Win_10_Tweaker
 
         private async void Compress2_Click(object sender, EventArgs e)
         {
-            var driveLetter = Path.GetPathRoot(string_3);
+            var driveLetter = Path.GetPathRoot(System32Folder);
             var drive = new DriveInfo(driveLetter);
             double space1 = drive.AvailableFreeSpace;
             compress2.Visible = false;

@@ -39,7 +39,7 @@ namespace Win_10_Tweaker
         }
         private async void Compress3_Click(object sender, EventArgs e) //очистка WinSxS
         {
-            var drive = new DriveInfo(Path.GetPathRoot(SystemPaths.string_3));
+            var drive = new DriveInfo(Path.GetPathRoot(SystemPaths.System32Folder));
             // Free space on the system drive before compaction. The difference afterwards is the
             // space gained.
             double f = drive.AvailableFreeSpace;
@@ -49,7 +49,7 @@ namespace Win_10_Tweaker
             {
                 // Maximum is the file count under WinSxS so that OptCmd can advance the bar per
                 // file.
-                progressBar3.Maximum = CountFiles(SystemPaths.string_6 + "\\WinSxS");
+                progressBar3.Maximum = CountFiles(SystemPaths.WindowsFolder + "\\WinSxS");
             });
             // For "7" or "8" in WindowsVersion the /exe:lzx option is left out.
             if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
@@ -94,7 +94,7 @@ namespace Win_10_Tweaker
 
             await Task.Run(() =>
             {
-                progressBar3.Maximum = CountFiles(SystemPaths.string_6 + "\\WinSxS");
+                progressBar3.Maximum = CountFiles(SystemPaths.WindowsFolder + "\\WinSxS");
             });
             if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
                 await Task.Run(() => OptCmd("compact /u /i /a /f /q /s \"%systemroot%\\winsxs\\*.*\"", progressBar3, Counter3));

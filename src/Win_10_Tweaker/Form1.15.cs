@@ -298,7 +298,7 @@ namespace Win_10_Tweaker
                 OpenFileDialog dialog = new OpenFileDialog
                 {
                     Title = Settings.Config.GetText("VirusTotalSelectFiles"),
-                    InitialDirectory = SystemPaths.string_4
+                    InitialDirectory = SystemPaths.DocumentsFolder
                 };
                 if (dialog.ShowDialog() == DialogResult.OK)
                     CheckOnVT(dialog.FileName, 0);

@@ -28,11 +28,11 @@ namespace Win_10_Tweaker
             string text = "";
             // Clears any leftover export and waits until the deletion is visible, so AppendAllText
             // below starts from an empty file.
-            if(System.IO.File.Exists(Path.Combine(SystemPaths.string_1, "ServBackup.reg")))
+            if(System.IO.File.Exists(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")))
             {
-                System.IO.File.Delete(Path.Combine(SystemPaths.string_1, "ServBackup.reg"));
+                System.IO.File.Delete(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg"));
             }
-            while (System.IO.File.Exists(Path.Combine(SystemPaths.string_1, "ServBackup.reg")))
+            while (System.IO.File.Exists(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")))
             {
                 await Task.Delay(500);
             }
@@ -41,15 +41,15 @@ namespace Win_10_Tweaker
             // types to import; the rest of the restore still runs.
             List<string> saved = ((string[])Settings.Config.SettingsKey.GetValue("Services Backup") ?? new string[0]).ToList();
             text = JoinLines(saved);
-            File.AppendAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
-            int count1 = System.IO.File.ReadAllText(Path.Combine(SystemPaths.string_1, "ServBackup.reg")).Length;
+            File.AppendAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
+            int count1 = System.IO.File.ReadAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")).Length;
             // Polls until the file holds as many characters as the joined backup text, so regedit
             // never imports a half-written file.
             while(text.Length != count1)
                 await Task.Delay(1000);
             // Imports silently and then deletes the file in the same shell. The & makes del run
             // whether or not the import succeeded.
-            AntiSpy_services.SystemHelper.RunCommand($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.string_1, "ServBackup.reg")}\" /q /f");
+            AntiSpy_services.SystemHelper.RunCommand($"cmd.exe /c regedit.exe /s \"{Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")}\" & del \"{Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")}\" /q /f");
             // Fixed 3 s pause after launching the import, because the checks below read Start
             // values that the import may rewrite.
             await Task.Delay(3000);
@@ -95,7 +95,7 @@ namespace Win_10_Tweaker
 
                     AntiSpy_services.SystemHelper.RunCommand($@"schtasks /change /tn ""\Microsoft\Windows\WindowsUpdate\Scheduled Start"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\ScanForUpdatesAsUser"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\SmartRetry"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndContinueUpdates"" /enable & schtasks /change /tn ""\Microsoft\Windows\InstallService\WakeUpAndScanForUpdates"" /enable");
                     AntiSpy_services.SystemHelper.RunCommand($@"netsh advfirewall firewall delete rule name=""Win 10 Tweaker – No Windows Updates""");
-                    text = Path.Combine(SystemPaths.string_6,
+                    text = Path.Combine(SystemPaths.WindowsFolder,
                         @"SoftwareDistribution\Download");
                     if (File.Exists(text)) File.Delete(text);
                     AntiSpy_services.SystemHelper.RunCommand(@"cmd.exe /c ren C:\Windows\system32\upfc.bak upfc.exe");

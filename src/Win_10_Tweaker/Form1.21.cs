@@ -58,7 +58,7 @@ namespace Win_10_Tweaker
                 RunCommand(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
                 RunCommand(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
                 // A file in place of the download folder keeps updates from downloading.
-                string download = Path.Combine(SystemPaths.string_6, @"SoftwareDistribution\Download");
+                string download = Path.Combine(SystemPaths.WindowsFolder, @"SoftwareDistribution\Download");
                 if (Directory.Exists(download))
                 {
                     Directory.Delete(download, true);

@@ -42,7 +42,7 @@ namespace Win_10_Tweaker
                 }
             }
             // The tasks Autorunpanel_DragDrop makes: started at logon, with no time limit.
-            foreach (string task in Directory.GetFiles(SystemPaths.string_3 + "\\Tasks"))
+            foreach (string task in Directory.GetFiles(SystemPaths.System32Folder + "\\Tasks"))
             {
                 string xml = File.ReadAllText(task);
                 if (xml.Contains("<LogonTrigger>") && xml.Contains("<ExecutionTimeLimit>PT0S"))

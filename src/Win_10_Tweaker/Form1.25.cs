@@ -74,7 +74,7 @@ namespace Win_10_Tweaker
         // Clean-up of the component store (section 4).
         private async void Compress4_Click(object sender, EventArgs e)
         {
-            DriveInfo drive = new DriveInfo(Path.GetPathRoot(SystemPaths.string_3));
+            DriveInfo drive = new DriveInfo(Path.GetPathRoot(SystemPaths.System32Folder));
             double f = drive.AvailableFreeSpace;
             this.OptStart(this.compress4, this.compress4, this.checker4, this.tip4, this.progressBar4, "OptPleaseWaitCleaner");
             this.compress4.Text = "Готово";

@@ -78,7 +78,7 @@ namespace Win_10_Tweaker
                     session.md5 = string.Concat(md5.ComputeHash(File.ReadAllBytes(path)).Select(x => x.ToString("x2")));
                 }
                 session.QueryParams = new NameValueCollection { { "apikey", APIKey() }, { "resource", session.md5 } };
-                session.tmpfile = SystemPaths.string_1 + session.md5;
+                session.tmpfile = SystemPaths.TempFolder + session.md5;
                 using (session.Client = new WebClient { QueryString = session.QueryParams })
                 {
                     // response_code is 1 once the file has been scanned, 0 for an unknown file and
@@ -155,7 +155,7 @@ namespace Win_10_Tweaker
             Size size = panelVT.Size;
             panelVT.AutoScrollPosition = Point.Empty;
             panelVT.Height = bottom;
-            string file = Path.Combine(SystemPaths.string_5, $"VirusTotal {DateTime.Now:yyyy-MM-dd HH-mm-ss}.png");
+            string file = Path.Combine(SystemPaths.DesktopFolder, $"VirusTotal {DateTime.Now:yyyy-MM-dd HH-mm-ss}.png");
             using (Bitmap shot = new Bitmap(panelVT.Width, bottom))
             {
                 panelVT.DrawToBitmap(shot, new Rectangle(0, 0, shot.Width, bottom));

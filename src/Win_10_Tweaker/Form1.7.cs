@@ -266,7 +266,7 @@ namespace Win_10_Tweaker
 
 		private void LoadMetroAppButtons()
 		{
-			string text = SystemPaths.string_9 + "\\WindowsApps";
+			string text = SystemPaths.ProgramFilesFolder + "\\WindowsApps";
 			// Package folders are lower-cased once here, so the name test below only has to
 			// lower-case the button side; a missing WindowsApps folder yields an empty list, so
 			// every app that is not installed counts as removed.
@@ -467,7 +467,7 @@ namespace Win_10_Tweaker
 
 		internal static long GetWindowsAppsSize()
 		{
-			string path = SystemPaths.string_9 + "\\WindowsApps";
+			string path = SystemPaths.ProgramFilesFolder + "\\WindowsApps";
 			long size = 0;
 			Enumerable.ToList<string>(Directory.GetFiles(path, "*", SearchOption.AllDirectories)).ForEach(delegate(string x)
 			{
@@ -495,12 +495,12 @@ namespace Win_10_Tweaker
 
 		private int CountAllFiles()
 		{
-			int num = this.CountFiles(SystemPaths.string_2);
-			// The folder under string_10 is only counted when Is64Bit is set, in line with the
+			int num = this.CountFiles(SystemPaths.ProgramDataFolder);
+			// The folder under ProgramFilesX86Folder is only counted when Is64Bit is set, in line with the
 			// folders the compact commands cover.
-			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.string_10) : 0);
-			int num3 = this.CountFiles(SystemPaths.string_11);
-			int num4 = this.CountFiles(SystemPaths.string_6);
+			int num2 = this.CountFiles(SystemPaths.ProgramFilesFolder) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.ProgramFilesX86Folder) : 0);
+			int num3 = this.CountFiles(SystemPaths.LocalAppDataFolder);
+			int num4 = this.CountFiles(SystemPaths.WindowsFolder);
 			return num + num2 + num3 + num4;
 		}
 
@@ -534,10 +534,10 @@ namespace Win_10_Tweaker
 
 		private int CountCompressibleFiles()
 		{
-			int num = this.CountFiles(SystemPaths.string_2);
-			int num2 = this.CountFiles(SystemPaths.string_9) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.string_10) : 0);
-			int num3 = this.CountFiles(SystemPaths.string_11);
-			int num4 = this.CountFiles(SystemPaths.string_6);
+			int num = this.CountFiles(SystemPaths.ProgramDataFolder);
+			int num2 = this.CountFiles(SystemPaths.ProgramFilesFolder) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.ProgramFilesX86Folder) : 0);
+			int num3 = this.CountFiles(SystemPaths.LocalAppDataFolder);
+			int num4 = this.CountFiles(SystemPaths.WindowsFolder);
 			return num + num2 + num3 + num4;
 		}
 
@@ -557,7 +557,7 @@ namespace Win_10_Tweaker
 		{
 			// The progress bar maximum is the WinSxS file count, so it must be set before the
 			// WinSxS compression runs.
-			this.progressBar3.Maximum = this.CountFiles(SystemPaths.string_6 + "\\WinSxS");
+			this.progressBar3.Maximum = this.CountFiles(SystemPaths.WindowsFolder + "\\WinSxS");
 		}
 
 		private void CompressWinSxSLzx()
@@ -572,7 +572,7 @@ namespace Win_10_Tweaker
 
 		private void InitWinSxSProgressMaximum()
 		{
-			this.progressBar3.Maximum = this.CountFiles(SystemPaths.string_6 + "\\WinSxS");
+			this.progressBar3.Maximum = this.CountFiles(SystemPaths.WindowsFolder + "\\WinSxS");
 		}
 
 		private void DecompressWinSxSLzx()

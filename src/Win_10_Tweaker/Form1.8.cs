@@ -480,7 +480,7 @@ namespace Win_10_Tweaker
 			// Measures free space on the Windows drive before and after turning reserved storage off. The
 			// difference is reported as the space cleaned, so any other disk activity in between
 			// changes the figure.
-			DriveInfo driveInfo = new DriveInfo(Path.GetPathRoot(SystemPaths.string_6));
+			DriveInfo driveInfo = new DriveInfo(Path.GetPathRoot(SystemPaths.WindowsFolder));
 			long availableFreeSpace = driveInfo.AvailableFreeSpace;
 			AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /set-reservedstoragestate /state:disabled");
 			long availableFreeSpace2 = driveInfo.AvailableFreeSpace;

@@ -34,7 +34,7 @@ namespace Win_10_Tweaker
         private const string Icons = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Icons|", Own = @"cmd.exe /c takeown /f ""%1"" && icacls ""%1"" /grant *S-1-5-32-544:F", Cmd = @"cmd.exe /s /k pushd ""%V""";
 
         // The blank icon of shell32 that takes the place of the overlay arrows.
-        private static readonly string Blank = SystemPaths.string_3 + @"\shell32.dll,-50";
+        private static readonly string Blank = SystemPaths.System32Folder + @"\shell32.dll,-50";
 
         // A context-menu entry, named by a text of the language.
         private static string[] Verb(string key, string text, string command) => new[] { key + @"\command||" + command, key + "|MUIVerb|" + Settings.Config.GetText(text) };

@@ -10,7 +10,7 @@ namespace WinTX.Tests
     public class AppsTests : IDisposable
     {
         private readonly string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        private readonly string maps = Path.Combine(SystemPaths.string_9, "WindowsApps", "Microsoft.WindowsMaps_1");
+        private readonly string maps = Path.Combine(SystemPaths.ProgramFilesFolder, "WindowsApps", "Microsoft.WindowsMaps_1");
         private readonly string log = Environment.GetEnvironmentVariable("WINTX_STUB_LOG");
         private readonly int start;
         private readonly object version = Settings.Config.WindowsVersion;

@@ -10,7 +10,7 @@ namespace WinTX.Tests
 {
     public class CleanerTests
     {
-        private static readonly string Temp = SystemPaths.string_6 + "/Temp";
+        private static readonly string Temp = SystemPaths.WindowsFolder + "/Temp";
 
         [Fact]
         public void ApplyTotalsTheRowsOfTheTickedCleaners()

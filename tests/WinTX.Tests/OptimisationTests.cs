@@ -99,7 +99,7 @@ namespace WinTX.Tests
         [Fact]
         public void SectionOneCompressesTheFourFoldersWhileTheMenuIsDimmed()
         {
-            File.WriteAllText(Path.Combine(SystemPaths.string_2, "wintx-opt.txt"), "");
+            File.WriteAllText(Path.Combine(SystemPaths.ProgramDataFolder, "wintx-opt.txt"), "");
             WithOutput("compact", "file [OK]\n", () =>
             {
                 using (Form1 form = Ui.StartedForm())
@@ -113,7 +113,7 @@ namespace WinTX.Tests
                     Assert.Equal(Math.Min(4, files) + " / " + files, Ui.Get<Label>(form, "Counter1").Text);
                 }
             });
-            File.Delete(Path.Combine(SystemPaths.string_2, "wintx-opt.txt"));
+            File.Delete(Path.Combine(SystemPaths.ProgramDataFolder, "wintx-opt.txt"));
             Assert.Equal(4, Logged("compact").Count(x => x.StartsWith("compact /c /i /a /f /q /s /exe:lzx")));
         }
 
