@@ -365,7 +365,7 @@ namespace Win_10_Tweaker
                 if (Settings.Config.DpiValue != "96")
                 {
                     Interface2.Enabled = false;
-                    RestoreInterface2.BackgroundImage = UWP_APP.Bitmap_52;
+                    RestoreInterface2.BackgroundImage = UWP_APP.RestoreDisabledIcon;
                     RestoreInterface2.Enabled = false;
                 }
 
@@ -373,7 +373,7 @@ namespace Win_10_Tweaker
                 {
                     Check2.Enabled = false;
                     Check2.Checked = false;
-                    RestoreSystem15.BackgroundImage = UWP_APP.Bitmap_52;
+                    RestoreSystem15.BackgroundImage = UWP_APP.RestoreDisabledIcon;
                     RestoreSystem15.Enabled = false;
                     System15.Enabled = false;
                 }

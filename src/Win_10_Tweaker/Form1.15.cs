@@ -362,7 +362,7 @@ namespace Win_10_Tweaker
                     while (true)
                     {
                         await Task.Delay(2000);
-                        Screenshot.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
+                        Screenshot.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
 
                         await Task.Run(new Func<Task>(RescanAsync));
 

@@ -127,7 +127,7 @@ namespace Win_10_Tweaker
                     control.Enabled = false;
                     if (control is Button)
                     {
-                        control.BackgroundImage = UWP_APP.Bitmap_52;
+                        control.BackgroundImage = UWP_APP.RestoreDisabledIcon;
                     }
                 }
             }

@@ -82,7 +82,7 @@ namespace Win_10_Tweaker
                 Size = new Size(row.closeHeight, row.closeHeight),
                 FlatStyle = FlatStyle.Flat,
                 BackColor = Color.FromArgb(67, 77, 107),
-                BackgroundImage = UWP_APP.Bitmap_19,
+                BackgroundImage = UWP_APP.CloseIcon,
                 BackgroundImageLayout = ImageLayout.Stretch,
                 Visible = false
             };

@@ -68,7 +68,7 @@ namespace Win_10_Tweaker
             panelVT.Controls.Clear();
             PleaseWaitVT.Text = Settings.Config.GetText(PleaseWaitVT.Name);
             PleaseWaitVT.Visible = true;
-            scanner.Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
+            scanner.Image = (Bitmap)UWP_APP.ResourceManager.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
             scanner.Visible = true;
             Dictionary<string, object> report;
             try

@@ -15,7 +15,7 @@ namespace Win_10_Tweaker
         {
             Size = new Size(13, 13),
             SizeMode = PictureBoxSizeMode.StretchImage,
-            Image = (Bitmap)UWP_APP.ResourceManager_0.GetObject("Copy"),
+            Image = (Bitmap)UWP_APP.ResourceManager.GetObject("Copy"),
             Cursor = Cursors.Hand,
             Visible = false
         }).ToArray();

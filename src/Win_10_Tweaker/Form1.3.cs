@@ -948,7 +948,7 @@ namespace Win_10_Tweaker
             // MinimizeIcon
             // 
             this.MinimizeIcon.BackColor = System.Drawing.Color.Transparent;
-            this.MinimizeIcon.BackgroundImage = Win_10_Tweaker.UWP_APP.Bitmap_39;
+            this.MinimizeIcon.BackgroundImage = Win_10_Tweaker.UWP_APP.MinimizeIcon;
             this.MinimizeIcon.BackgroundImageLayout = ImageLayout.Stretch;
             this.MinimizeIcon.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(28)))), ((int)(((byte)(42)))));
             this.MinimizeIcon.FlatAppearance.BorderSize = 0;
@@ -965,7 +965,7 @@ namespace Win_10_Tweaker
             // PlayIcon
             // 
             this.PlayIcon.BackColor = System.Drawing.Color.Transparent;
-            this.PlayIcon.BackgroundImage = Win_10_Tweaker.UWP_APP.Bitmap_46;
+            this.PlayIcon.BackgroundImage = Win_10_Tweaker.UWP_APP.PlayIcon;
             this.PlayIcon.BackgroundImageLayout = ImageLayout.Stretch;
             this.PlayIcon.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(28)))), ((int)(((byte)(42)))));
             this.PlayIcon.FlatAppearance.BorderSize = 0;

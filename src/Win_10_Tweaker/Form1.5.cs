@@ -268,7 +268,7 @@ namespace Win_10_Tweaker
 
             this.AboutIcon.BackColor = Color.Transparent;
 
-            this.AboutIcon.BackgroundImage = UWP_APP.Bitmap_12;
+            this.AboutIcon.BackgroundImage = UWP_APP.AboutIcon;
 
             this.AboutIcon.BackgroundImageLayout = ImageLayout.Stretch;
 
@@ -296,7 +296,7 @@ namespace Win_10_Tweaker
 
             this.CloseIcon.BackColor = Color.Transparent;
 
-            this.CloseIcon.BackgroundImage = UWP_APP.Bitmap_19;
+            this.CloseIcon.BackgroundImage = UWP_APP.CloseIcon;
 
             this.CloseIcon.BackgroundImageLayout = ImageLayout.Stretch;
 
@@ -350,7 +350,7 @@ namespace Win_10_Tweaker
 
             this.scanner.BackgroundImageLayout = ImageLayout.Stretch;
 
-            this.scanner.Image = UWP_APP.Bitmap_67;
+            this.scanner.Image = UWP_APP.Uploader;
 
             this.scanner.Location = new Point(198, 87);
 
@@ -672,7 +672,7 @@ namespace Win_10_Tweaker
 
             this.restore1.BackColor = Color.FromArgb(216, 229, 240);
 
-            this.restore1.BackgroundImage = UWP_APP.Bitmap_53;
+            this.restore1.BackgroundImage = UWP_APP.RestoreIcon;
 
             this.restore1.BackgroundImageLayout = ImageLayout.Center;
 
@@ -770,7 +770,7 @@ namespace Win_10_Tweaker
 
             this.restore2.BackColor = Color.FromArgb(216, 229, 240);
 
-            this.restore2.BackgroundImage = UWP_APP.Bitmap_53;
+            this.restore2.BackgroundImage = UWP_APP.RestoreIcon;
 
             this.restore2.BackgroundImageLayout = ImageLayout.Center;
 
@@ -812,7 +812,7 @@ namespace Win_10_Tweaker
 
             this.restore3.BackColor = Color.FromArgb(216, 229, 240);
 
-            this.restore3.BackgroundImage = UWP_APP.Bitmap_53;
+            this.restore3.BackgroundImage = UWP_APP.RestoreIcon;
 
             this.restore3.BackgroundImageLayout = ImageLayout.Center;
 
@@ -1208,7 +1208,7 @@ namespace Win_10_Tweaker
 
             this.SettingsIcon.BackColor = Color.Transparent;
 
-            this.SettingsIcon.BackgroundImage = UWP_APP.Bitmap_58;
+            this.SettingsIcon.BackgroundImage = UWP_APP.SettingsIcon;
 
             this.SettingsIcon.BackgroundImageLayout = ImageLayout.Stretch;
 
@@ -1252,7 +1252,7 @@ namespace Win_10_Tweaker
 
             this.CloseCleaner.BackColor = Color.Transparent;
 
-            this.CloseCleaner.BackgroundImage = UWP_APP.Bitmap_19;
+            this.CloseCleaner.BackgroundImage = UWP_APP.CloseIcon;
 
             this.CloseCleaner.BackgroundImageLayout = ImageLayout.Stretch;
 

@@ -196,7 +196,7 @@ namespace Win_10_Tweaker
             // CloseRecommendations
             // 
             this.CloseRecommendations.BackColor = System.Drawing.Color.Transparent;
-            this.CloseRecommendations.BackgroundImage = global::Win_10_Tweaker.UWP_APP.Bitmap_19;
+            this.CloseRecommendations.BackgroundImage = global::Win_10_Tweaker.UWP_APP.CloseIcon;
             this.CloseRecommendations.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.CloseRecommendations.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(23)))), ((int)(((byte)(28)))), ((int)(((byte)(42)))));
             this.CloseRecommendations.FlatAppearance.BorderSize = 0;

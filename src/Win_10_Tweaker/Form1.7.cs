@@ -286,7 +286,7 @@ namespace Win_10_Tweaker
 					if (button.Name.Contains("_del"))
 					{
 						button.BackColor = Color.FromArgb(67, 77, 107);
-						button.BackgroundImage = UWP_APP.Bitmap_19;
+						button.BackgroundImage = UWP_APP.CloseIcon;
 						button.BackgroundImageLayout = ImageLayout.Stretch;
 						button.FlatStyle = FlatStyle.Flat;
 						// Remove buttons are shown only for apps found in the installed list; the
@@ -370,7 +370,7 @@ namespace Win_10_Tweaker
 												// "Remove all" clicks this button off the UI thread.
 												this.Invoke(new Action(delegate()
 												{
-													app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(app.Name) as Bitmap, false);
+													app.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager.GetObject(app.Name) as Bitmap, false);
 												}));
 											}
 										}
@@ -392,12 +392,12 @@ namespace Win_10_Tweaker
 					// the same way RemoveMetroApp and RestoreMetroApp get the package name.
 					if (text2.Contains(button.Name.Replace("_", "").ToLower()))
 					{
-						button.BackgroundImage = (UWP_APP.ResourceManager_0.GetObject(button.Name) as Bitmap);
+						button.BackgroundImage = (UWP_APP.ResourceManager.GetObject(button.Name) as Bitmap);
 						this.tooltip.SetToolTip(button, this.TooltipInstalled(button.Name));
 					}
 					else if (!Enumerable.Any<string>(list, (string x) => x.Contains(button.Name.ToLower().Replace("_", ""))))
 					{
-						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(button.Name) as Bitmap, true);
+						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager.GetObject(button.Name) as Bitmap, true);
 						GraphicsPath graphicsPath = new GraphicsPath();
 						graphicsPath.AddEllipse(-button.Width / 2, 2, button.Width * 2, button.Width * 2);
 						// Region, paint handler and tooltip changes are sent through Invoke, which
@@ -427,7 +427,7 @@ namespace Win_10_Tweaker
 					}
 					else
 					{
-						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager_0.GetObject(button.Name) as Bitmap, false);
+						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager.GetObject(button.Name) as Bitmap, false);
 						this.Invoke(new Action(delegate()
 						{
 							this.tooltip.SetToolTip(button, this.TooltipDeleted(button.Name));
@@ -444,7 +444,7 @@ namespace Win_10_Tweaker
 							// A click of every tile at once comes off the UI thread.
 							this.Invoke(new Action(delegate()
 							{
-								(sender as Button).BackgroundImage = (UWP_APP.ResourceManager_0.GetObject((sender as Button).Name) as Bitmap);
+								(sender as Button).BackgroundImage = (UWP_APP.ResourceManager.GetObject((sender as Button).Name) as Bitmap);
 								this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
 								using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 								{

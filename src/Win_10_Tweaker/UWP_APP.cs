@@ -9,23 +9,23 @@ namespace Win_10_Tweaker
     /// </summary>
     public static class UWP_APP
     {
-        public static readonly ResourceManager ResourceManager_0 = new BlankResources();
+        public static readonly ResourceManager ResourceManager = new BlankResources();
 
-        public static Bitmap Bitmap_12 => UWP_APP.Blank();
+        public static Bitmap AboutIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_19 => UWP_APP.Blank();
+        public static Bitmap CloseIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_39 => UWP_APP.Blank();
+        public static Bitmap MinimizeIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_46 => UWP_APP.Blank();
+        public static Bitmap PlayIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_52 => UWP_APP.Blank();
+        public static Bitmap RestoreDisabledIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_53 => UWP_APP.Blank();
+        public static Bitmap RestoreIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_58 => UWP_APP.Blank();
+        public static Bitmap SettingsIcon => UWP_APP.Blank();
 
-        public static Bitmap Bitmap_67 => UWP_APP.Blank();
+        public static Bitmap Uploader => UWP_APP.Blank();
 
         public static Bitmap TrashIcon => UWP_APP.Blank();
 
