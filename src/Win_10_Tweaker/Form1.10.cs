@@ -147,7 +147,7 @@ namespace Win_10_Tweaker
                         // Setting this flag skips the normal UI setup further down.
                         runImportExtsCommand = true;
                         ShowInTaskbar = false;
-                        Cleaner.smethod_4(true);
+                        Cleaner.CleanUserTemp(true);
                     }
                     else
                     {

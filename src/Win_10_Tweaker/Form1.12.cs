@@ -44,109 +44,109 @@ namespace Win_10_Tweaker
             // The handler is attached before any cleaner runs so every row each cleaner reports
             // reaches the table. It is removed at the end so repeated clicks don't add it twice
             // and duplicate rows.
-            Cleaner.delegate0_0 += AddRows;
+            Cleaner.PlaceCleaned += AddRows;
 
             // Cleaner 18 runs before all the others and, like 17, keeps its fore colour. The other
             // boxes are switched to the done colour.
-            if (this.checkBoxCleaner18.Checked == true) { Cleaner.smethod_21();
+            if (this.checkBoxCleaner18.Checked == true) { Cleaner.CleanRecycleBin();
                 this.checkBoxCleaner18.Checked = false; }
             if (this.checkBoxCleaner1.Checked == true)
             {
-                Cleaner.smethod_4(false);
+                Cleaner.CleanUserTemp(false);
                 this.checkBoxCleaner1.ForeColor= Settings.Config.AccentColor;
                 this.checkBoxCleaner1.Checked = false;
             }
             if (this.checkBoxCleaner2.Checked == true)
             {
-                Cleaner.smethod_5();
+                Cleaner.CleanWindowsTemp();
                 this.checkBoxCleaner2.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner2.Checked = false;
             }
             if (this.checkBoxCleaner3.Checked == true)
             {
-                Cleaner.smethod_6(); 
+                Cleaner.CleanUpdateDownloads(); 
                 this.checkBoxCleaner3.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner3.Checked = false;
             }
             if (this.checkBoxCleaner4.Checked == true)
             {
-                Cleaner.smethod_7();
+                Cleaner.CleanDeliveryOptimization();
                 this.checkBoxCleaner4.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner4.Checked = false;
             }
             if (this.checkBoxCleaner5.Checked == true)
             {
-                Cleaner.smethod_8();
+                Cleaner.CleanIconCache();
                 this.checkBoxCleaner5.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner5.Checked = false;
             }
             if (this.checkBoxCleaner6.Checked == true)
             {
-                Cleaner.smethod_9();
+                Cleaner.CleanWindowsLogs();
                 this.checkBoxCleaner6.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner6.Checked = false;
             }
             if (this.checkBoxCleaner7.Checked == true)
             {
-                Cleaner.smethod_10();
+                Cleaner.CleanMemoryDumps();
                 this.checkBoxCleaner7.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner7.Checked = false;
             }
             if (this.checkBoxCleaner8.Checked == true)
             {
-                Cleaner.smethod_11();
+                Cleaner.CleanErrorReports();
                 this.checkBoxCleaner8.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner8.Checked = false;
             }
             if (this.checkBoxCleaner9.Checked == true)
             {
-                Cleaner.smethod_12();
+                Cleaner.CleanPrefetch();
                 this.checkBoxCleaner9.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner9.Checked = false;
             }
             if (this.checkBoxCleaner10.Checked == true)
             {
-                Cleaner.smethod_13();
+                Cleaner.CleanInternetCache();
                 this.checkBoxCleaner10.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner10.Checked = false;
             }
             if (this.checkBoxCleaner11.Checked == true)
             {
-                Cleaner.smethod_14();
+                Cleaner.CleanShaderCache();
                 this.checkBoxCleaner11.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner11.Checked = false;
             }
             if (this.checkBoxCleaner12.Checked == true)
             {
-                Cleaner.smethod_15();
+                Cleaner.CleanProgramLogs();
                 this.checkBoxCleaner12.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner12.Checked = false;
             }
             if (this.checkBoxCleaner13.Checked == true)
             {
-                Cleaner.smethod_16();
+                Cleaner.CleanBrowserCaches();
                 this.checkBoxCleaner13.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner13.Checked = false;
             }
             if (this.checkBoxCleaner14.Checked == true)
             {
-                Cleaner.smethod_17();
+                Cleaner.CleanDefenderHistory();
                 this.checkBoxCleaner14.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner14.Checked = false;
             }
             if (this.checkBoxCleaner15.Checked == true)
             {
-                Cleaner.smethod_18();
+                Cleaner.CleanFontCache();
                 this.checkBoxCleaner15.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner15.Checked = false;
             }
             if (this.checkBoxCleaner16.Checked == true)
             {
-                Cleaner.smethod_19();
+                Cleaner.CleanStoreCache();
                 this.checkBoxCleaner16.ForeColor = Settings.Config.AccentColor;
                 this.checkBoxCleaner16.Checked = false;
             }
-            if (this.checkBoxCleaner17.Checked == true) { Cleaner.smethod_20(); this.checkBoxCleaner17.Checked = false; }
+            if (this.checkBoxCleaner17.Checked == true) { Cleaner.CleanWindowsOld(); this.checkBoxCleaner17.Checked = false; }
 
 
             // The total is formatted only after every selected cleaner has returned, so it covers
@@ -166,7 +166,7 @@ namespace Win_10_Tweaker
             this.Apply.Visible = true;
             // The row count is read before sorting, and sorting doesn't change it.
             this.HeaderCleanerLog.Text = String.Format("{0}: {1}", Settings.Config.GetText("CleanerLogQT"), this.Table.Rows.Count);
-            Cleaner.delegate0_0 -= AddRows;
+            Cleaner.PlaceCleaned -= AddRows;
             this.sum = 0;
             Table.Sort(Column3, ListSortDirection.Descending);
             TableOrderByNum();

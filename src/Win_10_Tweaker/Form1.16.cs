@@ -336,7 +336,7 @@ public partial class Form1 : BaseForm
 		if (e.Control && e.KeyCode == Keys.E)
 		{
 			new bluefolder().HideArrowsAndEndExplorer();
-			Cleaner.smethod_8();
+			Cleaner.CleanIconCache();
 			await Task.Delay(500);
 			Process.Start("explorer");
 		}

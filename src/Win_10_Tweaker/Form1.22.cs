@@ -12,13 +12,13 @@ namespace Win_10_Tweaker
         /// </summary>
         private void ThreadCleaner(double a, double b)
         {
-            Action[] cleaners = { () => Cleaner.smethod_4(false), Cleaner.smethod_5, Cleaner.smethod_6, Cleaner.smethod_7, Cleaner.smethod_8, Cleaner.smethod_9, Cleaner.smethod_10, Cleaner.smethod_11, Cleaner.smethod_12, Cleaner.smethod_13, Cleaner.smethod_14, Cleaner.smethod_15, Cleaner.smethod_16, Cleaner.smethod_17, Cleaner.smethod_18, Cleaner.smethod_19, Cleaner.smethod_20, Cleaner.smethod_21 };
-            Cleaner.delegate0_0 += AddRows;
+            Action[] cleaners = { () => Cleaner.CleanUserTemp(false), Cleaner.CleanWindowsTemp, Cleaner.CleanUpdateDownloads, Cleaner.CleanDeliveryOptimization, Cleaner.CleanIconCache, Cleaner.CleanWindowsLogs, Cleaner.CleanMemoryDumps, Cleaner.CleanErrorReports, Cleaner.CleanPrefetch, Cleaner.CleanInternetCache, Cleaner.CleanShaderCache, Cleaner.CleanProgramLogs, Cleaner.CleanBrowserCaches, Cleaner.CleanDefenderHistory, Cleaner.CleanFontCache, Cleaner.CleanStoreCache, Cleaner.CleanWindowsOld, Cleaner.CleanRecycleBin };
+            Cleaner.PlaceCleaned += AddRows;
             for (int i = 0; i < cleaners.Length; i++)
             {
                 if (((CheckBox)MainPanel6.Controls["checkBoxCleaner" + (i + 1)]).Checked) cleaners[i]();
             }
-            Cleaner.delegate0_0 -= AddRows;
+            Cleaner.PlaceCleaned -= AddRows;
             Invoke(new Action(() => CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.SystemHelper.FormatSize(this.sum) + " " + Settings.Config.GetText("Cleaned2")));
             this.sum = 0;
         }
