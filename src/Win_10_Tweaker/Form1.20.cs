@@ -82,7 +82,7 @@ namespace Win_10_Tweaker
         /// <summary>Undoes the tweak of the restore button (its name without "Restore") and repaints.</summary>
         private void RestoreTweak(object sender)
         {
-            RestartPopup(INTERFACE.Form0_0.method_1(new[] { ((Control)sender).Name.Substring(7) }, false));
+            RestartPopup(INTERFACE.Instance.Apply(new[] { ((Control)sender).Name.Substring(7) }, false));
             CheckBoxesChecker();
         }
 
@@ -109,7 +109,7 @@ namespace Win_10_Tweaker
         /// <summary>Applies the tweaks named by the lines; other lines (cleaner marks, texts) are skipped.</summary>
         internal void ImportTweaksMethod(string[] lines, bool silent)
         {
-            bool reboot = INTERFACE.Form0_0.method_1(lines.Select(x => x.Trim()), true);
+            bool reboot = INTERFACE.Instance.Apply(lines.Select(x => x.Trim()), true);
             if (!silent)
             {
                 CheckBoxesChecker();

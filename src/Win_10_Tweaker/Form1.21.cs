@@ -53,7 +53,7 @@ namespace Win_10_Tweaker
                 RegistryPolicy.SetPolicy($@"HKLM\{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate!AutoDownload", 2, RegistryValueKind.DWord);
                 TakeOwnership(Registry.LocalMachine.OpenSubKey($@"{Settings.Config.CurrentVersionPath}\WindowsStore\WindowsUpdate"), true);
                 RegistryPolicy.SetPolicy($@"HKLM\{Settings.Config.CurrentVersionPath}\DeliveryOptimization\Config!DODownloadMode", 0, RegistryValueKind.DWord);
-                INTERFACE.Form0_0.method_1(new[] { "System16" }, true);
+                INTERFACE.Instance.Apply(new[] { "System16" }, true);
                 RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\Windows\WindowsUpdate\AU!NoAutoUpdate", 1, RegistryValueKind.DWord);
                 RunCommand(string.Join(" & ", @"UpdateOrchestrator\Schedule Scan Static Task|UpdateOrchestrator\Schedule Scan|WaaSMedic\PerformRemediation|WindowsUpdate\Scheduled Start|InstallService\ScanForUpdates|InstallService\ScanForUpdatesAsUser|InstallService\SmartRetry|InstallService\WakeUpAndContinueUpdates|InstallService\WakeUpAndScanForUpdates".Split('|').Select(x => $@"schtasks /change /tn ""\Microsoft\Windows\{x}"" /disable")));
                 RunCommand(@"netsh advfirewall firewall add rule name=""Win 10 Tweaker – No Windows Updates"" dir=out action=block service=wuauserv");
@@ -92,12 +92,12 @@ namespace Win_10_Tweaker
                 RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\WindowsMediaPlayer!GroupPrivacyAcceptance", 1, RegistryValueKind.DWord);
             }
             if (servs.Contains("TermService"))
-                INTERFACE.Form0_0.method_1(new[] { "System7" }, true);
+                INTERFACE.Instance.Apply(new[] { "System7" }, true);
             if (servs.Contains("WdiServiceHost"))
                 RegistryPolicy.SetPolicy(@"HKLM\SOFTWARE\Policies\Microsoft\Windows\WDI\{9c5a40da-b965-4fc3-8781-88dd50a6299d}\!ScenarioExecutionEnabled", 0, RegistryValueKind.DWord);
             if (servs.Contains("Wecsvc"))
             {
-                INTERFACE.Form0_0.method_1(new[] { "Confidentiality14" }, true);
+                INTERFACE.Instance.Apply(new[] { "Confidentiality14" }, true);
                 RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\PCHealth\ErrorReporting!DoReport", 0, RegistryValueKind.DWord);
                 RegistryPolicy.SetPolicy(@"HKLM\Software\Policies\Microsoft\Windows\DeviceInstall\Settings!DisableSendGenericDriverNotFoundToWER", 1, RegistryValueKind.DWord);
                 RunCommand(@"schtasks /change /tn ""\Microsoft\Windows\Windows Error Reporting\QueueReporting"" /disable");

@@ -137,12 +137,12 @@ namespace Win_10_Tweaker
 		{
 			Panel page = this.MainPanel4DoTweaks;
 			// A Shift box is a part of its entry: taken alone only where its entry is already applied.
-			List<CheckBox> ticked = page.Controls.OfType<CheckBox>().Where(x => x.Checked && x.Enabled && (!x.Name.StartsWith("Shift") || INTERFACE.Tweaks.Any(y => y.Value.Parts.Contains(x.Name) && INTERFACE.Form0_0.method_0(y.Key)))).ToList();
+			List<CheckBox> ticked = page.Controls.OfType<CheckBox>().Where(x => x.Checked && x.Enabled && (!x.Name.StartsWith("Shift") || INTERFACE.Tweaks.Any(y => y.Value.Parts.Contains(x.Name) && INTERFACE.Instance.IsApplied(y.Key)))).ToList();
 			// An entry brings along the ticked boxes of its parts (its sub-menu).
-			List<string> names = ticked.Select(x => x.Name).Concat(ticked.SelectMany(x => INTERFACE.Form0_0.method_2(x.Name)).Where(x => page.Controls.Find(x, true).Any(y => ((CheckBox)y).Checked && y.Enabled))).Distinct().ToList();
+			List<string> names = ticked.Select(x => x.Name).Concat(ticked.SelectMany(x => INTERFACE.Instance.PartsOf(x.Name)).Where(x => page.Controls.Find(x, true).Any(y => ((CheckBox)y).Checked && y.Enabled))).Distinct().ToList();
 			this.Apply.Visible = false;
 			this.StartBackgroundSync();
-			bool reboot = await Task.Run(() => INTERFACE.Form0_0.method_1(names, true));
+			bool reboot = await Task.Run(() => INTERFACE.Instance.Apply(names, true));
 			this.ResetUiState();
 			this.RestartPopup(reboot);
 		}

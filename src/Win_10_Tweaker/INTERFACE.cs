@@ -10,7 +10,7 @@ namespace Win_10_Tweaker
     /// </summary>
     public class INTERFACE
     {
-        public static readonly INTERFACE Form0_0 = new INTERFACE();
+        public static readonly INTERFACE Instance = new INTERFACE();
 
         internal sealed class Tweak
         {
@@ -180,10 +180,10 @@ namespace Win_10_Tweaker
         /// Whether every value of the tweak is set as applying it sets it, but an entry's MUIVerb:
         /// its text is in the language in use, and the command identifies the entry.
         /// </summary>
-        public bool method_0(string name)
+        public bool IsApplied(string name)
         {
             // An entry made only of parts (a sub-menu) is applied when one of them is.
-            return Tweaks.TryGetValue(name, out Tweak tweak) && (tweak.Values.Length == 0 ? tweak.Parts.Any(method_0) : tweak.Values.All(x =>
+            return Tweaks.TryGetValue(name, out Tweak tweak) && (tweak.Values.Length == 0 ? tweak.Parts.Any(IsApplied) : tweak.Values.All(x =>
             {
                 string[] v = x.Split('|');
                 using (RegistryKey key = Hive(v[0]).OpenSubKey(v[0].Substring(5)))
@@ -197,7 +197,7 @@ namespace Win_10_Tweaker
         /// Applies (or restores, with its parts) each named tweak; names of no tweak are skipped.
         /// Answers whether one of them takes effect only after a restart.
         /// </summary>
-        public bool method_1(IEnumerable<string> names, bool apply)
+        public bool Apply(IEnumerable<string> names, bool apply)
         {
             bool reboot = false;
             foreach (string name in names)
@@ -208,7 +208,7 @@ namespace Win_10_Tweaker
                 }
                 if (!apply)
                 {
-                    reboot |= method_1(tweak.Parts, false);
+                    reboot |= Apply(tweak.Parts, false);
                 }
                 foreach (string x in tweak.Values)
                 {
@@ -224,7 +224,7 @@ namespace Win_10_Tweaker
         }
 
         /// <summary>The check boxes applied (when ticked) and restored with the tweak.</summary>
-        public string[] method_2(string name) => Tweaks.TryGetValue(name, out Tweak tweak) ? tweak.Parts : new string[0];
+        public string[] PartsOf(string name) => Tweaks.TryGetValue(name, out Tweak tweak) ? tweak.Parts : new string[0];
 
         private static RegistryKey Hive(string path) => path.StartsWith("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
 
@@ -262,131 +262,131 @@ namespace Win_10_Tweaker
             }
         }
 
-        public bool method_19() => method_0("Confidentiality1");
-        public bool method_20() => method_0("Confidentiality2");
-        public bool method_21() => method_0("Confidentiality3");
-        public bool method_22() => method_0("Confidentiality4");
-        public bool method_23() => method_0("Confidentiality5");
-        public bool method_24() => method_0("Confidentiality6");
-        public bool method_25() => method_0("Confidentiality7");
-        public bool method_26() => method_0("Confidentiality8");
-        public bool method_27() => method_0("Confidentiality9");
-        public bool method_28() => method_0("Confidentiality10");
-        public bool method_29() => method_0("Confidentiality11");
-        public bool method_30() => method_0("Confidentiality12");
-        public bool method_31() => method_0("Confidentiality13");
-        public bool method_32() => method_0("Confidentiality14");
-        public bool method_33() => method_0("Confidentiality15");
-        public bool method_34() => method_0("Confidentiality16");
-        public bool method_35() => method_0("Confidentiality17");
-        public bool method_36() => method_0("ContextMenu1");
-        public bool method_37() => method_0("Shift1");
-        public bool method_38() => method_0("ContextMenu2");
-        public bool method_39() => method_0("Check1");
-        public bool method_40() => method_0("Check2");
-        public bool method_41() => method_0("Check3");
-        public bool method_42() => method_0("Check4");
-        public bool method_43() => method_0("Check5");
-        public bool method_44() => method_0("Check6");
-        public bool method_45() => method_0("Check7");
-        public bool method_46() => method_0("Check8");
-        public bool method_47() => method_0("Check9");
-        public bool method_48() => method_0("ContextMenu3");
-        public bool method_49() => method_0("ContextMenu4");
-        public bool method_50() => method_0("Check21");
-        public bool method_51() => method_0("Check22");
-        public bool method_52() => method_0("Check23");
-        public bool method_53() => method_0("ContextMenu5");
-        public bool method_54() => method_0("Shift2");
-        public bool method_55() => method_0("ContextMenu6");
-        public bool method_56() => method_0("Shift3");
-        public bool method_57() => method_0("ContextMenu7");
-        public bool method_58() => method_0("Shift4");
-        public bool method_59() => method_0("ContextMenu8");
-        public bool method_60() => method_0("Shift5");
-        public bool method_61() => method_0("ContextMenu9");
-        public bool method_62() => method_0("Shift6");
-        public bool method_63() => method_0("ContextMenu10");
-        public bool method_64() => method_0("Shift7");
-        public bool method_65() => method_0("ContextMenu11");
-        public bool method_66() => method_0("Shift8");
-        public bool method_67() => method_0("ContextMenu12");
-        public bool method_68() => method_0("ContextMenu13");
-        public bool method_69() => method_0("ContextMenu14");
-        public bool method_70() => method_0("ContextMenu15");
-        public bool method_71() => method_0("Check31");
-        public bool method_72() => method_0("Check32");
-        public bool method_73() => method_0("Check33");
-        public bool method_74() => method_0("Check34");
-        public bool method_75() => method_0("Check35");
-        public bool method_76() => method_0("Check36");
-        public bool method_77() => method_0("Check37");
-        public bool method_78() => method_0("Check38");
-        public bool method_79() => method_0("ContextMenu16");
-        public bool method_80() => method_0("Check41");
-        public bool method_81() => method_0("Check42");
-        public bool method_82() => method_0("Check43");
-        public bool method_83() => method_0("Check44");
-        public bool method_84() => method_0("Check45");
-        public bool method_85() => method_0("ContextMenu17");
-        public bool method_86() => method_0("Check51");
-        public bool method_87() => method_0("Check52");
-        public bool method_88() => method_0("Check53");
-        public bool method_89() => method_0("Check54");
-        public bool method_90() => method_0("Check55");
-        public bool method_91() => method_0("Check56");
-        public bool method_92() => method_0("Check57");
-        public bool method_93() => method_0("Interface1");
-        public bool method_94() => method_0("Interface2");
-        public bool method_95() => method_0("Interface3");
-        public bool method_96() => method_0("Interface4");
-        public bool method_97() => method_0("InterfaceFolder");
-        public bool method_98() => method_0("Interface5");
-        public bool method_99() => method_0("Check61");
-        public bool method_100() => method_0("Check62");
-        public bool method_101() => method_0("Check63");
-        public bool method_102() => method_0("Check64");
-        public bool method_103() => method_0("Check65");
-        public bool method_104() => method_0("Check66");
-        public bool method_105() => method_0("Interface6");
-        public bool method_106() => method_0("Interface7");
-        public bool method_107() => method_0("Interface8");
-        public bool method_108() => method_0("Interface9");
-        public bool method_109() => method_0("Interface10");
-        public bool method_110() => method_0("Interface11");
-        public bool method_111() => method_0("Interface12");
-        public bool method_112() => method_0("Check71");
-        public bool method_113() => method_0("Check72");
-        public bool method_114() => method_0("Check73");
-        public bool method_115() => method_0("Check74");
-        public bool method_116() => method_0("Check75");
-        public bool method_117() => method_0("Check76");
-        public bool method_118() => method_0("Check77");
-        public bool method_119() => method_0("Check78");
-        public bool method_120() => method_0("Check79");
-        public bool method_121() => method_0("Check80");
-        public bool method_122() => method_0("Interface13");
-        public bool method_123() => method_0("Interface14");
-        public bool method_124() => method_0("Interface15");
-        public bool method_125() => method_0("Interface16");
-        public bool method_126() => method_0("Interface17");
-        public bool method_127() => method_0("System1");
-        public bool method_128() => method_0("System2");
-        public bool method_129() => method_0("System3");
-        public bool method_130() => method_0("System4");
-        public bool method_131() => method_0("System5");
-        public bool method_132() => method_0("System6");
-        public bool method_133() => method_0("System7");
-        public bool method_134() => method_0("System8");
-        public bool method_135() => method_0("System9");
-        public bool method_136() => method_0("System10");
-        public bool method_137() => method_0("AntiZapret");
-        public bool method_138() => method_0("System11");
-        public bool method_139() => method_0("System12");
-        public bool method_140() => method_0("System13");
-        public bool method_141() => method_0("System14");
-        public bool method_142() => method_0("System15");
-        public bool method_143() => method_0("System16");
-        public bool method_144() => method_0("System17");
+        public bool IsConfidentiality1Applied() => IsApplied("Confidentiality1");
+        public bool IsConfidentiality2Applied() => IsApplied("Confidentiality2");
+        public bool IsConfidentiality3Applied() => IsApplied("Confidentiality3");
+        public bool IsConfidentiality4Applied() => IsApplied("Confidentiality4");
+        public bool IsConfidentiality5Applied() => IsApplied("Confidentiality5");
+        public bool IsConfidentiality6Applied() => IsApplied("Confidentiality6");
+        public bool IsConfidentiality7Applied() => IsApplied("Confidentiality7");
+        public bool IsConfidentiality8Applied() => IsApplied("Confidentiality8");
+        public bool IsConfidentiality9Applied() => IsApplied("Confidentiality9");
+        public bool IsConfidentiality10Applied() => IsApplied("Confidentiality10");
+        public bool IsConfidentiality11Applied() => IsApplied("Confidentiality11");
+        public bool IsConfidentiality12Applied() => IsApplied("Confidentiality12");
+        public bool IsConfidentiality13Applied() => IsApplied("Confidentiality13");
+        public bool IsConfidentiality14Applied() => IsApplied("Confidentiality14");
+        public bool IsConfidentiality15Applied() => IsApplied("Confidentiality15");
+        public bool IsConfidentiality16Applied() => IsApplied("Confidentiality16");
+        public bool IsConfidentiality17Applied() => IsApplied("Confidentiality17");
+        public bool IsContextMenu1Applied() => IsApplied("ContextMenu1");
+        public bool IsShift1Applied() => IsApplied("Shift1");
+        public bool IsContextMenu2Applied() => IsApplied("ContextMenu2");
+        public bool IsCheck1Applied() => IsApplied("Check1");
+        public bool IsCheck2Applied() => IsApplied("Check2");
+        public bool IsCheck3Applied() => IsApplied("Check3");
+        public bool IsCheck4Applied() => IsApplied("Check4");
+        public bool IsCheck5Applied() => IsApplied("Check5");
+        public bool IsCheck6Applied() => IsApplied("Check6");
+        public bool IsCheck7Applied() => IsApplied("Check7");
+        public bool IsCheck8Applied() => IsApplied("Check8");
+        public bool IsCheck9Applied() => IsApplied("Check9");
+        public bool IsContextMenu3Applied() => IsApplied("ContextMenu3");
+        public bool IsContextMenu4Applied() => IsApplied("ContextMenu4");
+        public bool IsCheck21Applied() => IsApplied("Check21");
+        public bool IsCheck22Applied() => IsApplied("Check22");
+        public bool IsCheck23Applied() => IsApplied("Check23");
+        public bool IsContextMenu5Applied() => IsApplied("ContextMenu5");
+        public bool IsShift2Applied() => IsApplied("Shift2");
+        public bool IsContextMenu6Applied() => IsApplied("ContextMenu6");
+        public bool IsShift3Applied() => IsApplied("Shift3");
+        public bool IsContextMenu7Applied() => IsApplied("ContextMenu7");
+        public bool IsShift4Applied() => IsApplied("Shift4");
+        public bool IsContextMenu8Applied() => IsApplied("ContextMenu8");
+        public bool IsShift5Applied() => IsApplied("Shift5");
+        public bool IsContextMenu9Applied() => IsApplied("ContextMenu9");
+        public bool IsShift6Applied() => IsApplied("Shift6");
+        public bool IsContextMenu10Applied() => IsApplied("ContextMenu10");
+        public bool IsShift7Applied() => IsApplied("Shift7");
+        public bool IsContextMenu11Applied() => IsApplied("ContextMenu11");
+        public bool IsShift8Applied() => IsApplied("Shift8");
+        public bool IsContextMenu12Applied() => IsApplied("ContextMenu12");
+        public bool IsContextMenu13Applied() => IsApplied("ContextMenu13");
+        public bool IsContextMenu14Applied() => IsApplied("ContextMenu14");
+        public bool IsContextMenu15Applied() => IsApplied("ContextMenu15");
+        public bool IsCheck31Applied() => IsApplied("Check31");
+        public bool IsCheck32Applied() => IsApplied("Check32");
+        public bool IsCheck33Applied() => IsApplied("Check33");
+        public bool IsCheck34Applied() => IsApplied("Check34");
+        public bool IsCheck35Applied() => IsApplied("Check35");
+        public bool IsCheck36Applied() => IsApplied("Check36");
+        public bool IsCheck37Applied() => IsApplied("Check37");
+        public bool IsCheck38Applied() => IsApplied("Check38");
+        public bool IsContextMenu16Applied() => IsApplied("ContextMenu16");
+        public bool IsCheck41Applied() => IsApplied("Check41");
+        public bool IsCheck42Applied() => IsApplied("Check42");
+        public bool IsCheck43Applied() => IsApplied("Check43");
+        public bool IsCheck44Applied() => IsApplied("Check44");
+        public bool IsCheck45Applied() => IsApplied("Check45");
+        public bool IsContextMenu17Applied() => IsApplied("ContextMenu17");
+        public bool IsCheck51Applied() => IsApplied("Check51");
+        public bool IsCheck52Applied() => IsApplied("Check52");
+        public bool IsCheck53Applied() => IsApplied("Check53");
+        public bool IsCheck54Applied() => IsApplied("Check54");
+        public bool IsCheck55Applied() => IsApplied("Check55");
+        public bool IsCheck56Applied() => IsApplied("Check56");
+        public bool IsCheck57Applied() => IsApplied("Check57");
+        public bool IsInterface1Applied() => IsApplied("Interface1");
+        public bool IsInterface2Applied() => IsApplied("Interface2");
+        public bool IsInterface3Applied() => IsApplied("Interface3");
+        public bool IsInterface4Applied() => IsApplied("Interface4");
+        public bool IsInterfaceFolderApplied() => IsApplied("InterfaceFolder");
+        public bool IsInterface5Applied() => IsApplied("Interface5");
+        public bool IsCheck61Applied() => IsApplied("Check61");
+        public bool IsCheck62Applied() => IsApplied("Check62");
+        public bool IsCheck63Applied() => IsApplied("Check63");
+        public bool IsCheck64Applied() => IsApplied("Check64");
+        public bool IsCheck65Applied() => IsApplied("Check65");
+        public bool IsCheck66Applied() => IsApplied("Check66");
+        public bool IsInterface6Applied() => IsApplied("Interface6");
+        public bool IsInterface7Applied() => IsApplied("Interface7");
+        public bool IsInterface8Applied() => IsApplied("Interface8");
+        public bool IsInterface9Applied() => IsApplied("Interface9");
+        public bool IsInterface10Applied() => IsApplied("Interface10");
+        public bool IsInterface11Applied() => IsApplied("Interface11");
+        public bool IsInterface12Applied() => IsApplied("Interface12");
+        public bool IsCheck71Applied() => IsApplied("Check71");
+        public bool IsCheck72Applied() => IsApplied("Check72");
+        public bool IsCheck73Applied() => IsApplied("Check73");
+        public bool IsCheck74Applied() => IsApplied("Check74");
+        public bool IsCheck75Applied() => IsApplied("Check75");
+        public bool IsCheck76Applied() => IsApplied("Check76");
+        public bool IsCheck77Applied() => IsApplied("Check77");
+        public bool IsCheck78Applied() => IsApplied("Check78");
+        public bool IsCheck79Applied() => IsApplied("Check79");
+        public bool IsCheck80Applied() => IsApplied("Check80");
+        public bool IsInterface13Applied() => IsApplied("Interface13");
+        public bool IsInterface14Applied() => IsApplied("Interface14");
+        public bool IsInterface15Applied() => IsApplied("Interface15");
+        public bool IsInterface16Applied() => IsApplied("Interface16");
+        public bool IsInterface17Applied() => IsApplied("Interface17");
+        public bool IsSystem1Applied() => IsApplied("System1");
+        public bool IsSystem2Applied() => IsApplied("System2");
+        public bool IsSystem3Applied() => IsApplied("System3");
+        public bool IsSystem4Applied() => IsApplied("System4");
+        public bool IsSystem5Applied() => IsApplied("System5");
+        public bool IsSystem6Applied() => IsApplied("System6");
+        public bool IsSystem7Applied() => IsApplied("System7");
+        public bool IsSystem8Applied() => IsApplied("System8");
+        public bool IsSystem9Applied() => IsApplied("System9");
+        public bool IsSystem10Applied() => IsApplied("System10");
+        public bool IsAntiZapretApplied() => IsApplied("AntiZapret");
+        public bool IsSystem11Applied() => IsApplied("System11");
+        public bool IsSystem12Applied() => IsApplied("System12");
+        public bool IsSystem13Applied() => IsApplied("System13");
+        public bool IsSystem14Applied() => IsApplied("System14");
+        public bool IsSystem15Applied() => IsApplied("System15");
+        public bool IsSystem16Applied() => IsApplied("System16");
+        public bool IsSystem17Applied() => IsApplied("System17");
     }
 }

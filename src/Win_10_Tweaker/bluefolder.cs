@@ -9,7 +9,7 @@ namespace Win_10_Tweaker
         /// </summary>
         public void HideArrowsAndEndExplorer()
         {
-            INTERFACE.Form0_0.method_1(new[] { "InterfaceFolder" }, true);
+            INTERFACE.Instance.Apply(new[] { "InterfaceFolder" }, true);
             AntiSpy_services.SystemHelper.RunCommandAndWait("taskkill /f /im explorer.exe");
         }
     }

@@ -79,7 +79,7 @@ namespace WinTX.Tests
                         Task task = (Task)Ui.Call(form, "DoTweaks");
                         Ui.PumpUntil(() => task.IsCompleted);
                         Assert.Equal(applied, Has(@"Software\Classes\*\shell\notepad", "Extended"));
-                        INTERFACE.Form0_0.method_1(new[] { "ContextMenu6" }, true);
+                        INTERFACE.Instance.Apply(new[] { "ContextMenu6" }, true);
                     }
                 }
                 finally
@@ -94,9 +94,9 @@ namespace WinTX.Tests
         {
             try
             {
-                INTERFACE.Form0_0.method_1(new[] { "ContextMenu6" }, true);
+                INTERFACE.Instance.Apply(new[] { "ContextMenu6" }, true);
                 Registry.CurrentUser.CreateSubKey(@"Software\Classes\*\shell\notepad").SetValue("MUIVerb", "Открыть в Блокноте");
-                Assert.True(INTERFACE.Form0_0.method_0("ContextMenu6"));
+                Assert.True(INTERFACE.Instance.IsApplied("ContextMenu6"));
             }
             finally
             {
