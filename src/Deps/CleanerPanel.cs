@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 
-namespace System.Dеps
+namespace System.Deps
 {
     /// <summary>The cleaner's result view (CleanerMainPanel with its table) over the main window.</summary>
     public class CleanerPanel

@@ -4,7 +4,7 @@ using Microsoft.VisualBasic.FileIO;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.Eventing.Reader;
-using System.Dеps;
+using System.Deps;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Dеps;
+using System.Deps;
 
 namespace Win_10_Tweaker
 {
