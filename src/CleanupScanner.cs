@@ -64,20 +64,20 @@ public class CleanupScanner
 			"log"
 		}.Any((string term) => path.ToLower().Contains(term))
 		select path).ToList<string>();
-		float num;
+		float result;
 		if (paths.Count<string>() <= 2)
 		{
 			// With two or fewer matches the shared score is only read, not raised.
-			num = CleanupScanner.score;
+			result = CleanupScanner.score;
 		}
 		else
 		{
-			num = CleanupScanner.score + 0.3f;
+			result = CleanupScanner.score + 0.3f;
 			// Score is static and set back to 0 at the start of each scan; from 0, three calls
 			// with over two matches give 0.9.
-			CleanupScanner.score = num;
+			CleanupScanner.score = result;
 		}
-		return new ValueTuple<float, List<string>>(num, paths);
+		return new ValueTuple<float, List<string>>(result, paths);
 	}
 
 	private ValueTuple<float, List<string>> FilterCacheNames(List<string> paths)
@@ -90,17 +90,17 @@ public class CleanupScanner
 			"logs"
 		}.Any((string suffix) => path.ToLower().EndsWith(suffix))
 		select path).ToList<string>();
-		float num;
+		float result;
 		if (paths.Count<string>() <= 2)
 		{
-			num = CleanupScanner.score;
+			result = CleanupScanner.score;
 		}
 		else
 		{
-			num = CleanupScanner.score + 0.3f;
-			CleanupScanner.score = num;
+			result = CleanupScanner.score + 0.3f;
+			CleanupScanner.score = result;
 		}
-		return new ValueTuple<float, List<string>>(num, paths);
+		return new ValueTuple<float, List<string>>(result, paths);
 	}
 
 	private ValueTuple<float, List<string>> FilterDbPaths(List<string> paths)
@@ -108,17 +108,17 @@ public class CleanupScanner
 		paths = (from path in paths
 		where path.ToLower().Contains("\\db")
 		select path).ToList<string>();
-		float num;
+		float result;
 		if (paths.Count<string>() <= 2)
 		{
-			num = CleanupScanner.score;
+			result = CleanupScanner.score;
 		}
 		else
 		{
-			num = CleanupScanner.score + 0.2f;
-			CleanupScanner.score = num;
+			result = CleanupScanner.score + 0.2f;
+			CleanupScanner.score = result;
 		}
-		return new ValueTuple<float, List<string>>(num, paths);
+		return new ValueTuple<float, List<string>>(result, paths);
 	}
 
 	private ValueTuple<float, List<string>> FilterDbSuffixes(List<string> paths)
@@ -126,17 +126,17 @@ public class CleanupScanner
 		paths = (from path in paths
 		where path.ToLower().EndsWith("\\db")
 		select path).ToList<string>();
-		float num;
+		float result;
 		if (paths.Count<string>() <= 2)
 		{
-			num = CleanupScanner.score;
+			result = CleanupScanner.score;
 		}
 		else
 		{
-			num = CleanupScanner.score + 0.3f;
-			CleanupScanner.score = num;
+			result = CleanupScanner.score + 0.3f;
+			CleanupScanner.score = result;
 		}
-		return new ValueTuple<float, List<string>>(num, paths);
+		return new ValueTuple<float, List<string>>(result, paths);
 	}
 
 	private List<string> FindSiblingMatches(List<string> paths)

@@ -15,12 +15,12 @@ internal class MenuButton : Button
         base.OnPaint(pevent);
         // The region is one pixel larger than the control on each axis so the right and bottom
         // edges are not clipped; corners use a 3-pixel ellipse.
-        IntPtr intPtr = MenuButton.CreateRoundRectRgn(0, 0, base.Width + 1, base.Height + 1, 3, 3);
+        IntPtr handle = MenuButton.CreateRoundRectRgn(0, 0, base.Width + 1, base.Height + 1, 3, 3);
         // Region is set on every paint, so the rounded shape follows size changes. The Region
         // holds a copy of the handle, so the handle and the Region it replaces are freed.
         System.Drawing.Region region = base.Region;
-        base.Region = System.Drawing.Region.FromHrgn(intPtr);
-        MenuButton.DeleteObject(intPtr);
+        base.Region = System.Drawing.Region.FromHrgn(handle);
+        MenuButton.DeleteObject(handle);
         region?.Dispose();
     }
 }

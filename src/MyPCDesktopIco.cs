@@ -18,11 +18,10 @@ internal class MyPCDesktopIco
 			return;
 		}
 		bool deleted = false;
-		string[] files = Directory.GetFiles(SystemPaths.DesktopFolder, "*.lnk");
-		string[] files2 = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\Programs", "*.lnk", SearchOption.AllDirectories);
+		string[] desktopShortcuts = Directory.GetFiles(SystemPaths.DesktopFolder, "*.lnk");
+		string[] startMenuShortcuts = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\Programs", "*.lnk", SearchOption.AllDirectories);
 		// Union drops duplicate paths, so a shortcut found in both lists is offered only once.
-		IEnumerable<string> enumerable = files.Union(files2);
-		foreach (string shortcut in enumerable.ToList())
+		foreach (string shortcut in desktopShortcuts.Union(startMenuShortcuts).ToList())
 		{
 			try
 			{
