@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
 using static System.Decimal;

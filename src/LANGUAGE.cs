@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 public partial class LANGUAGE
 {
@@ -14,8 +13,7 @@ public partial class LANGUAGE
             // instance.
             if (LANGUAGE.instance == null)
             {
-                object obj = LANGUAGE.syncRoot;
-                lock (obj)
+                lock (LANGUAGE.syncRoot)
                 {
                     if (LANGUAGE.instance == null)
                     {
@@ -62,5 +60,5 @@ public partial class LANGUAGE
     /// </summary>
     private static volatile LANGUAGE instance;
 
-    private static readonly object syncRoot = RuntimeHelpers.GetObjectValue(new object());
+    private static readonly object syncRoot = new object();
 }
