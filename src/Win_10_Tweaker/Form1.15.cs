@@ -76,14 +76,14 @@ namespace Win_10_Tweaker
                     fulldupes.ForEach(y =>
                     {
                         // Comparison is by string, so every path equal to the first entry is
-                        // skipped; only the other copies count toward OPtqt and OPtvolume.
+                        // skipped; only the other copies count toward dupesCount and dupesSize.
                         if (y != fulldupes[0])
                         {
                             Owner.dupes.Add(y);
-                            // OPtvolume sums the sizes of the extra copies, e.g. three 10 MB
+                            // dupesSize sums the sizes of the extra copies, e.g. three 10 MB
                             // copies of one file add 20 MB.
-                            Owner.OPtvolume = Owner.OPtvolume + new FileInfo(y).Length;
-                            Owner.OPtqt = Owner.OPtqt + 1;
+                            Owner.dupesSize = Owner.dupesSize + new FileInfo(y).Length;
+                            Owner.dupesCount = Owner.dupesCount + 1;
                         }
                     });
                 });
@@ -95,7 +95,7 @@ namespace Win_10_Tweaker
                     Owner.dupetittle.Text = Settings.Config.GetText("OptNodupes");
                     return;
                 }
-                Owner.dupetittle.Text = string.Format("{0} {1}", Owner.OPtqt, Settings.Config.GetText("OptCanBeReplaced"));
+                Owner.dupetittle.Text = string.Format("{0} {1}", Owner.dupesCount, Settings.Config.GetText("OptCanBeReplaced"));
                 Owner.buttonYes.Enabled = true;
             }
 
@@ -137,13 +137,13 @@ namespace Win_10_Tweaker
 
             await Task.Run(new Action(state.ScanDuplicates));
 
-            // OPtqt is filled by ScanDuplicates, so the arrays are sized only after the scan has
+            // dupesCount is filled by ScanDuplicates, so the arrays are sized only after the scan has
             // finished.
-            Label[] labels = new Label[OPtqt];
+            Label[] labels = new Label[dupesCount];
             temppanel = new Panel { AutoScroll = true, Size = panelLog.Size, BackColor = panelLog.BackColor };
             panelLog.Controls.Add(temppanel);
-            PictureBox[] icons = new PictureBox[OPtqt];
-            for (int i = 0; i < OPtqt; i++)
+            PictureBox[] icons = new PictureBox[dupesCount];
+            for (int i = 0; i < dupesCount; i++)
             {
                 labels[i] = new Label();
                 icons[i] = new PictureBox();
@@ -198,7 +198,7 @@ namespace Win_10_Tweaker
             buttonYes.Enabled = false;
             dupetittle.Text = Settings.Config.GetText("OptReplacing");
             DupesProgressBar.Visible = true;
-            DupesProgressBar.Maximum = OPtqt;
+            DupesProgressBar.Maximum = dupesCount;
 
             await Task.Run(() =>
             {
@@ -240,8 +240,8 @@ namespace Win_10_Tweaker
                                 // A copy not replaced counts neither as replaced nor as freed.
                                 if (linked && File.Exists(y))
                                     File.Delete(y + ".wintx");
-                                OPtqt--;
-                                OPtvolume -= size;
+                                dupesCount--;
+                                dupesSize -= size;
                             }
                         }
                     });
@@ -252,9 +252,9 @@ namespace Win_10_Tweaker
                 temppanel.Dispose();
                 dupetittle.Text = string.Format("{0} {1}\n{2} {3} {4}",
                     Settings.Config.GetText("OptReplaced"),
-                    OPtqt,
+                    dupesCount,
                     Settings.Config.GetText("OptFreeUp1"),
-                    AntiSpy_services.SystemHelper.FormatSize(OPtvolume),
+                    AntiSpy_services.SystemHelper.FormatSize(dupesSize),
                     Settings.Config.GetText("OptFreeUp2"));
             });
         }

@@ -122,8 +122,8 @@ namespace Win_10_Tweaker
             this.temppanel?.Dispose();
             this.fullpathandhash.Clear();
             this.dupes.Clear();
-            this.OPtqt = 0;
-            this.OPtvolume = 0;
+            this.dupesCount = 0;
+            this.dupesSize = 0;
         }
 
         // Reads "dism /get-drivers": four lines a package, the label before " : ".

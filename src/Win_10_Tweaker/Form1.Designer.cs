@@ -11,8 +11,8 @@ namespace Win_10_Tweaker
         private string servlist;
         private bool servShow;
         private bool SSD;
-        private int OPtqt;
-        private long OPtvolume;
+        private int dupesCount;
+        private long dupesSize;
         public int driversdupes;
         private System.Drawing.Color _Backcolor;
         private double sum;

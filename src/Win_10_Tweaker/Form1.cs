@@ -455,7 +455,7 @@ namespace Win_10_Tweaker
         // Что будет выполняться в первой и третьей ситуации одинаково, поэтому вызываем отдельную функцию
         private void ServCommon()
         {
-            var temp = 0;
+            var chosenCount = 0;
 
             servLabels.Where(x => x.ForeColor == Blue).ToList().ForEach(x =>
             {
@@ -463,24 +463,24 @@ namespace Win_10_Tweaker
                 {
                     if (x.Name == y.Key)
                     {
-                        temp += y.Value.Count();
+                        chosenCount += y.Value.Count();
                     }
                 });
             });
 
-            ServProgressBar.Value = temp;
+            ServProgressBar.Value = chosenCount;
 
             // Отображаем текущее состояние ProgressBar
             ServStepsLabel.Text = $"{Settings.Config.GetText("ServStepsLabel2")} {ServProgressBar.Value} / {ServProgressBar.Maximum}";
 
             if (blind)
             {
-                var True = Settings.Config.GetText("ServYes");
-                var False = Settings.Config.GetText("ServNo");
+                var yesText = Settings.Config.GetText("ServYes");
+                var noText = Settings.Config.GetText("ServNo");
 
                 servLabels.ForEach(x =>
                 {
-                    x.Text = x.Text.Replace(x.ForeColor != Blue ? True : False, x.ForeColor == Blue ? True : False);
+                    x.Text = x.Text.Replace(x.ForeColor != Blue ? yesText : noText, x.ForeColor == Blue ? yesText : noText);
                 });
             }
         }
@@ -488,24 +488,24 @@ namespace Win_10_Tweaker
 
         private void ServChecker()
         {
-            int blue = 0;
+            int serviceCount = 0;
             servLabels.ForEach(x =>
             {
                 ServiceCatalog.Groups.ToList().ForEach(y =>
                 {
                     if (x.Name == y.Key)
                     {
-                        blue = y.Value.Count();
+                        serviceCount = y.Value.Count();
 
-                        var temp = 0;
+                        var disabledCount = 0;
                         y.Value.ForEach(z =>
                         {
                             using (var registryKey = Registry.LocalMachine.OpenSubKey($"{Settings.Config.ServicesPath}\\{z}"))
                                 if (registryKey?.GetValue("Start")?.ToString() == "4")
-                                    temp++;
+                                    disabledCount++;
                         });
 
-                        x.ForeColor = blue == temp ? Blue : Neutral;
+                        x.ForeColor = serviceCount == disabledCount ? Blue : Neutral;
                     }
                 });
             });
@@ -571,7 +571,7 @@ namespace Win_10_Tweaker
             Bitmap bmp = new Bitmap(image);
             {
                 Color pixel;
-                int b;
+                int gray;
 
                 for (int x = 0; x < bmp.Width; x++)
                 {
@@ -580,8 +580,8 @@ namespace Win_10_Tweaker
                     {
                         pixel = bmp.GetPixel(x, y);
 
-                        b = (pixel.R + pixel.G + pixel.B) / (rip ? 6 : 3);
-                        bmp.SetPixel(x, y, Color.FromArgb(b, b, b));
+                        gray = (pixel.R + pixel.G + pixel.B) / (rip ? 6 : 3);
+                        bmp.SetPixel(x, y, Color.FromArgb(gray, gray, gray));
                     }
                 }
 
