@@ -187,12 +187,11 @@ namespace Win_10_Tweaker
 
 
             // Изменение формата для столбца Размер (напр. 0,0 MB)
-            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle()
+            Column3.DefaultCellStyle = new DataGridViewCellStyle()
             {
                 Format = "0.#0 MB",
                 NullValue = null
             };
-            Column3.DefaultCellStyle = cellStyle;
 
             // Изменение ширины столбцов, исходя из ширины таблицы
             Column1.Width = (Table.Width / 100 * 7);
@@ -235,7 +234,7 @@ namespace Win_10_Tweaker
             var file = "Win10Tweaker.ini";
 
             while (!File.Exists(file))
-                File.Create("Win10Tweaker.ini").Close();
+                File.Create(file).Close();
 
             // Объявляем массив для строк файла
             var linesFile = File.ReadAllLines(file);
@@ -528,16 +527,13 @@ namespace Win_10_Tweaker
             using (PowerShell ps = PowerShell.Create())
             {
                 ps.AddScript("Get-AppxPackage");
-                var outputapps = ps.Invoke().ToList();
-                result = (string.Join(Environment.NewLine, outputapps.Select(x => x.Properties["Name"].Value)));
+                result = string.Join(Environment.NewLine, ps.Invoke().Select(x => x.Properties["Name"].Value));
             }
 
             return result;
         }
         private void AppsGridRules()
         {
-            DataGridViewCell cell = null;
-
             // The grid is a control: it is read and written on the form's thread, which calls this.
             foreach (DataGridViewRow row in Table.Rows)
             {
@@ -545,8 +541,7 @@ namespace Win_10_Tweaker
                 {
                     if (item.ColumnIndex == 2)
                     {
-                        cell = item;
-                        cell.Value = true;
+                        item.Value = true;
                     }
                 }
             }
