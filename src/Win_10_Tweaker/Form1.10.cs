@@ -14,7 +14,7 @@ namespace Win_10_Tweaker
         /// Startup sequence. It applies the skin and settings, restores saved checkbox choices,
         /// counts service tweaks and then handles the launch mode taken from the command line.
         /// </summary>
-        private async void LinkLabel6_LinkClicked(object sender, EventArgs e)
+        private async void Form1_Start(object sender, EventArgs e)
         {
             Tag = "beta";
             // Not awaited, so startup continues while the check runs. A zero-length file forces

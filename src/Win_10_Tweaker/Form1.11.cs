@@ -193,11 +193,11 @@ namespace Win_10_Tweaker
 
 		private sealed class ServiceNameLookup
 		{
-			public List<string> templist;
+			public List<string> displayNames;
 
 			internal void AddServiceDisplayName(string x)
 			{
-				this.templist.Add((from y in ServiceController.GetServices()
+				this.displayNames.Add((from y in ServiceController.GetServices()
 				where string.Equals(x, y.ServiceName, StringComparison.OrdinalIgnoreCase)
 				select y.DisplayName).FirstOrDefault<string>());
 			}

@@ -35,7 +35,7 @@ namespace Win_10_Tweaker
         private async void CleanerApply_Click(object sender, EventArgs e)
         {
             this.Apply.Visible = false;
-            this.StartBackgroundSync();
+            this.AnimateWorkingDots();
             this.CleanerLog.Visible = false;
             this.CleanerView();
             this.Table.Rows.Clear();
@@ -172,7 +172,7 @@ namespace Win_10_Tweaker
             TableOrderByNum();
         }
         #region Choise UI functions
-        private async void button101_Click(object sender, EventArgs e)
+        private async void RemoveAllApps_Click(object sender, EventArgs e)
         {
             // Yes removes every app for all users. No removes the apps one by one through their
             // own delete buttons. Cancel does nothing.
@@ -250,14 +250,14 @@ namespace Win_10_Tweaker
                 permanent = true;
             }
         }
-        private async void button100_Click(object sender, EventArgs e)
+        private async void RestoreAllApps_Click(object sender, EventArgs e)
         {
             // Clicks every app button that is not a delete button, one after another.
             foreach (Button button in this.MainPanel7.Controls.OfType<Button>())
                 if (!button.Name.Contains("_del")) { await Task.Run(() => button.PerformClick()); }
         }
         #endregion
-        private async void Button100_Click(object sender, EventArgs e)
+        private async void LoadAppButtons_Click(object sender, EventArgs e)
         {
             await Task.Run(new Action(this.LoadMetroAppButtons));
         }
@@ -265,7 +265,7 @@ namespace Win_10_Tweaker
         /// <summary>
         /// Holds the key to be searched. Its subkeys are looked up by name.
         /// </summary>
-        private sealed class PerformanceCounterCleaner
+        private sealed class PerfCounterEnabler
         {
             public RegistryKey key;
 

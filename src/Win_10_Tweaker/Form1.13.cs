@@ -102,7 +102,7 @@ namespace Win_10_Tweaker
             var space2 = drive.AvailableFreeSpace;
             tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
             tip1.Text = tip1.Text.Replace("-", ""); //remove minus
-            Change12();
+            ProgressFinish1();
             compress2.Text = Settings.Config.GetText("OptNotRequired");
             compress2.Enabled = false;
             compress2.BackColor = Color.Gainsboro;
@@ -112,7 +112,7 @@ namespace Win_10_Tweaker
             TopMost = false;
         }
 
-        private async void Change12()
+        private async void ProgressFinish1()
 		{
 			CloseDim();
 			await Task.Delay(400); //animated
@@ -191,7 +191,7 @@ namespace Win_10_Tweaker
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
             Dim(progressBar2);
-            Cleaner0();
+            TipChecker2();
             await Task.Run(() => { RunCommandAndWait("compact /compactos:always"); }); //compress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();
@@ -223,7 +223,7 @@ namespace Win_10_Tweaker
             tip2.Font = new Font("Verdana", 12.75f);
             compress2.Text = "Готово";
             Dim(progressBar2);
-            Cleaner0();
+            TipChecker2();
             await Task.Run(() => { RunCommandAndWait("compact /compactos:never"); }); //uncompress system
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
             CloseDim();

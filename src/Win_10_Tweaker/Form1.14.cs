@@ -13,7 +13,7 @@ namespace Win_10_Tweaker
 {
     public partial class Form1 : BaseForm
     {
-        async void Cleaner0()
+        async void TipChecker2()
         {
             try
             {
@@ -64,10 +64,10 @@ namespace Win_10_Tweaker
             // Decompression can make the difference negative, so any minus sign is stripped from
             // the formatted size.
             tip3.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(r)).Replace("-", "");
-            Change32();
+            ProgressFinish3();
             TopMost = false;
         }
-        async void Change32()
+        async void ProgressFinish3()
         {
             CloseDim();
             // Gives CloseDim 400 ms before the bar is hidden and the buttons are swapped.
@@ -167,11 +167,11 @@ namespace Win_10_Tweaker
                 checker5.Text = ""; //пропал чекер очистки
                 tip5.Text = Settings.Config.GetText("OptPleaseWaitCleaner");
                 tip5.Font = new Font("Verdana", 12.75f);
-                // The progress_bar4 loop keys on this exact text, so it must be set before that
+                // The TickProgress5 loop keys on this exact text, so it must be set before that
                 // loop is started.
                 compress5.Text = "Готово";
                 Dim(progressBar5);
-                progress_bar4();
+                TickProgress5();
             }
             bool exists = false;
 
@@ -261,7 +261,7 @@ namespace Win_10_Tweaker
                 checker5.Text = driversdupes > 0 ? $"{Settings.Config.GetText("OptOldDriversDeleted2")} {driversdupes}" : "";
             }
         }
-        async void progress_bar4()
+        async void TickProgress5()
         {
             try
             {

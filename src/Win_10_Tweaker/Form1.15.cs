@@ -327,16 +327,16 @@ namespace Win_10_Tweaker
             public string md5;
             public NameValueCollection QueryParams;
             public string tmpfile;
-            public ScanContext Screenshot;
+            public ScanContext Context;
 
             internal void UploadFile()
             {
-                Client.UploadFile("https://www.virustotal.com/vtapi/v2/file/scan", "POST", Screenshot.file);
+                Client.UploadFile("https://www.virustotal.com/vtapi/v2/file/scan", "POST", Context.file);
             }
 
-            internal async void OnStartClick(object sender, EventArgs e)
+            internal async void OnCopyMd5Click(object sender, EventArgs e)
             {
-                Copied copiedNotice = new Copied(Screenshot.Owner);
+                Copied copiedNotice = new Copied(Context.Owner);
                 // The clipboard may be held by another process, so setting it is retried every 500
                 // ms until it succeeds.
                 while (true)
@@ -354,7 +354,7 @@ namespace Win_10_Tweaker
 
             internal async void OnRescanClick(object sender, EventArgs e)
             {
-                Screenshot.Owner.scanner.Visible = true;
+                Context.Owner.scanner.Visible = true;
                 using (Client = new WebClient { QueryString = QueryParams })
                 {
                     // The rescan and analyse requests are repeated until the analyse upload
@@ -362,7 +362,7 @@ namespace Win_10_Tweaker
                     while (true)
                     {
                         await Task.Delay(2000);
-                        Screenshot.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
+                        Context.Owner.scanner.Image = (Bitmap)UWP_APP.ResourceManager.GetObject($"Uploader{Settings.Config.SettingsKey.GetValue("Skin")}");
 
                         await Task.Run(new Func<Task>(RescanAsync));
 
@@ -370,7 +370,7 @@ namespace Win_10_Tweaker
                         // endpoint.
                         File.Create(tmpfile).Dispose();
                         await Task.Delay(1500);
-                        Screenshot.Owner.scanner.Image = UWP_APP.UploaderDone;
+                        Context.Owner.scanner.Image = UWP_APP.UploaderDone;
 
                         try
                         {
@@ -383,7 +383,7 @@ namespace Win_10_Tweaker
                     await Task.Delay(1500);
                 }
                 // Mode 1 reruns CheckOnVT for the same file after the rescan has been requested.
-                Screenshot.Owner.CheckOnVT(Screenshot.file, 1);
+                Context.Owner.CheckOnVT(Context.file, 1);
             }
 
             internal async Task RescanAsync()

@@ -28,7 +28,7 @@ public partial class Form1 : BaseForm
 		/// TextColor when it returns false. Each check is evaluated once per refresh, in the order
 		/// listed, so a slow check delays every label after it.
 		/// </summary>
-		internal void RefreshConfidentialityColors()
+		internal void RefreshTweakColors()
 		{
 			MainForm.Confidentiality1.ForeColor = checker.IsConfidentiality1Applied() ? Settings.Config.AccentColor : Settings.Config.TextColor;
 			MainForm.Confidentiality2.ForeColor = checker.IsConfidentiality2Applied() ? Settings.Config.AccentColor : Settings.Config.TextColor;
@@ -225,7 +225,7 @@ public partial class Form1 : BaseForm
 	{
 		public Form1 Owner;
 		public Color color;
-		internal void PaintPlateOutline(object sender, PaintEventArgs e)
+		internal void PaintPlate(object sender, PaintEventArgs e)
 		{
 			Graphics graphics = e.Graphics;
 			// For a 100 by 40 plate the points are (0,40), (6,8), (50,0), (94,8) and (100,40).
@@ -244,7 +244,7 @@ public partial class Form1 : BaseForm
 				graphics.FillPolygon(brush, points);
 			// The handler removes itself after the first paint, so the shape is drawn only once.
 			// Any later repaint of the plate does not redraw it.
-			Owner.PersonalPanelPlate.Paint -= PaintPlateOutline;
+			Owner.PersonalPanelPlate.Paint -= PaintPlate;
 		}
 	}
 	private sealed partial class LineValidator
@@ -260,7 +260,7 @@ public partial class Form1 : BaseForm
 		holder.MainForm = this;
 		holder.checker = INTERFACE.Instance;
 		// The refresh sets the labels' colours, so it runs on the form's thread.
-		Invoke(new Action(holder.RefreshConfidentialityColors));
+		Invoke(new Action(holder.RefreshTweakColors));
 	}
 	private async void Form1_KeyDown(object sender, KeyEventArgs e)
 	{

@@ -39,7 +39,7 @@ namespace Win_10_Tweaker
             }
             else
             {
-                RestartSettingsProcess();
+                RestartProgram();
             }
         }
 

@@ -24,7 +24,7 @@ namespace Win_10_Tweaker
             // Hidden while the async restore runs so the handler cannot be re-entered, and shown
             // again at the end.
             Apply.Visible = false;
-            StartBackgroundSync();
+            AnimateWorkingDots();
             string text = "";
             // Clears any leftover export and waits until the deletion is visible, so AppendAllText
             // below starts from an empty file.

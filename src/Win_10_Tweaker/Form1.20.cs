@@ -94,7 +94,7 @@ namespace Win_10_Tweaker
             }
         }
 
-        // Brings the Apply button back, which ends the working dots of StartBackgroundSync.
+        // Brings the Apply button back, which ends the working dots of AnimateWorkingDots.
         private void Anim() => Apply.Visible = true;
 
         private void Uncheck()

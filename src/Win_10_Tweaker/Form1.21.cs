@@ -28,9 +28,9 @@ namespace Win_10_Tweaker
             Point point = PointToClient(label.PointToScreen(new Point(0, label.Height)));
             ServPanelChoice.Location = new Point(Math.Min(point.X, ClientSize.Width - ServPanelChoice.Width - 15), point.Y);
             ServPanelChoice.Visible = true;
-            ServiceNameLookup lookup = new ServiceNameLookup { templist = new List<string>() };
+            ServiceNameLookup lookup = new ServiceNameLookup { displayNames = new List<string>() };
             ServiceCatalog.Groups[label.Name].ForEach(lookup.AddServiceDisplayName);
-            ServDescription description = new ServDescription(Settings.Config.GetText(label.Name + "Desc") + "\n\n" + string.Join("\n", lookup.templist.Where(x => x != null)), PointToScreen(new Point(ServPanelChoice.Left, ServPanelChoice.Bottom)));
+            ServDescription description = new ServDescription(Settings.Config.GetText(label.Name + "Desc") + "\n\n" + string.Join("\n", lookup.displayNames.Where(x => x != null)), PointToScreen(new Point(ServPanelChoice.Left, ServPanelChoice.Bottom)));
             description.FormClosed += delegate
             {
                 ServPanelChoice.Visible = false;

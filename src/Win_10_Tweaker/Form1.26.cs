@@ -64,7 +64,7 @@ namespace Win_10_Tweaker
         /// </summary>
         private async void CheckOnVT(string path, int mode)
         {
-            ScanSession session = new ScanSession { Screenshot = new ScanContext { file = path, Owner = this } };
+            ScanSession session = new ScanSession { Context = new ScanContext { file = path, Owner = this } };
             panelVT.Controls.Clear();
             PleaseWaitVT.Text = Settings.Config.GetText(PleaseWaitVT.Name);
             PleaseWaitVT.Visible = true;
@@ -130,9 +130,9 @@ namespace Win_10_Tweaker
                 AddLabel(Settings.Config.GetText("VTScreenshot"), 320, Color.White)
             };
             links.ForEach(x => x.Cursor = Cursors.Hand);
-            links[0].Click += session.OnStartClick;
+            links[0].Click += session.OnCopyMd5Click;
             links[1].Click += session.OnRescanClick;
-            links[2].Click += session.Screenshot.OnScreenshotClick;
+            links[2].Click += session.Context.OnScreenshotClick;
             VTPanelFinalHeight = y + 30;
         }
 

@@ -89,16 +89,16 @@ namespace Win_10_Tweaker
                 (Form1.DisableHibernation, null, Equals(Form1.Value(lm, power, "HibernateEnabled"), 0)),
                 (Form1.SetMonitorTimeoutNever, Form1.SetMonitorTimeoutTenMinutes, Equals(Form1.Value(lm, scheme + "\\7516b95f-f776-4464-8c53-06167f40cc99\\3c0bc021-c8a8-4e07-a973-6b14cbcb2b7e", "ACSettingIndex"), 0)),
                 (Form1.SetDiskTimeoutNever, Form1.SetDiskTimeoutTwentyMinutes, Equals(Form1.Value(lm, scheme + "\\0012ee47-9041-4b5d-9b77-535fba8b1442\\6738e2c4-e8a5-4a42-b16a-e040e769756e", "ACSettingIndex"), 0)),
-                (this.DisableUsbPowerSaving, this.RestoreUsbPowerSaving, Equals(Form1.Value(lm, "SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", "PnPCapabilities"), 24)),
+                (this.DisableNetworkAdapterPowerSaving, this.RestoreNetworkAdapterPowerSaving, Equals(Form1.Value(lm, "SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", "PnPCapabilities"), 24)),
                 (Form1.DisableQuietHours, Form1.EnableQuietHours, Equals(Form1.Value(cu, "Software\\Microsoft\\Windows\\CurrentVersion\\Notifications\\Settings\\QuietHours", "Enabled"), 0)),
-                (Form1.EnlargeEventLogs, Form1.RestoreEventLogs, eventLogs),
+                (Form1.ShrinkEventLogs, Form1.RestoreEventLogs, eventLogs),
                 (Form1.EnableNumLockOnStartup, Form1.DisableNumLockOnStartup, Equals(Form1.Value(cu, "Control Panel\\Keyboard", "InitialKeyboardIndicators"), "2")),
                 (Form1.IncreaseIconCache, Form1.ResetIconCache, Equals(Form1.Value(lm, Settings.Config.CurrentVersionPath + "\\Explorer", "Max Cached Icons"), "4096")),
                 (Form1.DisableStickyKeysHotkey, Form1.EnableStickyKeysHotkey, Equals(Form1.Value(cu, "Control Panel\\Accessibility\\StickyKeys", "Flags"), "506")),
                 // bootmenupolicy of the default loader: 0 is legacy.
                 (Form1.EnableLegacyBootMenu, Form1.DisableLegacyBootMenu, (bootMenu as byte[])?[0] == 0),
                 // The entry shows when its key is there without HideBasedOnVelocityId.
-                (Form1.RemoveCmdContextMenu, Form1.HideCommandPromptContextMenu, Equals(Form1.Value(lm, "SOFTWARE\\Classes\\Directory\\shell\\cmd", "HideBasedOnVelocityId", 0), 0)),
+                (Form1.ShowCommandPromptContextMenu, Form1.HideCommandPromptContextMenu, Equals(Form1.Value(lm, "SOFTWARE\\Classes\\Directory\\shell\\cmd", "HideBasedOnVelocityId", 0), 0)),
                 (Form1.DisableNotificationCenter, Form1.EnableNotificationCenter, Equals(Form1.Value(cu, "SOFTWARE\\Policies\\Microsoft\\Windows\\Explorer", "DisableNotificationCenter"), 1)),
                 (Form1.AddDayOfWeekToShortDate, Form1.RestoreShortDate, Form1.Value(cu, "Control Panel\\International", "sShortDate")?.ToString().StartsWith("ddd, ") == true),
                 (Form1.DisableAudioDucking, Form1.EnableAudioDucking, Equals(Form1.Value(cu, "SOFTWARE\\Microsoft\\Multimedia\\Audio", "UserDuckingPreference"), 3))
@@ -111,7 +111,7 @@ namespace Win_10_Tweaker
 
         private void PersonalPlate(Color color)
         {
-            this.PersonalPanelPlate.Paint += new PersonalPlateHandler { Owner = this, color = color }.PaintPlateOutline;
+            this.PersonalPanelPlate.Paint += new PersonalPlateHandler { Owner = this, color = color }.PaintPlate;
             this.PersonalPanelPlate.Invalidate();
         }
 

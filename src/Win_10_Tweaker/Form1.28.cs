@@ -21,7 +21,7 @@ namespace Win_10_Tweaker
         {
             ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("PurchaseDone"), 3000);
             await Task.Delay(3000);
-            RestartSettingsProcess();
+            RestartProgram();
         }
     }
 }

@@ -141,7 +141,7 @@ namespace Win_10_Tweaker
 			// An entry brings along the ticked boxes of its parts (its sub-menu).
 			List<string> names = ticked.Select(x => x.Name).Concat(ticked.SelectMany(x => INTERFACE.Instance.PartsOf(x.Name)).Where(x => page.Controls.Find(x, true).Any(y => ((CheckBox)y).Checked && y.Enabled))).Distinct().ToList();
 			this.Apply.Visible = false;
-			this.StartBackgroundSync();
+			this.AnimateWorkingDots();
 			bool reboot = await Task.Run(() => INTERFACE.Instance.Apply(names, true));
 			this.ResetUiState();
 			this.RestartPopup(reboot);
@@ -152,7 +152,7 @@ namespace Win_10_Tweaker
 			base.Opacity = 0.97;
 		}
 
-		private async void StartBackgroundRefresh()
+		private async void FadeOutAndClose()
 		{
 			while (base.Opacity > 0.0)
 			{
@@ -190,7 +190,7 @@ namespace Win_10_Tweaker
 		}
 
 		/// <summary>Gives each service of the batch the start type n (4: disabled), off the UI thread.</summary>
-		internal static async Task RunServiceTasksAsync(List<string> servs, int n)
+		internal static async Task SetServicesStartAsync(List<string> servs, int n)
 		{
 			await Task.Run(() => servs.ForEach(x =>
 			{
@@ -235,9 +235,9 @@ namespace Win_10_Tweaker
 				return;
 			}
 			this.Apply.Visible = false;
-			this.StartBackgroundSync();
+			this.AnimateWorkingDots();
 			// Mono's registry gives the installed names in lower case.
-			await Form1.RunServiceTasksAsync(ServiceCatalog.InstalledServices.Where(x => match.list.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList(), 4);
+			await Form1.SetServicesStartAsync(ServiceCatalog.InstalledServices.Where(x => match.list.Contains(x, StringComparer.OrdinalIgnoreCase)).ToList(), 4);
 			await Task.Run(() => Form1.DisableServiceExtras(match.list));
 			this.ServChecker();
 			this.ServCommon();
@@ -245,7 +245,7 @@ namespace Win_10_Tweaker
 			this.RestartPopup(true);
 		}
 
-		private async void StartBackgroundSync()
+		private async void AnimateWorkingDots()
 		{
 			Label[] dots = { this.dot1, this.dot2, this.dot3 };
 			for (int i = 0; !this.Apply.Visible; i = (i + 1) % 4)

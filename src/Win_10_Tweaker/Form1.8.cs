@@ -603,7 +603,7 @@ namespace Win_10_Tweaker
 			AntiSpy_services.SystemHelper.RunCommand("powercfg /change disk-timeout-ac 20");
 		}
 
-		private void DisableUsbPowerSaving()
+		private void DisableNetworkAdapterPowerSaving()
 		{
 			// Sets PnPCapabilities on the 0001 instance only. 24 is the value used here to disable
 			// USB power saving. The restore deletes the value.
@@ -611,7 +611,7 @@ namespace Win_10_Tweaker
 			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
 		}
 
-		private void RestoreUsbPowerSaving()
+		private void RestoreNetworkAdapterPowerSaving()
 		{
 			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).DeleteValue("PnPCapabilities");
 			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
@@ -632,7 +632,7 @@ namespace Win_10_Tweaker
 			}
 		}
 
-		internal static void EnlargeEventLogs()
+		internal static void ShrinkEventLogs()
 		{
 			EventLogSession.GlobalSession.GetLogNames().ToList<string>().ForEach(delegate(string x)
 			{
@@ -738,7 +738,7 @@ namespace Win_10_Tweaker
 			AntiSpy_services.SystemHelper.RunCommand("bcdedit /set {default} bootmenupolicy standard");
 		}
 
-		internal static void RemoveCmdContextMenu()
+		internal static void ShowCommandPromptContextMenu()
 		{
 			new List<string>
 			{

@@ -139,7 +139,7 @@ namespace Win_10_Tweaker
         /// Kills the process named by ExecutableName, waits one second, then starts it again through the
         /// same shell command line.
         /// </summary>
-        internal static void RestartSettingsProcess() => SystemHelper.RunCommand("Taskkill /f /im \"" + Config.ExecutableName + "\" && Timeout /t 1 && \"" + Config.ExecutableName + "\"");
+        internal static void RestartProgram() => SystemHelper.RunCommand("Taskkill /f /im \"" + Config.ExecutableName + "\" && Timeout /t 1 && \"" + Config.ExecutableName + "\"");
 
         public class DriversList
         {

@@ -257,7 +257,7 @@ namespace Win_10_Tweaker
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinTX";
             this.TransparencyKey = System.Drawing.Color.FromArgb(((int)(((byte)(9)))), ((int)(((byte)(0)))), ((int)(((byte)(125)))));
-            this.Load += new System.EventHandler(this.LinkLabel6_LinkClicked);
+            this.Load += new System.EventHandler(this.Form1_Start);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyDown);
             this.MainPanel2.ResumeLayout(false);
             this.MainPanel2.PerformLayout();

@@ -1543,7 +1543,7 @@ namespace Win_10_Tweaker
 
             this.RemAllButton.Visible = false;
 
-            this.RemAllButton.Click += new EventHandler(this.button101_Click);
+            this.RemAllButton.Click += new EventHandler(this.RemoveAllApps_Click);
 
             this.LogoutRestartRequired.BackColor = Color.Transparent;
 

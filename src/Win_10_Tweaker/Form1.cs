@@ -83,12 +83,12 @@ namespace Win_10_Tweaker
             ServClose();
 
             if (!OptWorking())
-                StartBackgroundRefresh();
+                FadeOutAndClose();
             else
                 if (WMessageBox.Show(Settings.Config.GetText("OptCloseConfirm"), "", WMessageBox.MessageButtons.YesNo) == DialogResult.Yes)
             {
                 CloseDim();
-                StartBackgroundRefresh();
+                FadeOutAndClose();
             }   
         }
 

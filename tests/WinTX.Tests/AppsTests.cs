@@ -118,7 +118,7 @@ namespace WinTX.Tests
                     Ui.PumpUntil(() => Ui.Get<bool>(form, "permanent"));
                     Assert.False(photosDel.Visible);
                     // Every tile clicked: Photos is still installed, so its cross is back.
-                    Ui.Call(form, "button100_Click", null, null);
+                    Ui.Call(form, "RestoreAllApps_Click", null, null);
                     Ui.PumpUntil(() => photosDel.Visible);
                     Ui.Call(form, "RemAllButton_Click", null, null);
                     Ui.Call(form, "ResAllButton_Click", null, null);
