@@ -121,7 +121,7 @@ namespace Win_10_Tweaker
             ServProgressBar.Value = (int)blue;
             ServStepsLabel.Text = $"{Settings.Config.GetText("ServStepsLabel1")} {blue} / {all}";
 
-            bool runImportExtsCommand = false;
+            bool skipWindowSetup = false;
             string[] args = Environment.GetCommandLineArgs();
             // Every argument is tested, including args[0], the executable path. Matching is by
             // suffix only, so any argument ending in a keyword triggers that mode.
@@ -145,7 +145,7 @@ namespace Win_10_Tweaker
                     if (await System.Deps.Infobase.Current.New())
                     {
                         // Setting this flag skips the normal UI setup further down.
-                        runImportExtsCommand = true;
+                        skipWindowSetup = true;
                         ShowInTaskbar = false;
                         Cleaner.CleanUserTemp(true);
                     }
@@ -249,7 +249,7 @@ namespace Win_10_Tweaker
                         if (WMessageBox.Show(Settings.Config.GetText("ExportExtsAsk"), "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes)
                         {
                             new RecommendationsHandler(this).ImportTweaks(a, true);
-                            runImportExtsCommand = true;
+                            skipWindowSetup = true;
                         }
                         else
                         {
@@ -282,7 +282,7 @@ namespace Win_10_Tweaker
 
             // Skipped after a "kill" run or an accepted ".exts" import. Otherwise the main window
             // is prepared with every panel except the first hidden.
-            if (!runImportExtsCommand)
+            if (!skipWindowSetup)
             {
                 Opacity = 0;
 

@@ -100,20 +100,20 @@ namespace Win_10_Tweaker
 				};
 				int start_y = this.PersonalPanelPlate.Location.Y;
 				this.PersonalPanelPlate.Location = new Point(this.PersonalPanelPlate.Location.X, start_y + this.PersonalPanelPlate.Height);
-				string arg = Form1.GetCurrentSkin();
+				string skin = Form1.GetCurrentSkin();
 				while (this.PersonalPanelPlate.Location.Y > start_y)
 				{
 					await Task.Delay(5);
 					this.PersonalPanelPlate.Location = new Point(this.PersonalPanelPlate.Location.X, this.PersonalPanelPlate.Location.Y - 3);
-					if (arg == "DarkSkin")
+					if (skin == "DarkSkin")
 					{
 						this.PersonalPlate(Color.FromArgb(38, 48, 73));
 					}
-					if (arg == "SkySkin")
+					if (skin == "SkySkin")
 					{
 						this.PersonalPlate(Color.FromArgb(27, 55, 79));
 					}
-					if (arg == "SeaSkin")
+					if (skin == "SeaSkin")
 					{
 						this.PersonalPlate(Color.FromArgb(19, 60, 76));
 					}
@@ -141,7 +141,7 @@ namespace Win_10_Tweaker
 				else
 				{
 					this.WindowState = FormWindowState.Minimized;
-					this.Resize += delegate(object sender, EventArgs k)
+					this.Resize += delegate(object sender, EventArgs e)
 					{
 						this.Opacity = 0.97;
 					};

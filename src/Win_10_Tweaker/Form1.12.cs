@@ -181,7 +181,7 @@ namespace Win_10_Tweaker
             {
                 // The size is taken before removal so the amount freed can be shown as before
                 // minus after.
-                long i = GetWindowsAppsSize();
+                long sizeBefore = GetWindowsAppsSize();
                 this.ShowPopup(Settings.Config.AppTitle + Environment.NewLine + Settings.Config.GetText("RemoveAllAppsPleaseWait"), 8000);
                 Exception error = null;
                 await Task.Run(() =>
@@ -192,11 +192,11 @@ namespace Win_10_Tweaker
                         // removal. The pipeline runs three times in one script.
                         string command = "Get-AppxProvisionedPackage –online | where-object {$_.packagename –notlike “*Calculator*” -and $_.packagename –notlike “*store*”} | Remove-AppxProvisionedPackage -online";
                         // Calculator is excluded from the all-users removal as well.
-                        string input = "Get-AppxPackage *Microsoft.549981C3F5F10* | Remove-AppxPackage; " +
+                        string script = "Get-AppxPackage *Microsoft.549981C3F5F10* | Remove-AppxPackage; " +
                                        "Get-AppxPackage -AllUsers | where-object {$_.name –notlike “*Calculator*”} | Remove-AppxPackage; " + 
                                        command + "; " + command + "; " + command;
                         // A failure of the script is shown in place of the result below.
-                        AntiSpy_services.SystemHelper.RunPowerShellScript(input);
+                        AntiSpy_services.SystemHelper.RunPowerShellScript(script);
                     }
                     catch (Exception ex) { error = ex; }
                 });
@@ -238,7 +238,7 @@ namespace Win_10_Tweaker
                 });
 
                 this.ShowPopup(Settings.Config.AppTitle + Environment.NewLine + Settings.Config.GetText("RemoveAllAppsDone") + Environment.NewLine + Settings.Config.GetText("AppsNewSize") + " " + 
-                           AntiSpy_services.SystemHelper.FormatSize(i - GetWindowsAppsSize()), 8000);
+                           AntiSpy_services.SystemHelper.FormatSize(sizeBefore - GetWindowsAppsSize()), 8000);
             }
             else if (result == DialogResult.No)
             {

@@ -69,17 +69,17 @@ namespace Win_10_Tweaker
         {
             var driveLetter = Path.GetPathRoot(System32Folder);
             var drive = new DriveInfo(driveLetter);
-            double space1 = drive.AvailableFreeSpace;
+            double freeBefore = drive.AvailableFreeSpace;
             Change11();
             var progBar = progressBar1;
 
             progBar.Maximum = await Task.Run(() =>
             {
-                var folderA = CountFiles(ProgramDataFolder);
-                var folderB = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
-                var folderC = CountFiles(LocalAppDataFolder);
-                var folderD = CountFiles(WindowsFolder);
-                return folderA + folderB + folderC + folderD;
+                var programDataCount = CountFiles(ProgramDataFolder);
+                var programFilesCount = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
+                var localAppDataCount = CountFiles(LocalAppDataFolder);
+                var windowsCount = CountFiles(WindowsFolder);
+                return programDataCount + programFilesCount + localAppDataCount + windowsCount;
             });
 
             if (!Settings.Config.WindowsVersion.Contains("7") & !Settings.Config.WindowsVersion.Contains("8"))
@@ -99,8 +99,8 @@ namespace Win_10_Tweaker
             }
 
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
-            var space2 = drive.AvailableFreeSpace;
-            tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
+            var freeAfter = drive.AvailableFreeSpace;
+            tip1.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(freeAfter - freeBefore);
             tip1.Text = tip1.Text.Replace("-", ""); //remove minus
             ProgressFinish1();
             compress2.Text = Settings.Config.GetText("OptNotRequired");
@@ -142,11 +142,11 @@ namespace Win_10_Tweaker
 
             progBar.Maximum = await Task.Run(() =>
             {
-                var folderA = CountFiles(ProgramDataFolder);
-                var folderB = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
-                var folderC = CountFiles(LocalAppDataFolder);
-                var folderD = CountFiles(WindowsFolder);
-                return folderA + folderB + folderC + folderD;
+                var programDataCount = CountFiles(ProgramDataFolder);
+                var programFilesCount = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
+                var localAppDataCount = CountFiles(LocalAppDataFolder);
+                var windowsCount = CountFiles(WindowsFolder);
+                return programDataCount + programFilesCount + localAppDataCount + windowsCount;
             });
 
             if (Settings.Config.WindowsVersion.Contains("7") | Settings.Config.WindowsVersion.Contains("8"))
@@ -182,7 +182,7 @@ namespace Win_10_Tweaker
         {
             var driveLetter = Path.GetPathRoot(System32Folder);
             var drive = new DriveInfo(driveLetter);
-            double space1 = drive.AvailableFreeSpace;
+            double freeBefore = drive.AvailableFreeSpace;
             compress2.Visible = false;
             restore2.Visible = false;
             checker2.Text = "";
@@ -205,8 +205,8 @@ namespace Win_10_Tweaker
             compress2.Text = Settings.Config.GetText("OptDone");
             compress2.Visible = true;
             compress2.BackColor = Color.Gainsboro;
-            var space2 = drive.AvailableFreeSpace;
-            tip2.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(space2 - space1);
+            var freeAfter = drive.AvailableFreeSpace;
+            tip2.Text = Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(freeAfter - freeBefore);
             tip2.Text = tip2.Text.Replace("-", ""); //remove minus
             checker2.Visible = false;
             restore2.Enabled = true;

@@ -42,7 +42,7 @@ namespace Win_10_Tweaker
             var drive = new DriveInfo(Path.GetPathRoot(SystemPaths.System32Folder));
             // Free space on the system drive before compaction. The difference afterwards is the
             // space gained.
-            double f = drive.AvailableFreeSpace;
+            double freeBefore = drive.AvailableFreeSpace;
 
             Change31();
             await Task.Run(() =>
@@ -60,10 +60,10 @@ namespace Win_10_Tweaker
             // Moves the offer panel to X = Width, just past the form's right edge.
             PanelOffer.Location = new Point(Width, PanelOffer.Location.Y);
 
-            var r = drive.AvailableFreeSpace - f;
+            var freed = drive.AvailableFreeSpace - freeBefore;
             // Decompression can make the difference negative, so any minus sign is stripped from
             // the formatted size.
-            tip3.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(r)).Replace("-", "");
+            tip3.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(freed)).Replace("-", "");
             ProgressFinish3();
             TopMost = false;
         }
@@ -173,7 +173,7 @@ namespace Win_10_Tweaker
                 Dim(progressBar5);
                 TickProgress5();
             }
-            bool exists = false;
+            bool declined = false;
 
             void RemoveDriver(DriversList x)
             {
@@ -182,10 +182,10 @@ namespace Win_10_Tweaker
                 {
                     var result = WMessageBox.Show(Settings.Config.GetText("OptOldDriverRemove1") + Environment.NewLine + x.ProviderName + " (v. " + x.Version + ")" + Environment.NewLine + Settings.Config.GetText("OptOldDriverRemove2"), "", WMessageBox.MessageButtons.YesNo, false, "", null);
                     // Any answer other than Yes, including closing the box, keeps the driver and
-                    // sets exists so the summary can show the kept-drivers message.
+                    // sets declined so the summary can show the kept-drivers message.
                     if (result != DialogResult.Yes)
                     {
-                        exists = true;
+                        declined = true;
                         driversdupes--;
                         return;
                     }
@@ -196,7 +196,7 @@ namespace Win_10_Tweaker
 
             await Task.Run(delegate
             {
-                List<String> listtt;
+                List<String> lines;
                 using (Process dism = Process.Start(new ProcessStartInfo
                 {
                     FileName = "dism",
@@ -205,7 +205,7 @@ namespace Win_10_Tweaker
                     RedirectStandardOutput = true,
                     CreateNoWindow = true
                 }))
-                    listtt = dism.StandardOutput.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                    lines = dism.StandardOutput.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
                     .SkipWhile(new Func<String, bool>(Callbacks.Instance.IsNotPublishedNameLine))
                     .Where(new Func<String, bool>(Callbacks.Instance.IsDriverLine))
                     .Select(new Func<String, String>(Callbacks.Instance.StripDriverLabels))
@@ -214,11 +214,11 @@ namespace Win_10_Tweaker
                 List<DriversList> drlist = new List<DriversList>();
 
                 // Each driver is read as four consecutive lines (published name, original file
-                // name, provider, version), so the count must be a multiple of 4 or listtt[i + 3]
+                // name, provider, version), so the count must be a multiple of 4 or lines[i + 3]
                 // goes out of range.
-                for (int i = 0; i < listtt.Count(); i += 4)
+                for (int i = 0; i < lines.Count(); i += 4)
                 {
-                    drlist.Add(new DriversList { PublishedName = listtt[i], OriginalFileName = listtt[i + 1], ProviderName = listtt[i + 2], Version = new Version(listtt[i + 3]) });
+                    drlist.Add(new DriversList { PublishedName = lines[i], OriginalFileName = lines[i + 1], ProviderName = lines[i + 2], Version = new Version(lines[i + 3]) });
                 }
 
                 bool HasNewerVersion(DriversList p)
@@ -256,7 +256,7 @@ namespace Win_10_Tweaker
                 compress5.BackColor = Color.Gainsboro;
                 // Three outcomes: some removed, none removed because all were declined, or no
                 // duplicates found.
-                tip5.Text = driversdupes > 0 ? Settings.Config.GetText("OptOldDriversDeleted1") : exists ? Settings.Config.GetText("OptOldDriversDeleted4") : Settings.Config.GetText("OptOldDriversDeleted3");
+                tip5.Text = driversdupes > 0 ? Settings.Config.GetText("OptOldDriversDeleted1") : declined ? Settings.Config.GetText("OptOldDriversDeleted4") : Settings.Config.GetText("OptOldDriversDeleted3");
                 checker5.Location = new Point(checker5.Location.X + 3, checker5.Location.Y + 3);
                 checker5.Text = driversdupes > 0 ? $"{Settings.Config.GetText("OptOldDriversDeleted2")} {driversdupes}" : "";
             }

@@ -32,7 +32,7 @@ namespace Win_10_Tweaker
             internal void ScanDuplicates()
             {
                 List<string> files = paths;
-                List<string> slashes = new List<string>();
+                List<string> keys = new List<string>();
                 HashAlgorithm md5 = new MD5CryptoServiceProvider();
                 // Unreadable or locked files are skipped silently, but the progress bar still
                 // advances because the increment comes before the open.
@@ -52,10 +52,10 @@ namespace Win_10_Tweaker
                 });
                 Owner.DupesProgressBar.Visible = false;
                 Owner.DupesProgressBar.Value = 0;
-                Owner.fullpathandhash.ForEach(x => slashes.Add(x.Substring(x.LastIndexOf(Path.DirectorySeparatorChar) + 1)));
+                Owner.fullpathandhash.ForEach(x => keys.Add(x.Substring(x.LastIndexOf(Path.DirectorySeparatorChar) + 1)));
                 // Keys that occur more than once are the duplicate groups; a key appearing once is
                 // never listed.
-                Owner.dupesNamesandHash = slashes.GroupBy(x => x).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
+                Owner.dupesNamesandHash = keys.GroupBy(x => x).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
                 Owner.dupetittle.Text = Settings.Config.GetText("OptWait");
 
                 List<string> fulldupes = new List<string>();

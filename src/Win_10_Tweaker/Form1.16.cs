@@ -389,18 +389,18 @@ public partial class Form1 : BaseForm
 	/// </summary>
 	internal async void ShowPopup(string text, int delay)
 	{
-		Popup custom = new Popup(this)
+		Popup popup = new Popup(this)
 		{
 			Message = text
 		};
-		custom.Show();
+		popup.Show();
 		await Task.Delay(delay);
 		// The popup may already be closed by the time the delay ends. Any error from closing it is
 		// swallowed, because an exception escaping an async void method would take down the
 		// application.
 		try
 		{
-			custom.Dismiss();
+			popup.Dismiss();
 		}
 		catch
 		{

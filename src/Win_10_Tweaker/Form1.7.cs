@@ -34,22 +34,22 @@ namespace Win_10_Tweaker
 				{
 					panel.Visible = false;
 				}
-				foreach (Panel panel2 in this.MainPanel3.Controls.OfType<Panel>())
+				foreach (Panel page3Section in this.MainPanel3.Controls.OfType<Panel>())
 				{
-					panel2.Visible = false;
+					page3Section.Visible = false;
 				}
-				foreach (LinkLabel linkLabel in this.MainPanel2.Controls.OfType<LinkLabel>())
+				foreach (LinkLabel page2Link in this.MainPanel2.Controls.OfType<LinkLabel>())
 				{
-					if (linkLabel.Name.Contains("menu"))
+					if (page2Link.Name.Contains("menu"))
 					{
-						linkLabel.Text = Settings.Config.GetText("linkmenu1");
+						page2Link.Text = Settings.Config.GetText("linkmenu1");
 					}
 				}
-				foreach (LinkLabel linkLabel2 in this.MainPanel3.Controls.OfType<LinkLabel>())
+				foreach (LinkLabel page3Link in this.MainPanel3.Controls.OfType<LinkLabel>())
 				{
-					if (linkLabel2.Name.Contains("menu"))
+					if (page3Link.Name.Contains("menu"))
 					{
-						linkLabel2.Text = Settings.Config.GetText("linkmenu1");
+						page3Link.Text = Settings.Config.GetText("linkmenu1");
 					}
 				}
 			}
@@ -189,13 +189,13 @@ namespace Win_10_Tweaker
 			return label.ForeColor == this.Blue;
 		}
 
-		/// <summary>Gives each service of the batch the start type n (4: disabled), off the UI thread.</summary>
-		internal static async Task SetServicesStartAsync(List<string> servs, int n)
+		/// <summary>Gives each service of the batch the start type startType (4: disabled), off the UI thread.</summary>
+		internal static async Task SetServicesStartAsync(List<string> servs, int startType)
 		{
 			await Task.Run(() => servs.ForEach(x =>
 			{
 				using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"{Settings.Config.ServicesPath}\\{x}", true))
-					key.SetValue("Start", n);
+					key.SetValue("Start", startType);
 			}));
 		}
 
@@ -208,10 +208,10 @@ namespace Win_10_Tweaker
 		/// The target is read through the Shell.Application COM object: open the folder, then the
 		/// item, and take the target of its link.
 		/// </summary>
-		private static string ResolveShortcutTarget(ref Form1.ShortcutHolder b)
+		private static string ResolveShortcutTarget(ref Form1.ShortcutHolder shortcut)
 		{
-			string directoryName = Path.GetDirectoryName(b.obj.FileName);
-			string fileName = Path.GetFileName(b.obj.FileName);
+			string directoryName = Path.GetDirectoryName(shortcut.obj.FileName);
+			string fileName = Path.GetFileName(shortcut.obj.FileName);
 			if (Form1.ConvertCallSiteCache.aec == null)
 			{
 				// The dynamic conversion call site is created once and cached in a static field
@@ -274,7 +274,7 @@ namespace Win_10_Tweaker
 			// Installed apps are only queried when the version string contains "10"; otherwise a
 			// single space is used, so no button name matches and every app is treated as not
 			// installed.
-			string text2 = (Settings.Config.WindowsVersion.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").Replace("XboxGameCallableUI", "").ToLower() : " ");
+			string installedApps = (Settings.Config.WindowsVersion.Contains("10") ? this.OutputApps().Replace("PeopleExperienceHost", "").Replace("XboxGameCallableUI", "").ToLower() : " ");
 			using (IEnumerator<Button> enumerator = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -291,7 +291,7 @@ namespace Win_10_Tweaker
 						button.FlatStyle = FlatStyle.Flat;
 						// Remove buttons are shown only for apps found in the installed list; the
 						// lookup drops "_del" and compares case-insensitively.
-						if (!text2.Contains(button.Name.Replace("_del", "").ToLower()))
+						if (!installedApps.Contains(button.Name.Replace("_del", "").ToLower()))
 						{
 							this.Invoke(new Action(delegate()
 							{
@@ -305,11 +305,11 @@ namespace Win_10_Tweaker
 								button.Visible = true;
 							}));
 						}
-						using (IEnumerator<Button> enumerator2 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+						using (IEnumerator<Button> tileEnumerator = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 						{
-							while (enumerator2.MoveNext())
+							while (tileEnumerator.MoveNext())
 							{
-								Button button2 = enumerator2.Current;
+								Button button2 = tileEnumerator.Current;
 								Button app = button2;
 								// Dropping "del" from a name like "X_del" gives "X_", so the
 								// matching tile's name must keep the trailing underscore for the
@@ -390,7 +390,7 @@ namespace Win_10_Tweaker
 					button.BackgroundImageLayout = ImageLayout.Stretch;
 					// Underscores are dropped from tile names before matching the installed list,
 					// the same way RemoveMetroApp and RestoreMetroApp get the package name.
-					if (text2.Contains(button.Name.Replace("_", "").ToLower()))
+					if (installedApps.Contains(button.Name.Replace("_", "").ToLower()))
 					{
 						button.BackgroundImage = (UWP_APP.ResourceManager.GetObject(button.Name) as Bitmap);
 						this.tooltip.SetToolTip(button, this.TooltipInstalled(button.Name));
@@ -446,14 +446,14 @@ namespace Win_10_Tweaker
 							{
 								(sender as Button).BackgroundImage = (UWP_APP.ResourceManager.GetObject((sender as Button).Name) as Bitmap);
 								this.tooltip.SetToolTip(sender as Button, this.TooltipInstalled((sender as Button).Name));
-								using (IEnumerator<Button> enumerator3 = MainPanel7.Controls.OfType<Button>().GetEnumerator())
+								using (IEnumerator<Button> removeButtonEnumerator = MainPanel7.Controls.OfType<Button>().GetEnumerator())
 								{
-									while (enumerator3.MoveNext())
+									while (removeButtonEnumerator.MoveNext())
 									{
-										Button button3 = enumerator3.Current;
-										if (button3.Name.Replace("del", "") == (sender as Button).Name)
+										Button removeButton = removeButtonEnumerator.Current;
+										if (removeButton.Name.Replace("del", "") == (sender as Button).Name)
 										{
-											button3.Visible = true;
+											removeButton.Visible = true;
 										}
 									}
 								}
@@ -482,10 +482,10 @@ namespace Win_10_Tweaker
 			x.BackgroundImage = this.GrayScale(x.BackgroundImage, true);
 		}
 
-		private static string ResolveShortcutDestination(ref Form1.FileTarget b)
+		private static string ResolveShortcutDestination(ref Form1.FileTarget target)
 		{
-			string directoryName = Path.GetDirectoryName(b.@file);
-			string fileName = Path.GetFileName(b.@file);
+			string directoryName = Path.GetDirectoryName(target.@file);
+			string fileName = Path.GetFileName(target.@file);
 			if (Form1.ConvertCallSiteCacheAlt.ahu == null)
 			{
 				Form1.ConvertCallSiteCacheAlt.ahu = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
@@ -495,13 +495,13 @@ namespace Win_10_Tweaker
 
 		private int CountAllFiles()
 		{
-			int num = this.CountFiles(SystemPaths.ProgramDataFolder);
+			int programDataCount = this.CountFiles(SystemPaths.ProgramDataFolder);
 			// The folder under ProgramFilesX86Folder is only counted when Is64Bit is set, in line with the
 			// folders the compact commands cover.
-			int num2 = this.CountFiles(SystemPaths.ProgramFilesFolder) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.ProgramFilesX86Folder) : 0);
-			int num3 = this.CountFiles(SystemPaths.LocalAppDataFolder);
-			int num4 = this.CountFiles(SystemPaths.WindowsFolder);
-			return num + num2 + num3 + num4;
+			int programFilesCount = this.CountFiles(SystemPaths.ProgramFilesFolder) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.ProgramFilesX86Folder) : 0);
+			int localAppDataCount = this.CountFiles(SystemPaths.LocalAppDataFolder);
+			int windowsCount = this.CountFiles(SystemPaths.WindowsFolder);
+			return programDataCount + programFilesCount + localAppDataCount + windowsCount;
 		}
 
 		private void CompressXpress4k()
@@ -534,11 +534,11 @@ namespace Win_10_Tweaker
 
 		private int CountCompressibleFiles()
 		{
-			int num = this.CountFiles(SystemPaths.ProgramDataFolder);
-			int num2 = this.CountFiles(SystemPaths.ProgramFilesFolder) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.ProgramFilesX86Folder) : 0);
-			int num3 = this.CountFiles(SystemPaths.LocalAppDataFolder);
-			int num4 = this.CountFiles(SystemPaths.WindowsFolder);
-			return num + num2 + num3 + num4;
+			int programDataCount = this.CountFiles(SystemPaths.ProgramDataFolder);
+			int programFilesCount = this.CountFiles(SystemPaths.ProgramFilesFolder) + (Settings.Config.Is64Bit ? this.CountFiles(SystemPaths.ProgramFilesX86Folder) : 0);
+			int localAppDataCount = this.CountFiles(SystemPaths.LocalAppDataFolder);
+			int windowsCount = this.CountFiles(SystemPaths.WindowsFolder);
+			return programDataCount + programFilesCount + localAppDataCount + windowsCount;
 		}
 
 		private void DecompressExecutables()

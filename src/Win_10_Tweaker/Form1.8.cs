@@ -27,7 +27,7 @@ namespace Win_10_Tweaker
 		{
 			// Row pitch taken from the designer layout: the gap between the OS row and the board
 			// row. Every later row is placed using this value.
-			int vi = this._mother.Location.Y - this._os.Location.Y;
+			int rowPitch = this._mother.Location.Y - this._os.Location.Y;
 			bool bLaptop = !Settings.Config.IsDesktop;
 			if (bLaptop)
 			{
@@ -56,31 +56,31 @@ namespace Win_10_Tweaker
 			int x = this._os1.Location.X + this._os1.Width;
 			Point location = this._os1.Location;
 			this.SetCopy(pictureBox, x, location.Y);
-			ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM  Win32_BaseBoard");
-			foreach (ManagementBaseObject managementBaseObject in managementObjectSearcher.Get())
+			ManagementObjectSearcher boardSearcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM  Win32_BaseBoard");
+			foreach (ManagementBaseObject boardObject in boardSearcher.Get())
 			{
-				ManagementObject objManagemnet = (ManagementObject)managementBaseObject;
+				ManagementObject board = (ManagementObject)boardObject;
 				base.Invoke(new Action(delegate()
 				{
-					string str = objManagemnet.GetPropertyValue("Manufacturer").ToString() + " " + objManagemnet.GetPropertyValue("Product").ToString();
+					string boardName = board.GetPropertyValue("Manufacturer").ToString() + " " + board.GetPropertyValue("Product").ToString();
 					string text;
-					if (str.Length <= 50)
+					if (boardName.Length <= 50)
 					{
-						text = str;
+						text = boardName;
 					}
 					else
 					{
 						// Keeps the label at 50 characters: 47 kept plus "..." is 50. The full
 						// string goes in the tooltip.
-						text = str.Remove(47) + "...";
+						text = boardName.Remove(47) + "...";
 					}
 					this._mother1.Text = text;
 					// The tooltip test uses >= while truncation uses <=, so a string of exactly 50
 					// characters is shown whole and also gets a tooltip.
-					bool flag5 = str.Length >= 50;
+					bool flag5 = boardName.Length >= 50;
 					if (flag5)
 					{
-						this.tooltip.SetToolTip(this._mother1, str);
+						this.tooltip.SetToolTip(this._mother1, boardName);
 					}
 				}));
 				bool flag2 = !Settings.Config.IsDesktop;
@@ -88,7 +88,7 @@ namespace Win_10_Tweaker
 				{
 					// For laptops the board product is appended to the type label. The monitor
 					// line later copies this text.
-					this.pctype.Text = this.pctype.Text + " " + objManagemnet.GetPropertyValue("Product").ToString();
+					this.pctype.Text = this.pctype.Text + " " + board.GetPropertyValue("Product").ToString();
 				}
 			}
 			PictureBox pictureBox2 = this.copics[1];
@@ -119,13 +119,13 @@ namespace Win_10_Tweaker
 				this._gpu1.Text = "";
 			}));
 			string ram = "";
-			ManagementObjectSearcher managementObjectSearcher2 = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_VideoController");
-			using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator = managementObjectSearcher2.Get().GetEnumerator())
+			ManagementObjectSearcher videoSearcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_VideoController");
+			using (ManagementObjectCollection.ManagementObjectEnumerator videoEnumerator = videoSearcher.Get().GetEnumerator())
 			{
-				while (managementObjectEnumerator.MoveNext())
+				while (videoEnumerator.MoveNext())
 				{
-					ManagementObject obj = (ManagementObject)managementObjectEnumerator.Current;
-					string videoname = obj.GetPropertyValue("Name").ToString();
+					ManagementObject videoController = (ManagementObject)videoEnumerator.Current;
+					string videoname = videoController.GetPropertyValue("Name").ToString();
 					// Each adapter starts without a size, so none is taken from the one before.
 					ram = "";
 					using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SYSTEM\\ControlSet001\\Control\\Class\\{4d36e968-e325-11ce-bfc1-08002be10318}"))
@@ -139,15 +139,15 @@ namespace Win_10_Tweaker
 								bool flag9 = text.Contains("000");
 								if (flag9)
 								{
-									using RegistryKey registryKey2 = registryKey.OpenSubKey(text);
+									using RegistryKey adapterKey = registryKey.OpenSubKey(text);
 									// If the driver does not report qwMemorySize, WMI AdapterRAM
 									// is used instead. Because the loop keeps going, the last
 									// matching subkey wins.
-									bool flag10 = registryKey2.GetValue("HardwareInformation.qwMemorySize") == null;
+									bool flag10 = adapterKey.GetValue("HardwareInformation.qwMemorySize") == null;
 									if (flag10)
 									{
-										object propertyValue = obj.GetPropertyValue("AdapterRAM");
-										bool flag11 = propertyValue == null || Convert.ToDouble(propertyValue) == 0.0;
+										object adapterRam = videoController.GetPropertyValue("AdapterRAM");
+										bool flag11 = adapterRam == null || Convert.ToDouble(adapterRam) == 0.0;
 										if (flag11)
 										{
 											ram = "0 GB";
@@ -156,7 +156,7 @@ namespace Win_10_Tweaker
 										{
 											// Bytes to GiB. For example, 4294967296 / 1073741824
 											// gives "4 GB".
-											double num = Convert.ToDouble(propertyValue) / 1073741824.0;
+											double num = Convert.ToDouble(adapterRam) / 1073741824.0;
 											ram = (num.ToString("#.#") + " GB").Replace(",", ".");
 										}
 									}
@@ -165,12 +165,12 @@ namespace Win_10_Tweaker
 										// A registry size is used only when DriverDesc equals this
 										// controller's WMI name. This keeps multi-GPU systems from
 										// mixing up sizes.
-										bool flag12 = registryKey2.GetValue("DriverDesc") as string == videoname;
+										bool flag12 = adapterKey.GetValue("DriverDesc") as string == videoname;
 										if (!flag12)
 										{
 											continue;
 										}
-										double num = Convert.ToDouble(registryKey2.GetValue("HardwareInformation.qwMemorySize")) / 1073741824.0;
+										double num = Convert.ToDouble(adapterKey.GetValue("HardwareInformation.qwMemorySize")) / 1073741824.0;
 										ram = (num.ToString("#.#") + " GB").Replace(",", ".");
 									}
 								}
@@ -260,14 +260,14 @@ namespace Win_10_Tweaker
 			{
 				this._monitor1.Visible = true;
 			}));
-			this._monitor.Location = new Point(this._monitor.Location.X, this._gpu1.Location.Y + this._gpu1.Height + vi - this._os.Height);
-			this._monitor1.Location = new Point(this._monitor1.Location.X, this._gpu1.Location.Y + this._gpu1.Height + vi - this._os.Height);
+			this._monitor.Location = new Point(this._monitor.Location.X, this._gpu1.Location.Y + this._gpu1.Height + rowPitch - this._os.Height);
+			this._monitor1.Location = new Point(this._monitor1.Location.X, this._gpu1.Location.Y + this._gpu1.Height + rowPitch - this._os.Height);
 			PictureBox pictureBox5 = this.copics[4];
 			int x5 = this._monitor1.Location.X + this._monitor1.Width;
 			Point location5 = this._monitor1.Location;
 			this.SetCopy(pictureBox5, x5, location5.Y);
-			this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
-			this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
+			this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + rowPitch - this._os.Height);
+			this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + rowPitch - this._os.Height);
 			// RAM is filled in only if the label does not already contain "GB", so a value set
 			// earlier is kept.
 			bool flag14 = !this._ram1.Text.Contains("GB");
@@ -280,8 +280,8 @@ namespace Win_10_Tweaker
 					// "9 GB".
 					this._ram1.Text = (Math.Round(mem / 1073741824.0, MidpointRounding.AwayFromZero).ToString() + " GB").Replace(",", ".");
 				}));
-				this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
-				this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + vi - this._os.Height);
+				this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + rowPitch - this._os.Height);
+				this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + rowPitch - this._os.Height);
 			}
 			try
 			{
@@ -351,8 +351,8 @@ namespace Win_10_Tweaker
 				this._drive1.AutoEllipsis = true;
 				this._drive1.Size = new Size(232, 60);
 			}
-			this._drive.Location = new Point(this._drive.Location.X, this._ram1.Location.Y + this._ram1.Height + vi - this._os.Height);
-			this._drive1.Location = new Point(this._drive1.Location.X, this._ram1.Location.Y + this._ram1.Height + vi - this._os.Height);
+			this._drive.Location = new Point(this._drive.Location.X, this._ram1.Location.Y + this._ram1.Height + rowPitch - this._os.Height);
+			this._drive1.Location = new Point(this._drive1.Location.X, this._ram1.Location.Y + this._ram1.Height + rowPitch - this._os.Height);
 			PictureBox pictureBox6 = this.copics[5];
 			int x6 = this._drive1.Location.X + this._drive1.Width;
 			Point location6 = this._drive1.Location;
@@ -391,17 +391,17 @@ namespace Win_10_Tweaker
 					flash,
 					mediaCount
 				}) : string.Format("{0} {1}", usbCount, connected78));
-				this._usb.Location = new Point(this._usb.Location.X, this._drive1.Location.Y + this._drive1.Height + vi - this._os.Height);
-				this._usb1.Location = new Point(this._usb1.Location.X, this._drive1.Location.Y + this._drive1.Height + vi - this._os.Height);
-				this._pctime.Location = new Point(this._pctime.Location.X, this._usb1.Location.Y + this._usb1.Height + vi - this._os.Height);
-				this._pctime1.Location = new Point(this._pctime1.Location.X, this._usb1.Location.Y + this._usb1.Height + vi - this._os.Height);
+				this._usb.Location = new Point(this._usb.Location.X, this._drive1.Location.Y + this._drive1.Height + rowPitch - this._os.Height);
+				this._usb1.Location = new Point(this._usb1.Location.X, this._drive1.Location.Y + this._drive1.Height + rowPitch - this._os.Height);
+				this._pctime.Location = new Point(this._pctime.Location.X, this._usb1.Location.Y + this._usb1.Height + rowPitch - this._os.Height);
+				this._pctime1.Location = new Point(this._pctime1.Location.X, this._usb1.Location.Y + this._usb1.Height + rowPitch - this._os.Height);
 				// The IP and speed rows follow the uptime row at a fixed pitch, without the height
 				// correction used above.
-				this._ip.Location = new Point(this._ip.Location.X, this._pctime1.Location.Y + vi);
-				this._ip1.Location = new Point(this._ip1.Location.X, this._pctime1.Location.Y + vi);
+				this._ip.Location = new Point(this._ip.Location.X, this._pctime1.Location.Y + rowPitch);
+				this._ip1.Location = new Point(this._ip1.Location.X, this._pctime1.Location.Y + rowPitch);
 				this.showip.Location = new Point(this._ip1.Location.X, this._ip1.Location.Y);
-				this._speed.Location = new Point(this._speed.Location.X, this._ip1.Location.Y + vi);
-				this._speed1.Location = new Point(this._speed1.Location.X, this._ip1.Location.Y + vi);
+				this._speed.Location = new Point(this._speed.Location.X, this._ip1.Location.Y + rowPitch);
+				this._speed1.Location = new Point(this._speed1.Location.X, this._ip1.Location.Y + rowPitch);
 			}));
 			base.Invoke(new Action(delegate()
 			{
@@ -481,16 +481,16 @@ namespace Win_10_Tweaker
 			// difference is reported as the space cleaned, so any other disk activity in between
 			// changes the figure.
 			DriveInfo driveInfo = new DriveInfo(Path.GetPathRoot(SystemPaths.WindowsFolder));
-			long availableFreeSpace = driveInfo.AvailableFreeSpace;
+			long freeBefore = driveInfo.AvailableFreeSpace;
 			AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /set-reservedstoragestate /state:disabled");
-			long availableFreeSpace2 = driveInfo.AvailableFreeSpace;
+			long freeAfter = driveInfo.AvailableFreeSpace;
 			this.ShowPopup(string.Concat(new string[]
 			{
 				"Win 10 Tweaker Pro",
 				Environment.NewLine,
 				Settings.Config.GetText("Cleaned1"),
 				" ",
-				AntiSpy_services.SystemHelper.FormatSize(availableFreeSpace2 - availableFreeSpace)
+				AntiSpy_services.SystemHelper.FormatSize(freeAfter - freeBefore)
 			}), 8000);
 		}
 
@@ -499,16 +499,16 @@ namespace Win_10_Tweaker
 			AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /set-reservedstoragestate /state:enabled");
 		}
 
-		internal static long GetDirectorySize(string paths)
+		internal static long GetDirectorySize(string path)
 		{
-			bool flag = Directory.Exists(paths);
+			bool flag = Directory.Exists(path);
 			long result;
 			if (flag)
 			{
 				// All files under the folder are included.
-				List<string> filesAndDirs = Directory.GetFiles(paths, "*", SearchOption.AllDirectories).ToList<string>();
+				List<string> files = Directory.GetFiles(path, "*", SearchOption.AllDirectories).ToList<string>();
 				long size = 0;
-				filesAndDirs.ForEach(delegate(string x)
+				files.ForEach(delegate(string x)
 				{
 					size += new FileInfo(x).Length;
 				});
@@ -541,8 +541,8 @@ namespace Win_10_Tweaker
 			// Takes the GUID that powercfg prints after ": " and ending at the next space, then
 			// makes that new scheme active. Output without ": " or a trailing space throws.
 			string text = line.Substring(line.IndexOf(": ") + 2);
-			string line2 = text.Remove(text.IndexOf(" "));
-			AntiSpy_services.SystemHelper.RunCommandAndWait("powercfg /s " + line2);
+			string schemeGuid = text.Remove(text.IndexOf(" "));
+			AntiSpy_services.SystemHelper.RunCommandAndWait("powercfg /s " + schemeGuid);
 			this.ClearFlowPanel();
 		}
 

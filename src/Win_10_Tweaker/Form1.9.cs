@@ -26,11 +26,11 @@ namespace Win_10_Tweaker
     {
         internal static void HideCommandPromptContextMenu()
         {
-            var array = new List<string>
+            var keys = new List<string>
             {
                 "SOFTWARE\\Classes\\Directory\\shell\\cmd", "SOFTWARE\\Classes\\Directory\\background\\shell\\cmd"
             };
-            array.ForEach(x =>
+            keys.ForEach(x =>
             {
                 // TakeOwnership receives a read-only handle opened before the writable one below; the
                 // order is kept as is.
