@@ -38,7 +38,6 @@ namespace Win_10_Tweaker
                 }
             }
 
-            Color color_ = Settings.Config.BackgroundColor;
             new RecommendationsHandler(this).ApplySkin();
             panelVT.BackColor = Settings.Config.BackgroundColor;
             panelLog.BackColor = Settings.Config.BackgroundColor;
@@ -84,8 +83,7 @@ namespace Win_10_Tweaker
                 }
             }
             // Appends every installed service name to InstalledServices. Nothing clears the list first.
-            ServiceController[] source = ServiceController.GetServices();
-            source.ToList().ForEach(x =>
+            ServiceController.GetServices().ToList().ForEach(x =>
             {
                 global::Services.ServiceCatalog.InstalledServices.Add(x.ServiceName);
             });
@@ -100,8 +98,7 @@ namespace Win_10_Tweaker
             // Runs after ServChecker has coloured the labels. blue counts the entries under the
             // keys of the Blue labels, and all counts the entries under every key. For example,
             // keys holding 2, 4 and 5 entries, with the first two Blue, give 6 / 11.
-            var find = servLabels.Where(x => x.ForeColor == Blue).ToList();
-            find.ForEach(x =>
+            servLabels.Where(x => x.ForeColor == Blue).ToList().ForEach(x =>
             {
                 global::Services.ServiceCatalog.Groups.ToList().ForEach(y =>
                 {
@@ -288,7 +285,7 @@ namespace Win_10_Tweaker
 
                 mainTimer.Start();
 
-                LeftMenu1.LinkColor = Color.FromArgb(131, 184, 228);
+                LeftMenu1.LinkColor = Blue;
                 MainPanel2.Visible = false;
                 MainPanel3.Visible = false;
                 MainPanel4.Visible = false;
@@ -306,8 +303,7 @@ namespace Win_10_Tweaker
                 args = Environment.GetCommandLineArgs();
                 // A first argument naming a folder with any .inf file, at any depth, installs each
                 // file through pnputil. The app then closes about 4 seconds after the popup.
-                bool _directoryExistsAfterCall = args.Length > 1 && Directory.Exists(args[1]);
-                if (_directoryExistsAfterCall && Directory.GetFiles(args[1], "*.inf", System.IO.SearchOption.AllDirectories).Length > 0)
+                if (args.Length > 1 && Directory.Exists(args[1]) && Directory.GetFiles(args[1], "*.inf", System.IO.SearchOption.AllDirectories).Length > 0)
                 {
                     string[] files = Directory.GetFiles(args[1], "*.inf", System.IO.SearchOption.AllDirectories);
                     foreach (string file in files)

@@ -59,7 +59,7 @@ namespace Win_10_Tweaker
 			{
 				this.ClickLeftMenu(this.LeftMenu11, this.MainPanel11);
 			}
-			this.LeftMenu11.LinkColor = Color.FromArgb(131, 184, 228);
+			this.LeftMenu11.LinkColor = this.Blue;
 			this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
 			this.TipDefault.Text = Settings.Config.GetText("TipSystemInfo");
 			foreach (PictureBox pb in this.MainPanel11.Controls.OfType<PictureBox>())

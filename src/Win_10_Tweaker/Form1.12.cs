@@ -154,9 +154,9 @@ namespace Win_10_Tweaker
             CleanerLog.Text = Settings.Config.GetText("Cleaned1") + " " + AntiSpy_services.SystemHelper.FormatSize(this.sum) + " " + Settings.Config.GetText("Cleaned2");
             CleanerLog.Visible = true;
 
-            // Fades the log text in over 14 steps of 15 ms, about 210 ms. The channels go from
-            // 23,28,42 to 140,184,224. The loop stops once the blue channel would pass 219, which
-            // happens at the same step for all three.
+            // Fades the log text in over 13 steps of 15 ms, about 195 ms. The channels go from
+            // 23,28,42 to 131,172,210. The loop stops once the green and blue channels would pass
+            // 177 and 219, which happens at the same step for both.
             for (int a = 23, b = 28, c = 42; a <= 144 & b <= 177 & c <= 219; a += 9, b += 12, c += 14)
             {
                 CleanerLog.ForeColor = Color.FromArgb(a, b, c);
@@ -209,7 +209,7 @@ namespace Win_10_Tweaker
                 // After a full removal the per-app delete buttons are hidden and the app buttons
                 // are drawn greyed. This is a display change only.
                 MainPanel7.Controls.OfType<Button>().Where(x => x.Name.Contains("_del")).ToList().ForEach(x => x.Visible = false);
-                MainPanel7.Controls.OfType<Button>().Where(x => !x.Name.Contains("_del")).ToList().ForEach(x => x.BackgroundImage = (Image)GrayScale(x.BackgroundImage, true));
+                MainPanel7.Controls.OfType<Button>().Where(x => !x.Name.Contains("_del")).ToList().ForEach(x => x.BackgroundImage = GrayScale(x.BackgroundImage, true));
                 MainPanel7.Controls.OfType<Button>().Where(x => !x.Name.Contains("_del")).ToList().ForEach(button =>
                 {        
                     GraphicsPath graphicsPath = new GraphicsPath();

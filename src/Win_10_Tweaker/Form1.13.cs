@@ -71,9 +71,8 @@ namespace Win_10_Tweaker
             var drive = new DriveInfo(driveLetter);
             double freeBefore = drive.AvailableFreeSpace;
             Change11();
-            var progBar = progressBar1;
 
-            progBar.Maximum = await Task.Run(() =>
+            progressBar1.Maximum = await Task.Run(() =>
             {
                 var programDataCount = CountFiles(ProgramDataFolder);
                 var programFilesCount = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);
@@ -138,9 +137,7 @@ namespace Win_10_Tweaker
 			tip1.Font = new Font("Verdana", 12.75f);
 			Dim(progressBar1);
 
-			var progBar = progressBar1;
-
-            progBar.Maximum = await Task.Run(() =>
+            progressBar1.Maximum = await Task.Run(() =>
             {
                 var programDataCount = CountFiles(ProgramDataFolder);
                 var programFilesCount = CountFiles(ProgramFilesFolder) + (Settings.Config.Is64Bit ? CountFiles(ProgramFilesX86Folder) : 0);

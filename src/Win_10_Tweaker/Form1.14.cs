@@ -221,7 +221,7 @@ namespace Win_10_Tweaker
                     drlist.Add(new DriversList { PublishedName = lines[i], OriginalFileName = lines[i + 1], ProviderName = lines[i + 2], Version = new Version(lines[i + 3]) });
                 }
 
-                bool HasNewerVersion(DriversList p)
+                bool HasOtherVersion(DriversList p)
                 {
                     return drlist.Any((DriversList q) =>
                     {
@@ -231,7 +231,7 @@ namespace Win_10_Tweaker
                         return (!(p.Version == q.Version) && p.OriginalFileName == q.OriginalFileName);
                     });
                 }
-                drlist = drlist.Where(HasNewerVersion)
+                drlist = drlist.Where(HasOtherVersion)
                                     .GroupBy(new Func<DriversList, string>(Callbacks.Instance.GetOriginalFileName))
                                     .SelectMany(new Func<IGrouping<string, DriversList>, IEnumerable<DriversList>>(Callbacks.Instance.GetOlderDriverVersions))
                                     .ToList();

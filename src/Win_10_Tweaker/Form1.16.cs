@@ -210,8 +210,7 @@ public partial class Form1 : BaseForm
 					0.8f,
 					1f
 				};
-				ColorBlend interpolationColors = colorBlend;
-				brush.InterpolationColors = interpolationColors;
+				brush.InterpolationColors = colorBlend;
 				e.Graphics.FillRectangle(brush, Owner.ClientRectangle);
 				brush.Dispose();
 			}
@@ -264,8 +263,8 @@ public partial class Form1 : BaseForm
 	}
 	private async void Form1_KeyDown(object sender, KeyEventArgs e)
 	{
-		// 192 is the tilde/backquote key. It opens the menu page, then cleans, applies and closes.
-		if (e.KeyValue == 192)
+		// The tilde/backquote key opens the cleaner page, then cleans, applies and closes.
+		if (e.KeyValue == (int)Keys.Oemtilde)
 		{
 			LeftMenu6_LinkClicked(sender, null);
 			// The three steps run in this order from a background thread. The two clicks run the
@@ -284,14 +283,14 @@ public partial class Form1 : BaseForm
 				IsBackground = true
 			}.Start();
 		}
-		// 27 is Escape, which closes the window.
-		if (e.KeyValue == 27)
+		// Escape closes the window.
+		if (e.KeyValue == (int)Keys.Escape)
 		{
 			CloseIcon_Click(sender, null);
 		}
-		// Each Ctrl+Alt chord or F2 press (113) adds one to a shared counter. The hidden panel
+		// Each Ctrl+Alt chord or F2 press adds one to a shared counter. The hidden panel
 		// opens only on exactly the 30th press.
-		if ((e.Control && e.Alt) || e.KeyValue == 113)
+		if ((e.Control && e.Alt) || e.KeyValue == (int)Keys.F2)
 		{
 			Settings.Config.HiddenPanelPresses++;
 			if (Settings.Config.HiddenPanelPresses == 30)
@@ -348,7 +347,7 @@ public partial class Form1 : BaseForm
 		// B switches the blind mode, and only when the interface language is Russian. Turning it
 		// on needs a Yes in the dialog. Turning it off needs no confirmation, because the &&
 		// short-circuits.
-		if (e.KeyValue == 66 && Settings.Config.Language == "Russian")
+		if (e.KeyValue == (int)Keys.B && Settings.Config.Language == "Russian")
 		{
 			blind = !blind && WMessageBox.Show("Переключиться в режим для слепых?", "", WMessageBox.MessageButtons.YesNo, false, "", null) == DialogResult.Yes;
 			// Labels that already contain a period are skipped, so the status suffix is added at
@@ -368,16 +367,16 @@ public partial class Form1 : BaseForm
 		{
 			switch (e.KeyValue)
 			{
-			case 89:
+			case (int)Keys.Y:
 				ServYes.PerformClick();
 				break;
-			case 78:
+			case (int)Keys.N:
 				ServNo.PerformClick();
 				break;
-			case 82:
+			case (int)Keys.R:
 				ServCancel.PerformClick();
 				break;
-			case 77:
+			case (int)Keys.M:
 				ServMenu.PerformClick();
 				break;
 			}

@@ -30,9 +30,9 @@ namespace Win_10_Tweaker
 			// in both panels are collapsed first, so only one section is open at a time.
 			if (link.Text != Settings.Config.GetText("linkmenu2"))
 			{
-				foreach (Panel panel in this.MainPanel2.Controls.OfType<Panel>())
+				foreach (Panel page2Section in this.MainPanel2.Controls.OfType<Panel>())
 				{
-					panel.Visible = false;
+					page2Section.Visible = false;
 				}
 				foreach (Panel page3Section in this.MainPanel3.Controls.OfType<Panel>())
 				{
@@ -189,7 +189,7 @@ namespace Win_10_Tweaker
 			return label.ForeColor == this.Blue;
 		}
 
-		/// <summary>Gives each service of the batch the start type startType (4: disabled), off the UI thread.</summary>
+		/// <summary>Gives each service of the batch the given start type (4: disabled), off the UI thread.</summary>
 		internal static async Task SetServicesStartAsync(List<string> servs, int startType)
 		{
 			await Task.Run(() => servs.ForEach(x =>
@@ -266,11 +266,11 @@ namespace Win_10_Tweaker
 
 		private void LoadMetroAppButtons()
 		{
-			string text = SystemPaths.ProgramFilesFolder + "\\WindowsApps";
+			string windowsAppsPath = SystemPaths.ProgramFilesFolder + "\\WindowsApps";
 			// Package folders are lower-cased once here, so the name test below only has to
 			// lower-case the button side; a missing WindowsApps folder yields an empty list, so
 			// every app that is not installed counts as removed.
-			List<string> list = Directory.Exists(text) ? Enumerable.ToList<string>(Enumerable.Select<string, string>(Directory.GetDirectories(text), (string x) => x.ToLower())) : new List<string>();
+			List<string> packageFolders = Directory.Exists(windowsAppsPath) ? Enumerable.ToList<string>(Enumerable.Select<string, string>(Directory.GetDirectories(windowsAppsPath), (string x) => x.ToLower())) : new List<string>();
 			// Installed apps are only queried when the version string contains "10"; otherwise a
 			// single space is used, so no button name matches and every app is treated as not
 			// installed.
@@ -279,8 +279,7 @@ namespace Win_10_Tweaker
 			{
 				while (enumerator.MoveNext())
 				{
-					Button current = enumerator.Current;
-					Button button = current;
+					Button button = enumerator.Current;
 					// Buttons whose names contain "_del" are the remove buttons; every other
 					// button in the panel is an app tile that restores its app when clicked.
 					if (button.Name.Contains("_del"))
@@ -309,8 +308,7 @@ namespace Win_10_Tweaker
 						{
 							while (tileEnumerator.MoveNext())
 							{
-								Button button2 = tileEnumerator.Current;
-								Button app = button2;
+								Button app = tileEnumerator.Current;
 								// Dropping "del" from a name like "X_del" gives "X_", so the
 								// matching tile's name must keep the trailing underscore for the
 								// remove handler to be attached.
@@ -337,19 +335,19 @@ namespace Win_10_Tweaker
 													// down.
 													graphicsPath.AddEllipse(-app.Width / 2, 2, app.Width * 2, app.Width * 2);
 													app.Region = new Region(graphicsPath);
-													app.Paint += delegate(object h, PaintEventArgs i)
+													app.Paint += delegate(object paintSender, PaintEventArgs paintArgs)
 													{
 														using (FontFamily family = new FontFamily("Times New Roman"))
 														using (Font font = new Font(family, 14f, FontStyle.Bold, GraphicsUnit.Point))
 														using (SolidBrush gray = new SolidBrush(Color.Gray), dark = new SolidBrush(Color.FromArgb(20, 20, 20)))
 														using (Pen pen = new Pen(Color.Gray, 2f))
 														{
-															i.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+															paintArgs.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 															// Drawn one pixel down and right of the dark text to
 															// give it a grey drop shadow.
-															i.Graphics.DrawString("R.I.P.", font, gray, new PointF((float)(app.Width / 8 + 1), (float)(app.Width - app.Width / 3 + 1)));
-															i.Graphics.DrawString("R.I.P.", font, dark, new PointF((float)(app.Width / 8), (float)(app.Width - app.Width / 3)));
-															i.Graphics.DrawPath(pen, graphicsPath);
+															paintArgs.Graphics.DrawString("R.I.P.", font, gray, new PointF(app.Width / 8 + 1, app.Width - app.Width / 3 + 1));
+															paintArgs.Graphics.DrawString("R.I.P.", font, dark, new PointF(app.Width / 8, app.Width - app.Width / 3));
+															paintArgs.Graphics.DrawPath(pen, graphicsPath);
 														}
 													};
 													app.Invalidate();
@@ -395,7 +393,7 @@ namespace Win_10_Tweaker
 						button.BackgroundImage = (UWP_APP.ResourceManager.GetObject(button.Name) as Bitmap);
 						this.tooltip.SetToolTip(button, this.TooltipInstalled(button.Name));
 					}
-					else if (!Enumerable.Any<string>(list, (string x) => x.Contains(button.Name.ToLower().Replace("_", ""))))
+					else if (!Enumerable.Any<string>(packageFolders, (string x) => x.Contains(button.Name.ToLower().Replace("_", ""))))
 					{
 						button.BackgroundImage = this.GrayScale(UWP_APP.ResourceManager.GetObject(button.Name) as Bitmap, true);
 						GraphicsPath graphicsPath = new GraphicsPath();
@@ -413,8 +411,8 @@ namespace Win_10_Tweaker
 								using (Pen pen = new Pen(Color.Gray, 2f))
 								{
 									e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-									e.Graphics.DrawString("R.I.P.", font, gray, new PointF((float)(button.Width / 8 + 1), (float)(button.Width - button.Width / 3 + 1)));
-									e.Graphics.DrawString("R.I.P.", font, dark, new PointF((float)(button.Width / 8), (float)(button.Width - button.Width / 3)));
+									e.Graphics.DrawString("R.I.P.", font, gray, new PointF(button.Width / 8 + 1, button.Width - button.Width / 3 + 1));
+									e.Graphics.DrawString("R.I.P.", font, dark, new PointF(button.Width / 8, button.Width - button.Width / 3));
 									e.Graphics.DrawPath(pen, graphicsPath);
 								}
 							};

@@ -28,8 +28,7 @@ namespace Win_10_Tweaker
 			// Row pitch taken from the designer layout: the gap between the OS row and the board
 			// row. Every later row is placed using this value.
 			int rowPitch = this._mother.Location.Y - this._os.Location.Y;
-			bool bLaptop = !Settings.Config.IsDesktop;
-			if (bLaptop)
+			if (!Settings.Config.IsDesktop)
 			{
 				this.pctype.Text = Settings.Config.GetText("SysInfoLaptop");
 			}
@@ -52,10 +51,7 @@ namespace Win_10_Tweaker
 				});
 				this.tooltip.SetToolTip(this._os1, Settings.Config.GetText("SysInfoOS") + " " + AntiSpy_services.SystemHelper.GetOsDescription());
 			}));
-			PictureBox pictureBox = this.copics[0];
-			int x = this._os1.Location.X + this._os1.Width;
-			Point location = this._os1.Location;
-			this.SetCopy(pictureBox, x, location.Y);
+			this.SetCopy(this.copics[0], this._os1.Location.X + this._os1.Width, this._os1.Location.Y);
 			ManagementObjectSearcher boardSearcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM  Win32_BaseBoard");
 			foreach (ManagementBaseObject boardObject in boardSearcher.Get())
 			{
@@ -77,32 +73,26 @@ namespace Win_10_Tweaker
 					this._mother1.Text = text;
 					// The tooltip test uses >= while truncation uses <=, so a string of exactly 50
 					// characters is shown whole and also gets a tooltip.
-					bool flag5 = boardName.Length >= 50;
-					if (flag5)
+					if (boardName.Length >= 50)
 					{
 						this.tooltip.SetToolTip(this._mother1, boardName);
 					}
 				}));
-				bool flag2 = !Settings.Config.IsDesktop;
-				if (flag2)
+				if (!Settings.Config.IsDesktop)
 				{
 					// For laptops the board product is appended to the type label. The monitor
 					// line later copies this text.
 					this.pctype.Text = this.pctype.Text + " " + board.GetPropertyValue("Product").ToString();
 				}
 			}
-			PictureBox pictureBox2 = this.copics[1];
-			int x2 = this._mother1.Location.X + this._mother1.Width;
-			Point location2 = this._mother1.Location;
-			this.SetCopy(pictureBox2, x2, location2.Y);
+			this.SetCopy(this.copics[1], this._mother1.Location.X + this._mother1.Width, this._mother1.Location.Y);
 			base.Invoke(new Action(delegate()
 			{
 				this._cpu1.Text = Regex.Replace(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\\\DESCRIPTION\\\\System\\\\CentralProcessor\\\\0").GetValue("ProcessorNameString").ToString(), "\\s+", " ");
 			}));
 			// Only AMD names get the clock speed added, read from "~MHz" in MHz. For example, 3600
 			// becomes "3.6GHz".
-			bool flag4 = this._cpu1.Text.Contains("AMD");
-			if (flag4)
+			if (this._cpu1.Text.Contains("AMD"))
 			{
 				base.Invoke(new Action(delegate()
 				{
@@ -110,10 +100,7 @@ namespace Win_10_Tweaker
 					cpu.Text = cpu.Text + " " + (Convert.ToDouble(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0").GetValue("~MHz").ToString()) / 1000.0).ToString("#.##").Replace(",", ".") + "GHz";
 				}));
 			}
-			PictureBox pictureBox3 = this.copics[2];
-			int x3 = this._cpu1.Location.X + this._cpu1.Width;
-			Point location3 = this._cpu1.Location;
-			this.SetCopy(pictureBox3, x3, location3.Y);
+			this.SetCopy(this.copics[2], this._cpu1.Location.X + this._cpu1.Width, this._cpu1.Location.Y);
 			base.Invoke(new Action(delegate()
 			{
 				this._gpu1.Text = "";
@@ -136,19 +123,16 @@ namespace Win_10_Tweaker
 							{
 								// Only adapter instance subkeys whose names contain "000" are
 								// read. Other subkeys under the class key are skipped.
-								bool flag9 = text.Contains("000");
-								if (flag9)
+								if (text.Contains("000"))
 								{
 									using RegistryKey adapterKey = registryKey.OpenSubKey(text);
 									// If the driver does not report qwMemorySize, WMI AdapterRAM
 									// is used instead. Because the loop keeps going, the last
 									// matching subkey wins.
-									bool flag10 = adapterKey.GetValue("HardwareInformation.qwMemorySize") == null;
-									if (flag10)
+									if (adapterKey.GetValue("HardwareInformation.qwMemorySize") == null)
 									{
 										object adapterRam = videoController.GetPropertyValue("AdapterRAM");
-										bool flag11 = adapterRam == null || Convert.ToDouble(adapterRam) == 0.0;
-										if (flag11)
+										if (adapterRam == null || Convert.ToDouble(adapterRam) == 0.0)
 										{
 											ram = "0 GB";
 										}
@@ -156,8 +140,8 @@ namespace Win_10_Tweaker
 										{
 											// Bytes to GiB. For example, 4294967296 / 1073741824
 											// gives "4 GB".
-											double num = Convert.ToDouble(adapterRam) / 1073741824.0;
-											ram = (num.ToString("#.#") + " GB").Replace(",", ".");
+											double gigabytes = Convert.ToDouble(adapterRam) / 1073741824.0;
+											ram = (gigabytes.ToString("#.#") + " GB").Replace(",", ".");
 										}
 									}
 									else
@@ -165,13 +149,12 @@ namespace Win_10_Tweaker
 										// A registry size is used only when DriverDesc equals this
 										// controller's WMI name. This keeps multi-GPU systems from
 										// mixing up sizes.
-										bool flag12 = adapterKey.GetValue("DriverDesc") as string == videoname;
-										if (!flag12)
+										if (adapterKey.GetValue("DriverDesc") as string != videoname)
 										{
 											continue;
 										}
-										double num = Convert.ToDouble(adapterKey.GetValue("HardwareInformation.qwMemorySize")) / 1073741824.0;
-										ram = (num.ToString("#.#") + " GB").Replace(",", ".");
+										double gigabytes = Convert.ToDouble(adapterKey.GetValue("HardwareInformation.qwMemorySize")) / 1073741824.0;
+										ram = (gigabytes.ToString("#.#") + " GB").Replace(",", ".");
 									}
 								}
 							}
@@ -193,10 +176,7 @@ namespace Win_10_Tweaker
 					}));
 				}
 			}
-			PictureBox pictureBox4 = this.copics[3];
-			int x4 = this._gpu1.Location.X + this._gpu1.Width;
-			Point location4 = this._gpu1.Location;
-			this.SetCopy(pictureBox4, x4, location4.Y);
+			this.SetCopy(this.copics[3], this._gpu1.Location.X + this._gpu1.Width, this._gpu1.Location.Y);
 			string freq = "";
 			base.Invoke(new Action(delegate()
 			{
@@ -248,8 +228,7 @@ namespace Win_10_Tweaker
 					});
 				}));
 			}
-			bool flag13 = this.pctype.Text != Settings.Config.GetText("SysInfoPC");
-			if (flag13)
+			if (this.pctype.Text != Settings.Config.GetText("SysInfoPC"))
 			{
 				// Every result that is not the plain desktop text gets prefixed to the monitor
 				// line, with the laptop word stripped off. For a laptop, that leaves the board
@@ -262,16 +241,12 @@ namespace Win_10_Tweaker
 			}));
 			this._monitor.Location = new Point(this._monitor.Location.X, this._gpu1.Location.Y + this._gpu1.Height + rowPitch - this._os.Height);
 			this._monitor1.Location = new Point(this._monitor1.Location.X, this._gpu1.Location.Y + this._gpu1.Height + rowPitch - this._os.Height);
-			PictureBox pictureBox5 = this.copics[4];
-			int x5 = this._monitor1.Location.X + this._monitor1.Width;
-			Point location5 = this._monitor1.Location;
-			this.SetCopy(pictureBox5, x5, location5.Y);
+			this.SetCopy(this.copics[4], this._monitor1.Location.X + this._monitor1.Width, this._monitor1.Location.Y);
 			this._ram.Location = new Point(this._ram.Location.X, this._monitor1.Location.Y + this._monitor1.Height + rowPitch - this._os.Height);
 			this._ram1.Location = new Point(this._ram1.Location.X, this._monitor1.Location.Y + this._monitor1.Height + rowPitch - this._os.Height);
 			// RAM is filled in only if the label does not already contain "GB", so a value set
 			// earlier is kept.
-			bool flag14 = !this._ram1.Text.Contains("GB");
-			if (flag14)
+			if (!this._ram1.Text.Contains("GB"))
 			{
 				ulong mem = new ComputerInfo().TotalPhysicalMemory;
 				base.Invoke(new Action(delegate()
@@ -289,8 +264,7 @@ namespace Win_10_Tweaker
 				// "Unspecified" is swapped for "zzz" so that the later Remove(3) keeps a token
 				// that can be mapped back to "Media Storage".
 				string disks = Form1.RunPowerShell("Get-PhysicalDisk | select FriendlyName,MediaType").Replace("Unspecified", "zzz");
-				bool flag15 = disks.Contains("SSD");
-				if (flag15)
+				if (disks.Contains("SSD"))
 				{
 					this.SSD = true;
 				}
@@ -308,8 +282,7 @@ namespace Win_10_Tweaker
 							// GiB shows as 255.
 							string size = (Convert.ToInt64(Convert.ToString(logicalDisk.Properties["Size"].Value)) / 1073741824L).ToString();
 							string model = Convert.ToString(disk.Properties["Model"].Value).Replace(" USB Device", "").Replace(" SCSI Disk Device", "").Replace("ATA Device", "");
-							bool flag16 = Settings.Config.WindowsVersion.Contains("10");
-							if (flag16)
+							if (Settings.Config.WindowsVersion.Contains("10"))
 							{
 								try
 								{
@@ -344,8 +317,7 @@ namespace Win_10_Tweaker
 			}
 			// More than five drive letters switch the label to a fixed 232x60 box with an
 			// ellipsis, so the rows below stay in place.
-			bool flag17 = this._drive1.Text.Count((char c) => c == ':') > 5;
-			if (flag17)
+			if (this._drive1.Text.Count((char c) => c == ':') > 5)
 			{
 				this._drive1.AutoSize = false;
 				this._drive1.AutoEllipsis = true;
@@ -353,10 +325,7 @@ namespace Win_10_Tweaker
 			}
 			this._drive.Location = new Point(this._drive.Location.X, this._ram1.Location.Y + this._ram1.Height + rowPitch - this._os.Height);
 			this._drive1.Location = new Point(this._drive1.Location.X, this._ram1.Location.Y + this._ram1.Height + rowPitch - this._os.Height);
-			PictureBox pictureBox6 = this.copics[5];
-			int x6 = this._drive1.Location.X + this._drive1.Width;
-			Point location6 = this._drive1.Location;
-			this.SetCopy(pictureBox6, x6, location6.Y);
+			this.SetCopy(this.copics[5], this._drive1.Location.X + this._drive1.Width, this._drive1.Location.Y);
 			int usbCount = 0;
 			// Joins "Media Storage" into one word so it can be counted with a split on spaces.
 			string drivesText = this._drive1.Text.Replace("Media Storage", "MediaStorage ");
@@ -428,9 +397,9 @@ namespace Win_10_Tweaker
 			}
 		}
 
-		private void AddPersonalOption(string text, Action applyAction, Action restoreAction, Color color, bool apply, bool restore)
+		private void AddPersonalOption(string text, Action applyAction, Action restoreAction, Color color, bool applied, bool restorable)
 		{
-			PersonalApplied pia = new PersonalApplied(text, applyAction, restoreAction, color, apply, restore, this.Apply.Width, this.Apply.Height);
+			PersonalApplied pia = new PersonalApplied(text, applyAction, restoreAction, color, applied, restorable, this.Apply.Width, this.Apply.Height);
 			pia.Location = new Point(pia.Location.X, pia.Location.Y);
 			// Width fills the panel, leaving room for a vertical scrollbar plus 2 px. Height is
 			// two Apply-button heights.
@@ -501,9 +470,8 @@ namespace Win_10_Tweaker
 
 		internal static long GetDirectorySize(string path)
 		{
-			bool flag = Directory.Exists(path);
 			long result;
-			if (flag)
+			if (Directory.Exists(path))
 			{
 				// All files under the folder are included.
 				List<string> files = Directory.GetFiles(path, "*", SearchOption.AllDirectories).ToList<string>();
@@ -562,8 +530,7 @@ namespace Win_10_Tweaker
 			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Session Manager\\Memory Management", RegistryKeyPermissionCheck.ReadWriteSubTree);
 			// With no backup, the default of one system-managed pagefile is written. "?:" stands
 			// for any drive.
-			bool flag = registryKey.GetValue("PagingFiles_bak") != null;
-			if (flag)
+			if (registryKey.GetValue("PagingFiles_bak") != null)
 			{
 				registryKey.SetValue("PagingFiles", (string[])registryKey?.GetValue("PagingFiles_bak"), RegistryValueKind.MultiString);
 				registryKey.DeleteValue("PagingFiles_bak");
@@ -605,8 +572,8 @@ namespace Win_10_Tweaker
 
 		private void DisableNetworkAdapterPowerSaving()
 		{
-			// Sets PnPCapabilities on the 0001 instance only. 24 is the value used here to disable
-			// USB power saving. The restore deletes the value.
+			// Sets PnPCapabilities on the 0001 instance only. 24 is the value used here to stop
+			// Windows turning the network adapter off to save power. The restore deletes the value.
 			Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{4d36e972-e325-11ce-bfc1-08002be10318}\\0001", RegistryKeyPermissionCheck.ReadWriteSubTree).SetValue("PnPCapabilities", 24);
 			this.ShowPopup(Settings.Config.AppTitle + "\n" + Settings.Config.GetText("RestartRequired"), 8000);
 		}
@@ -640,8 +607,7 @@ namespace Win_10_Tweaker
 				{
 					try
 					{
-						bool flag = registryKey?.GetValue("MaxSize") != null;
-						if (flag)
+						if (registryKey?.GetValue("MaxSize") != null)
 						{
 							// The old MaxSize and Enabled values are saved under "_old" names
 							// before they are overwritten, and the restore puts them back. Running
@@ -649,8 +615,7 @@ namespace Win_10_Tweaker
 							registryKey.SetValue("MaxSize_old", (int)registryKey.GetValue("MaxSize"));
 							registryKey.SetValue("MaxSize", 64);
 						}
-						bool flag2 = registryKey?.GetValue("Enabled") != null;
-						if (flag2)
+						if (registryKey?.GetValue("Enabled") != null)
 						{
 							registryKey.SetValue("Enabled_old", (int)registryKey.GetValue("Enabled"));
 							registryKey.SetValue("Enabled", 0);
@@ -673,14 +638,12 @@ namespace Win_10_Tweaker
 					{
 						// A value is restored only when both the current and the saved entries
 						// exist, and then the saved copy is removed.
-						bool flag = registryKey?.GetValue("MaxSize") != null && registryKey?.GetValue("MaxSize_old") != null;
-						if (flag)
+						if (registryKey?.GetValue("MaxSize") != null && registryKey?.GetValue("MaxSize_old") != null)
 						{
 							registryKey.SetValue("MaxSize", (int)registryKey.GetValue("MaxSize_old"));
 							registryKey.DeleteValue("MaxSize_old");
 						}
-						bool flag2 = registryKey?.GetValue("Enabled") != null && registryKey?.GetValue("Enabled_old") != null;
-						if (flag2)
+						if (registryKey?.GetValue("Enabled") != null && registryKey?.GetValue("Enabled_old") != null)
 						{
 							registryKey.SetValue("Enabled", (int)registryKey.GetValue("Enabled_old"));
 							registryKey.DeleteValue("Enabled_old");

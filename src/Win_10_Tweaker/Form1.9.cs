@@ -32,8 +32,7 @@ namespace Win_10_Tweaker
             };
             keys.ForEach(x =>
             {
-                // TakeOwnership receives a read-only handle opened before the writable one below; the
-                // order is kept as is.
+                // TakeOwnership receives a read-only handle opened before the writable one below.
                 SystemHelper.TakeOwnership(Registry.LocalMachine.OpenSubKey(x), true);
 
                 using (var key = Registry.LocalMachine.OpenSubKey(x, true))
