@@ -70,7 +70,7 @@ namespace Win_10_Tweaker
             var driveLetter = Path.GetPathRoot(System32Folder);
             var drive = new DriveInfo(driveLetter);
             double freeBefore = drive.AvailableFreeSpace;
-            Change11();
+            ProgressStart1();
 
             progressBar1.Maximum = await Task.Run(() =>
             {

@@ -44,7 +44,7 @@ namespace Win_10_Tweaker
             // space gained.
             double freeBefore = drive.AvailableFreeSpace;
 
-            Change31();
+            ProgressStart3();
             await Task.Run(() =>
             {
                 // Maximum is the file count under WinSxS so that OptCmd can advance the bar per

@@ -44,7 +44,7 @@ namespace Win_10_Tweaker
         private readonly Color Neutral = Color.White;
 
         /// <summary>The tweak page on show (pages 1 to 4).</summary>
-        private Panel MainPanel4DoTweaks => new[] { this.MainPanel1, this.MainPanel2, this.MainPanel3 }.FirstOrDefault(x => x.Visible) ?? this.MainPanel4;
+        private Panel TweakPage => new[] { this.MainPanel1, this.MainPanel2, this.MainPanel3 }.FirstOrDefault(x => x.Visible) ?? this.MainPanel4;
 
         internal static string Suspect_Translate(string text)
         {
@@ -159,7 +159,7 @@ namespace Win_10_Tweaker
 
         private struct ShortcutHolder
         {
-            public FileDialog obj;
+            public FileDialog dialog;
         }
 
         private struct FileTarget
@@ -178,12 +178,12 @@ namespace Win_10_Tweaker
 
         private static class ConvertCallSiteCache
         {
-            public static CallSite<Func<CallSite, object, IShellTarget>> aec;
+            public static CallSite<Func<CallSite, object, IShellTarget>> Site;
         }
 
         private static class ConvertCallSiteCacheAlt
         {
-            public static CallSite<Func<CallSite, object, IShellTarget>> ahu;
+            public static CallSite<Func<CallSite, object, IShellTarget>> Site;
         }
     }
 }

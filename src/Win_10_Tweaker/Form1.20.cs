@@ -74,11 +74,11 @@ namespace Win_10_Tweaker
         private void RestoreInterface15_Click(object sender, EventArgs e) => RestoreTweak(sender);
         private void RestoreInterface16_Click(object sender, EventArgs e) => RestoreTweak(sender);
         private void RestoreInterface17_Click(object sender, EventArgs e) => RestoreTweak(sender);
-        private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll1, MainPanel1);
-        private void LinkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll2, MainPanel2);
-        private void LinkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll3, MainPanel3);
-        private void LinkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll4, MainPanel4);
-        private void LinkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll5, MainPanel6);
+        private void CheckAll1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll1, MainPanel1);
+        private void CheckAll2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll2, MainPanel2);
+        private void CheckAll3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll3, MainPanel3);
+        private void CheckAll4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll4, MainPanel4);
+        private void CheckAll5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => CheckUncheck(checkAll5, MainPanel6);
         /// <summary>Undoes the tweak of the restore button (its name without "Restore") and repaints.</summary>
         private void RestoreTweak(object sender)
         {
@@ -95,7 +95,7 @@ namespace Win_10_Tweaker
         }
 
         // Brings the Apply button back, which ends the working dots of AnimateWorkingDots.
-        private void Anim() => Apply.Visible = true;
+        private void ShowApplyButton() => Apply.Visible = true;
 
         private void Uncheck()
         {

@@ -10,15 +10,15 @@ namespace Win_10_Tweaker
         private bool appsWired;
 
         /// <summary>Redraws the tiles after "remove all", from the packages left.</summary>
-        private void RemApps_GridRules()
+        private void RedrawTilesAfterRemoveAll()
         {
             this.Invoke(new Action(this.LoadMetroAppButtons));
         }
 
         /// <summary>Redraws the tiles after "restore all".</summary>
-        private void RemAppsDenyRules()
+        private void RedrawTilesAfterRestoreAll()
         {
-            this.RemApps_GridRules();
+            this.RedrawTilesAfterRemoveAll();
         }
     }
 }

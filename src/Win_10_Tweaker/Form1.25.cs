@@ -67,9 +67,9 @@ namespace Win_10_Tweaker
             this.Dim(bar);
         }
 
-        private void Change11() => this.OptStart(this.compress1, this.restore1, this.checker1, this.tip1, this.progressBar1, "OptWaitCompress");
+        private void ProgressStart1() => this.OptStart(this.compress1, this.restore1, this.checker1, this.tip1, this.progressBar1, "OptWaitCompress");
 
-        private void Change31() => this.OptStart(this.compress3, this.restore3, this.checker3, this.tip3, this.progressBar3, "OptWaitCompress");
+        private void ProgressStart3() => this.OptStart(this.compress3, this.restore3, this.checker3, this.tip3, this.progressBar3, "OptWaitCompress");
 
         // Clean-up of the component store (section 4).
         private async void Compress4_Click(object sender, EventArgs e)

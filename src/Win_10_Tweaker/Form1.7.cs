@@ -135,7 +135,7 @@ namespace Win_10_Tweaker
 
 		private async Task DoTweaks()
 		{
-			Panel page = this.MainPanel4DoTweaks;
+			Panel page = this.TweakPage;
 			// A Shift box is a part of its entry: taken alone only where its entry is already applied.
 			List<CheckBox> ticked = page.Controls.OfType<CheckBox>().Where(x => x.Checked && x.Enabled && (!x.Name.StartsWith("Shift") || INTERFACE.Tweaks.Any(y => y.Value.Parts.Contains(x.Name) && INTERFACE.Instance.IsApplied(y.Key)))).ToList();
 			// An entry brings along the ticked boxes of its parts (its sub-menu).
@@ -164,7 +164,7 @@ namespace Win_10_Tweaker
 
 		private void ResetUiState()
 		{
-			this.Anim();
+			this.ShowApplyButton();
 			this.CheckBoxesChecker();
 			this.Uncheck();
 		}
@@ -210,15 +210,15 @@ namespace Win_10_Tweaker
 		/// </summary>
 		private static string ResolveShortcutTarget(ref Form1.ShortcutHolder shortcut)
 		{
-			string directoryName = Path.GetDirectoryName(shortcut.obj.FileName);
-			string fileName = Path.GetFileName(shortcut.obj.FileName);
-			if (Form1.ConvertCallSiteCache.aec == null)
+			string directoryName = Path.GetDirectoryName(shortcut.dialog.FileName);
+			string fileName = Path.GetFileName(shortcut.dialog.FileName);
+			if (Form1.ConvertCallSiteCache.Site == null)
 			{
 				// The dynamic conversion call site is created once and cached in a static field
 				// for later calls.
-				Form1.ConvertCallSiteCache.aec = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
+				Form1.ConvertCallSiteCache.Site = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
 			}
-			return Form1.ConvertCallSiteCache.aec.Target(Form1.ConvertCallSiteCache.aec, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName).GetLink).Path;
+			return Form1.ConvertCallSiteCache.Site.Target(Form1.ConvertCallSiteCache.Site, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName).GetLink).Path;
 		}
 
 		/// <summary>
@@ -484,11 +484,11 @@ namespace Win_10_Tweaker
 		{
 			string directoryName = Path.GetDirectoryName(target.@file);
 			string fileName = Path.GetFileName(target.@file);
-			if (Form1.ConvertCallSiteCacheAlt.ahu == null)
+			if (Form1.ConvertCallSiteCacheAlt.Site == null)
 			{
-				Form1.ConvertCallSiteCacheAlt.ahu = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
+				Form1.ConvertCallSiteCacheAlt.Site = CallSite<Func<CallSite, object, IShellTarget>>.Create(Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(IShellTarget), typeof(Form1)));
 			}
-			return Form1.ConvertCallSiteCacheAlt.ahu.Target(Form1.ConvertCallSiteCacheAlt.ahu, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName).GetLink).Path;
+			return Form1.ConvertCallSiteCacheAlt.Site.Target(Form1.ConvertCallSiteCacheAlt.Site, ((IShellDispatch)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")))).NameSpace(directoryName).ParseName(fileName).GetLink).Path;
 		}
 
 		private int CountAllFiles()

@@ -188,7 +188,7 @@ namespace Win_10_Tweaker
 			checkAll5.Name = "checkAll5";
 			checkAll5.Size = new System.Drawing.Size(0, 13);
 			checkAll5.TabIndex = 0;
-			checkAll5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(LinkLabel5_LinkClicked);
+			checkAll5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(CheckAll5_LinkClicked);
 			MainPanel7.BackColor = System.Drawing.Color.Transparent;
 			MainPanel7.Controls.Add(Feedback_del);
 			MainPanel7.Controls.Add(Feedback_);

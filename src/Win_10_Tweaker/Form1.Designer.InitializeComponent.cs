@@ -516,7 +516,7 @@ namespace Win_10_Tweaker {
             checkAll2.Name = "checkAll2";
             checkAll2.Size = new Size(0 , 13);
             checkAll2.TabIndex = 1;
-            checkAll2.LinkClicked += new LinkLabelLinkClickedEventHandler(LinkLabel2_LinkClicked);
+            checkAll2.LinkClicked += new LinkLabelLinkClickedEventHandler(CheckAll2_LinkClicked);
             // 
             // ContextMenu1
             // 

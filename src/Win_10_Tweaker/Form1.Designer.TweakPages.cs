@@ -369,7 +369,7 @@ namespace Win_10_Tweaker
             this.checkAll3.Name = "checkAll3";
             this.checkAll3.Size = new System.Drawing.Size(0, 13);
             this.checkAll3.TabIndex = 1;
-            this.checkAll3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(LinkLabel3_LinkClicked);
+            this.checkAll3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(CheckAll3_LinkClicked);
 
 
 
@@ -912,7 +912,7 @@ namespace Win_10_Tweaker
             this.checkAll4.Name = "checkAll4";
             this.checkAll4.Size = new System.Drawing.Size(0, 13);
             this.checkAll4.TabIndex = 0;
-            this.checkAll4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(LinkLabel4_LinkClicked);
+            this.checkAll4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(CheckAll4_LinkClicked);
 
 
             // 
@@ -1322,7 +1322,7 @@ namespace Win_10_Tweaker
             this.checkAll1.Name = "checkAll1";
             this.checkAll1.Size = new System.Drawing.Size(0, 13);
             this.checkAll1.TabIndex = 1;
-            this.checkAll1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(LinkLabel1_LinkClicked);
+            this.checkAll1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(CheckAll1_LinkClicked);
             // 
             // MainPanel6
             // 

@@ -45,7 +45,7 @@ namespace Win_10_Tweaker
         private async void MinimizeIcon_Click(object sender, EventArgs e)
         {
             base.WindowState = FormWindowState.Minimized;
-            if (MainPanel4DoTweaks.Visible || MainPanel5Serv1.Visible || CleanerMainPanel.Visible)
+            if (TweakPage.Visible || MainPanel5Serv1.Visible || CleanerMainPanel.Visible)
             {
                 ServClose();
                 await Task.Delay(500);
@@ -102,7 +102,7 @@ namespace Win_10_Tweaker
 
         private async void Apply_Click(object sender, EventArgs e)
         {
-            if (MainPanel4DoTweaks.Visible)
+            if (TweakPage.Visible)
                 await DoTweaks();
 
             else if (MainPanel6.Visible)
@@ -600,7 +600,7 @@ namespace Win_10_Tweaker
                         AntiSpy_services.SystemHelper.RunPowerShellScript($"Get-AppxProvisionedPackage –online | where-object {{$_.packagename -like “*{SafePackageName(item)}*”}} | Remove-AppxProvisionedPackage -online");
                     }
 
-                    RemApps_GridRules();
+                    RedrawTilesAfterRemoveAll();
                 });
             }
             finally
@@ -627,7 +627,7 @@ namespace Win_10_Tweaker
                         AntiSpy_services.SystemHelper.RunPowerShellScript($@"Add-AppxPackage -register 'C:\Program Files\WindowsApps\*{SafePackageName(item)}*\AppxManifest.xml' -DisableDevelopmentMode");
                     }
 
-                    RemAppsDenyRules();
+                    RedrawTilesAfterRestoreAll();
                 });
             }
             finally
