@@ -102,21 +102,21 @@ namespace Win_10_Tweaker
                 this.MainPanel6
             })
             {
-                using (IEnumerator<CheckBox> enumerator2 = panel.Controls.OfType<CheckBox>().GetEnumerator())
+                using (IEnumerator<CheckBox> checkBoxes = panel.Controls.OfType<CheckBox>().GetEnumerator())
                 {
-                    while (enumerator2.MoveNext())
+                    while (checkBoxes.MoveNext())
                     {
-                        CheckBox checkBox2 = enumerator2.Current;
-                        if (checkBox2.Name.Contains("Shift"))
+                        CheckBox checkBox = checkBoxes.Current;
+                        if (checkBox.Name.Contains("Shift"))
                         {
-                            if (checkBox2.Name.Contains("Shift"))
+                            if (checkBox.Name.Contains("Shift"))
                             {
-                                checkBox2.Text = Settings.Config.GetText("ShiftCheck");
+                                checkBox.Text = Settings.Config.GetText("ShiftCheck");
                             }
                         }
                         else
                         {
-                            checkBox2.Text = Settings.Config.GetText(checkBox2.Name);
+                            checkBox.Text = Settings.Config.GetText(checkBox.Name);
                         }
                     }
                 }
@@ -150,12 +150,12 @@ namespace Win_10_Tweaker
                 this.panelmenu7
             })
             {
-                using (IEnumerator<CheckBox> enumerator2 = panel.Controls.OfType<CheckBox>().GetEnumerator())
+                using (IEnumerator<CheckBox> checkBoxes = panel.Controls.OfType<CheckBox>().GetEnumerator())
                 {
-                    while (enumerator2.MoveNext())
+                    while (checkBoxes.MoveNext())
                     {
-                        CheckBox checkBox2 = enumerator2.Current;
-                        checkBox2.Text = Settings.Config.GetText(checkBox2.Name);
+                        CheckBox checkBox = checkBoxes.Current;
+                        checkBox.Text = Settings.Config.GetText(checkBox.Name);
                     }
                 }
             }
@@ -220,24 +220,24 @@ namespace Win_10_Tweaker
             this.PersonalPanelPlateLabel.Text = Settings.Config.GetText("PersonalRecomendations");
             this.PersonalPanelPlateLabel.Location = new Point((this.PersonalPanelPlate.Width - this.PersonalPanelPlateLabel.Width) / 2, this.PersonalPanelPlateLabel.Location.Y);
             this.PersonalPanelHeaderLabel.Text = Settings.Config.GetText("PersonalRecomendations");
-            using (IEnumerator<Button> enumerator3 = this.MainPanel7.Controls.OfType<Button>().GetEnumerator())
+            using (IEnumerator<Button> buttons = this.MainPanel7.Controls.OfType<Button>().GetEnumerator())
             {
-                while (enumerator3.MoveNext())
+                while (buttons.MoveNext())
                 {
-                    Button button2 = enumerator3.Current;
-                    using (IEnumerator<Label> enumerator4 = this.MainPanel7.Controls.OfType<Label>().GetEnumerator())
+                    Button button = buttons.Current;
+                    using (IEnumerator<Label> labels = this.MainPanel7.Controls.OfType<Label>().GetEnumerator())
                     {
-                        while (enumerator4.MoveNext())
+                        while (labels.MoveNext())
                         {
-                            Label label2 = enumerator4.Current;
-                            label2.ForeColor = Color.FromArgb(131, 184, 228);
-                            label2.Text = Settings.Config.GetText(label2.Name);
-                            label2.TextAlign = ContentAlignment.TopCenter;
-                            label2.AutoSize = false;
-                            label2.Size = new Size(this.WindowsStore_.Width + 6, 40);
-                            if (label2.Name.Replace("_text", "") == button2.Name)
+                            Label label = labels.Current;
+                            label.ForeColor = Color.FromArgb(131, 184, 228);
+                            label.Text = Settings.Config.GetText(label.Name);
+                            label.TextAlign = ContentAlignment.TopCenter;
+                            label.AutoSize = false;
+                            label.Size = new Size(this.WindowsStore_.Width + 6, 40);
+                            if (label.Name.Replace("_text", "") == button.Name)
                             {
-                                label2.Location = new Point(button2.Location.X, button2.Location.Y + button2.Height + 3);
+                                label.Location = new Point(button.Location.X, button.Location.Y + button.Height + 3);
                             }
                         }
                     }

@@ -42,10 +42,10 @@ namespace Win_10_Tweaker
             List<string> saved = ((string[])Settings.Config.SettingsKey.GetValue("Services Backup") ?? new string[0]).ToList();
             text = JoinLines(saved);
             File.AppendAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
-            int count1 = System.IO.File.ReadAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")).Length;
+            int fileLength = System.IO.File.ReadAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")).Length;
             // Polls until the file holds as many characters as the joined backup text, so regedit
             // never imports a half-written file.
-            while(text.Length != count1)
+            while(text.Length != fileLength)
                 await Task.Delay(1000);
             // Imports silently and then deletes the file in the same shell. The & makes del run
             // whether or not the import succeeded.
@@ -54,11 +54,11 @@ namespace Win_10_Tweaker
             // values that the import may rewrite.
             await Task.Delay(3000);
             text = null;
-            using(RegistryKey wau2 = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\wuauserv"))
+            using(RegistryKey wuauserv = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\wuauserv"))
             {
                 // A Start value of 4 means the service is disabled. A missing key or value gives
                 // null, which is not "4", so the update settings are restored in that case too.
-                if(wau2?.GetValue("Start")?.ToString() != "4")
+                if(wuauserv?.GetValue("Start")?.ToString() != "4")
                 {
                     (new List<string>
                     {
@@ -102,9 +102,9 @@ namespace Win_10_Tweaker
                 }
             }
 
-            using(RegistryKey xxx = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\XblGameSave", true))
+            using(RegistryKey xblGameSave = Registry.LocalMachine.OpenSubKey($@"{Settings.Config.ServicesPath}\XblGameSave", true))
             {
-                if(xxx?.GetValue("Start")?.ToString() != "4")
+                if(xblGameSave?.GetValue("Start")?.ToString() != "4")
                 {
                         AntiSpy_services.SystemHelper.RunCommand(
                             @"schtasks /change /tn ""\Microsoft\XblGameSave\XblGameSaveTask"" /enable");
@@ -142,14 +142,14 @@ namespace Win_10_Tweaker
             }.ForEach(
                 x =>
                 {
-                    using (RegistryKey xx = Registry.ClassesRoot.OpenSubKey(x, true))
+                    using (RegistryKey printVerb = Registry.ClassesRoot.OpenSubKey(x, true))
                     {
                         // Removing ProgrammaticAccessOnly makes the Print verb appear in the
                         // context menu again. The null check is needed because DeleteValue throws
                         // on a missing value.
-                        if (xx?.GetValue("ProgrammaticAccessOnly") != null)
+                        if (printVerb?.GetValue("ProgrammaticAccessOnly") != null)
                         {
-                            xx.DeleteValue("ProgrammaticAccessOnly");
+                            printVerb.DeleteValue("ProgrammaticAccessOnly");
                         }
                     }
                 });
@@ -240,14 +240,14 @@ namespace Win_10_Tweaker
                         "WinPhoneCritical"
                     }).ForEach(delegate(string name)
                     {
-                        using(RegistryKey z = Registry.LocalMachine.OpenSubKey(
+                        using(RegistryKey autologger = Registry.LocalMachine.OpenSubKey(
                             $@"SYSTEM\CurrentControlSet\Control\WMI\Autologger\{name}",
                             true))
                         {
                             // Autologger sessions with Start 0 are switched to 1 so they start at
                             // boot again. Other values are left as they are.
-                            if(z?.GetValue("Start") != null && z.GetValue("Start").ToString() == "0")
-                                z.SetValue("Start", 1);
+                            if(autologger?.GetValue("Start") != null && autologger.GetValue("Start").ToString() == "0")
+                                autologger.SetValue("Start", 1);
                         }
                     });
                 }
@@ -271,10 +271,10 @@ namespace Win_10_Tweaker
                                 service.GetSubKeyNames()
                                     .Where(y => y == "Performance").ToList().ForEach(y =>
                                     {
-                                        using (RegistryKey param_rk = serv.OpenSubKey(x + "\\" + y, true))
-                                            if(param_rk.GetValue("Disable Performance Counters") != null)
+                                        using (RegistryKey performance = serv.OpenSubKey(x + "\\" + y, true))
+                                            if(performance.GetValue("Disable Performance Counters") != null)
                                             {
-                                                param_rk.DeleteValue("Disable Performance Counters");
+                                                performance.DeleteValue("Disable Performance Counters");
                                             }
                                     });
                         });

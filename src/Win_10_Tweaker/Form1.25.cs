@@ -75,13 +75,13 @@ namespace Win_10_Tweaker
         private async void Compress4_Click(object sender, EventArgs e)
         {
             DriveInfo drive = new DriveInfo(Path.GetPathRoot(SystemPaths.System32Folder));
-            double f = drive.AvailableFreeSpace;
+            double freeBefore = drive.AvailableFreeSpace;
             this.OptStart(this.compress4, this.compress4, this.checker4, this.tip4, this.progressBar4, "OptPleaseWaitCleaner");
             this.compress4.Text = "Готово";
             this.TipChecker4();
             await Task.Run(() => AntiSpy_services.SystemHelper.RunCommandAndWait("dism /online /cleanup-image /startcomponentcleanup"));
             this.PanelOffer.Location = new Point(this.Width, this.PanelOffer.Location.Y);
-            this.tip4.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(drive.AvailableFreeSpace - f)).Replace("-", "");
+            this.tip4.Text = (Settings.Config.GetText("OptCleanedUp") + " " + AntiSpy_services.SystemHelper.FormatSize(drive.AvailableFreeSpace - freeBefore)).Replace("-", "");
             this.ProgressFinish4();
         }
 

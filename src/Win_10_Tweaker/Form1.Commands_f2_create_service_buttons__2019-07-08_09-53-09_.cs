@@ -49,7 +49,7 @@ namespace Win_10_Tweaker
             dot3.Visible = false;
             ServDownPanel.Visible = true;
 
-            bool Catch = false;
+            bool failed = false;
             // The single & evaluates both sides. The backup is taken only when the flag is unset
             // and no "Services Backup" value is stored, so an existing backup is never
             // overwritten.
@@ -80,13 +80,13 @@ namespace Win_10_Tweaker
                     System.Diagnostics.Process.Start("https://dotnet.microsoft.com/download/dotnet-framework");
                     Invoke(new Action(() => LeftMenu4_LinkClicked(sender, null)));
 
-                    Catch = true;
+                    failed = true;
                 }
             });
 
             // The flag is set only when no exception occurred, so a failed backup is tried again
             // on the next visit.
-            if (!Catch) global::Services.ServiceCatalog.BackupTaken = true;
+            if (!failed) global::Services.ServiceCatalog.BackupTaken = true;
 
             var reg = Settings.Config.SettingsKey;
             if (reg.GetValue("First Run AppsVisited")?.ToString() != "true")
