@@ -87,11 +87,11 @@ namespace Win_10_Tweaker
             this.RemAllButton.Text = Settings.Config.GetText(this.RemAllButton.Name);
             this.ResAllButton.Text = Settings.Config.GetText(this.ResAllButton.Name);
             this.ButtonBack.Text = Settings.Config.GetText(this.ButtonBack.Name);
-            string text = Settings.Config.GetText("checkAll");
-            this.checkAll1.Text = text;
-            this.checkAll2.Text = text;
-            this.checkAll3.Text = text;
-            this.checkAll4.Text = text;
+            string checkAllText = Settings.Config.GetText("checkAll");
+            this.checkAll1.Text = checkAllText;
+            this.checkAll2.Text = checkAllText;
+            this.checkAll3.Text = checkAllText;
+            this.checkAll4.Text = checkAllText;
             this.checkAll5.Text = Settings.Config.GetText("uncheckAll");
             foreach (Panel panel in new Panel[]
             {
@@ -230,7 +230,7 @@ namespace Win_10_Tweaker
                         while (labels.MoveNext())
                         {
                             Label label = labels.Current;
-                            label.ForeColor = Color.FromArgb(131, 184, 228);
+                            label.ForeColor = this.Blue;
                             label.Text = Settings.Config.GetText(label.Name);
                             label.TextAlign = ContentAlignment.TopCenter;
                             label.AutoSize = false;
@@ -297,7 +297,7 @@ namespace Win_10_Tweaker
             {
                 if (Settings.Config.WindowsVersion.Contains("7"))
                 {
-                    this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
+                    this.checker2.ForeColor = Settings.Config.AlertColor;
                     this.checker2.Text = Settings.Config.GetText("OptUnavailable") + " " + Settings.Config.GetText("OptOn") + " " +Settings.Config.WindowsVersion;
                     this.checker2.AutoSize = false;
                     this.checker2.Width = this.tip2.Width;
@@ -306,7 +306,7 @@ namespace Win_10_Tweaker
                     this.compress2.BackColor = Color.Gainsboro;
                     this.restore2.Enabled = false;
                     this.restore2.BackColor = Color.Gainsboro;
-                    this.checker4.ForeColor = Color.FromArgb(227, 206, 129);
+                    this.checker4.ForeColor = Settings.Config.AlertColor;
                     this.checker4.Text = Settings.Config.GetText("OptUnavailable") + " " + Settings.Config.GetText("OptOn") + " " +Settings.Config.WindowsVersion;
                     this.checker4.AutoSize = false;
                     this.checker4.Width = this.tip4.Width;
@@ -318,7 +318,7 @@ namespace Win_10_Tweaker
                 {
                     if (Settings.Config.WindowsVersion.Contains("8"))
                     {
-                        this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
+                        this.checker2.ForeColor = Settings.Config.AlertColor;
                         this.checker2.Text = Settings.Config.GetText("OptUnavailable") + " " + Settings.Config.GetText("OptOn") + " " +Settings.Config.WindowsVersion;
                         this.checker2.AutoSize = false;
                         this.checker2.Width = this.tip2.Width;
@@ -340,13 +340,12 @@ namespace Win_10_Tweaker
                     processStartInfo.UseShellExecute = false;
                     processStartInfo.RedirectStandardOutput = true;
                     processStartInfo.CreateNoWindow = true;
-                    string @string;
+                    string output;
                     using (Process process = Process.Start(processStartInfo))
-                        @string = process.StandardOutput.ReadToEnd();
-                    bool flag = @string.Contains("is in");
-                    if (flag)
+                        output = process.StandardOutput.ReadToEnd();
+                    if (output.Contains("is in"))
                     {
-                        this.checker2.ForeColor = Color.FromArgb(227, 206, 129);
+                        this.checker2.ForeColor = Settings.Config.AlertColor;
                         this.checker2.Text = Settings.Config.GetText("OptDoesntNeed");
                     }
                     else

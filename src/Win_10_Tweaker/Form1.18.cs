@@ -21,8 +21,8 @@ namespace Win_10_Tweaker
 	{
 		private async void ButtonBack_Click(object sender, EventArgs e)
 		{
-            // Hidden while the async restore runs so the handler cannot be re-entered, and shown
-            // again at the end.
+            // Hidden while the async restore runs, so nothing is applied meanwhile and the working
+            // dots of AnimateWorkingDots go on; shown again at the end.
             Apply.Visible = false;
             AnimateWorkingDots();
             string text = "";
@@ -43,8 +43,8 @@ namespace Win_10_Tweaker
             text = JoinLines(saved);
             File.AppendAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg"), string.Join(Environment.NewLine, saved));
             int fileLength = System.IO.File.ReadAllText(Path.Combine(SystemPaths.TempFolder, "ServBackup.reg")).Length;
-            // Polls until the file holds as many characters as the joined backup text, so regedit
-            // never imports a half-written file.
+            // The file's length is read once, above: the loop waits only while it differs from the
+            // joined backup text, and nothing reads it again.
             while(text.Length != fileLength)
                 await Task.Delay(1000);
             // Imports silently and then deletes the file in the same shell. The & makes del run

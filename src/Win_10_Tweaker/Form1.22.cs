@@ -8,7 +8,7 @@ namespace Win_10_Tweaker
     {
         /// <summary>
         /// Runs the ticked cleaners off the UI thread, their rows into the table and the total
-        /// into CleanerLog. Nothing tells what the two numbers are for.
+        /// into CleanerLog. The two numbers are not read.
         /// </summary>
         private void ThreadCleaner(double a, double b)
         {

@@ -59,8 +59,7 @@ namespace Win_10_Tweaker
                 {
                     List<string> data = new List<string>() { "Windows Registry Editor Version 5.00" + Environment.NewLine };
 
-                    ServiceController[] source = ServiceController.GetServices();
-                    source.ToList().ForEach(x =>
+                    ServiceController.GetServices().ToList().ForEach(x =>
                     {
                         // Cuts the name at its last underscore, so "Foo_1a2b" becomes key "Foo".
                         // The dword pads with seven zeros, which gives eight digits only while the
