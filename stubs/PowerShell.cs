@@ -41,5 +41,5 @@ namespace System.Management.Automation
     }
 }
 
-// Form1.Designer.TweakPages.cs and Form1.18.cs import this namespace; nothing in it is used.
+// Form1.Designer.TweakPages.cs and Form1.ServicesRestore.cs import this namespace; nothing in it is used.
 namespace System.Management.Automation.Runspaces { }
